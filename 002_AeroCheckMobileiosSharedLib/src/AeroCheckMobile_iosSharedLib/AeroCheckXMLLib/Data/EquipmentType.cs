@@ -1,0 +1,314 @@
+namespace AeroCheckSharedLib.Data
+{
+    public class EquipmentType
+    {
+        private string idKey;
+        private string displayValue;
+        private bool emcheck;
+        private bool emsecure;
+        private bool allowDmfEntry;
+        private bool allowExpEntry;
+        private bool unlimitedLife;
+        private bool equipmentSubTypesEnabled;
+        private bool useFilterOnProximateScan;
+        private bool useCageCodeOnScan;
+        private bool enableTagLocate;
+        private bool manualCheck;
+        private bool scanAndManualCheck;
+        private bool requestSerialNumber;
+        private bool confirmSerialNumber;
+        private bool dateEntryOptional;
+        private string dateEntryType;
+        private string requestTagOff;
+        private bool requestAin;
+        private bool validateAin;
+        private bool useSimplifiedTagForm;
+        private bool isAssembly;
+        private bool hasPartsWithLimits;
+
+        public EquipmentType()
+        {
+        }
+
+        public string IdKey
+        {
+            get
+            {
+                return idKey;
+            }
+            set
+            {
+                idKey = value;
+            }
+        }
+        
+        public string DisplayValue
+        {
+            get
+            {
+                return displayValue;
+            }
+            set
+            {
+                displayValue = value;
+            }
+        }
+
+        public bool Emcheck
+        {
+            get
+            {
+                return emcheck;
+            }
+            set
+            {
+                emcheck = value;
+            }
+        }
+        
+        public bool Emsecure
+        {
+            get
+            {
+                return emsecure;
+            }
+            set
+            {
+                emsecure = value;
+            }
+        }
+
+        public bool AllowDmfEntry
+        {
+            get
+            {
+                return allowDmfEntry;
+            }
+            set
+            {
+                allowDmfEntry = value;
+            }
+        }
+
+        public bool AllowExpEntry
+        {
+            get
+            {
+                return allowExpEntry;
+            }
+            set
+            {
+                allowExpEntry = value;
+            }
+        }
+
+        public bool UnlimitedLife
+        {
+            get
+            {
+                return unlimitedLife;
+            }
+            set
+            {
+                unlimitedLife = value;
+            }
+        }
+        
+        public bool EquipmentSubTypesEnabled
+        {
+            get
+            {
+                return equipmentSubTypesEnabled;
+            }
+            set
+            {
+                equipmentSubTypesEnabled = value;
+            }
+        }
+
+        public bool UseFilterOnProximateScan
+        {
+            get
+            {
+                return useFilterOnProximateScan;
+            }
+            set
+            {
+                useFilterOnProximateScan = value;
+            }
+        }
+
+        public bool UseCageCodeOnScan
+        {
+            get
+            {
+                return useCageCodeOnScan;
+            }
+            set
+            {
+                useCageCodeOnScan = value;
+            }
+        }
+        
+        public bool EnableTagLocate
+        {
+            get
+            {
+                return enableTagLocate;
+            }
+            set
+            {
+                enableTagLocate = value;
+            }
+        }
+
+        public bool ManualCheck
+        {
+            get
+            {
+                return manualCheck;
+            }
+            set
+            {
+                manualCheck = value;
+            }
+        }
+
+        public bool ScanAndManualCheck
+        {
+            get
+            {
+                return scanAndManualCheck;
+            }
+            set
+            {
+                scanAndManualCheck = value;
+            }
+        }
+
+        public bool RequestSerialNumber
+        {
+            get
+            {
+                return requestSerialNumber;
+            }
+            set
+            {
+                requestSerialNumber = value;
+            }
+        }
+
+        public bool ConfirmSerialNumber
+        {
+            get
+            {
+                return confirmSerialNumber;
+            }
+            set
+            {
+                confirmSerialNumber = value;
+            }
+        }
+        
+        public bool DateEntryOptional
+        {
+            get
+            {
+                return dateEntryOptional;
+            }
+            set
+            {
+                dateEntryOptional = value;
+            }
+        }
+
+        public string DateEntryType
+        {
+            get
+            {
+                return dateEntryType;
+            }
+            set
+            {
+                dateEntryType = value;
+            }
+        }
+
+        public string RequestTagOff
+        {
+            get
+            {
+                return requestTagOff;
+            }
+            set
+            {
+                requestTagOff = value;
+            }
+        }
+
+        public bool RequestAin
+        {
+            get
+            {
+                return requestAin;
+            }
+            set
+            {
+                requestAin = value;
+            }
+        }
+
+        public bool ValidateAin
+        {
+            get
+            {
+                return validateAin;
+            }
+            set
+            {
+                validateAin = value;
+            }
+        }
+
+        public bool UseSimplifiedTagForm
+        {
+            get
+            {
+                return useSimplifiedTagForm;
+            }
+            set
+            {
+                useSimplifiedTagForm = value;
+            }
+        }
+
+        public bool IsAssembly
+        {
+            get
+            {
+                return isAssembly;
+            }
+            set
+            {
+                isAssembly = value;
+            }
+        }
+
+        public bool HasPartsWithLimits
+        {
+            get
+            {
+                return hasPartsWithLimits;
+            }
+            set
+            {
+                hasPartsWithLimits = value;
+            }
+        }
+
+        public override string ToString()
+        {
+            return this.displayValue;
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Linq;
+using System.Net.Security;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Media;
+using Android.OS;
+using Android.Text;
+using Android.Views;
+using Android.Widget;
+using Com.VellaRel.EMCheck.NurApiAndroid;
+using AeroCheckSharedLib;
+using AeroCheckSharedLib.Utilities;
+using com.solradex.emcheck.android.inputlist;
+using com.solradex.emcheck.android.main;
+
+namespace com.solradex.emcheck.android.changepassword
+{
+    [Activity(Label = "Change Password", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.KeyboardHidden | ConfigChanges.ScreenSize, ScreenOrientation = ScreenOrientation.Portrait)]
+    public class ChangePasswordActivity : Activity
+    {
+        #region controls
+        private EditText usernameEditText;
+        private EditText passwordOldEditText;
+        private EditText passwordNewEditText;
+        private EditText passwordConfirmEditText;
+        private Button updateButton;
+        private Button cancelButton;
+        private ProgressDialog progressDialog;
+        #endregion
+        #region Activity Events
+        protected override void OnCreate(Bundle bundle)
+        {
+            ((EmCheckApplication)this.Application).CurrentActivity = this;
+            this.Window.AddFlags(WindowManagerFlags.KeepScreenOn);
+
+            base.OnCreate(bundle);
+
+            if (EmCheckApplication.InternalZebraReaderDetected() == true)
+            {
+                SetContentView(Resource.Layout.ChangePasswordViewLayoutZebra);
+            }
+            else
+            {
+                SetContentView(Resource.Layout.ChangePasswordViewLayout);
+            }
+
+            // Get our button from the layout resource,
+            // and attach an event to it
+            usernameEditText = FindViewById<EditText>(Resource.Id.logonUsernameEditText);
+            passwordOldEditText = FindViewById<EditText>(Resource.Id.logonOldPasswordEditText);
+            passwordNewEditText = FindViewById<EditText>(Resource.Id.logonNewPasswordEditText);
+            passwordConfirmEditText = FindViewById<EditText>(Resource.Id.logonConfirmPasswordEditText);
+            updateButton = FindViewById<Button>(Resource.Id.updateButton);
+            cancelButton = FindViewById<Button>(Resource.Id.cancelButton);
+
+            cancelButton.Click += (a, e) =>
+            {
+                SetResult(Result.Canceled);
+                Finish();
+            };
+
+            updateButton.Click += (a, e) =>
+            {
+
+                if (string.IsNullOrEmpty(passwordOldEditText.Text))
+                {
+                    ShowMessage("Password is required.", true);
+                    return;
+                }
+                if (string.IsNullOrEmpty(passwordNewEditText.Text))
+                {
+                    ShowMessage("Please enter new password.", true);
+                    return;
+                }
+                if (string.IsNullOrEmpty(passwordConfirmEditText.Text))
+                {
+                    ShowMessage("Please confirm new password.", true);
+                    return;
+                }
+                if (passwordConfirmEditText.Text.Equals(passwordNewEditText.Text) == false)
+                {
+                    ShowMessage("New passwords do not match.", true);
+                    return;
+                }
+                var workThread = new Thread(() => { PerformBackgroundWork(); });
+                workThread.Start();
+            };
+
+            usernameEditText.Text = AppManager.Instance.DataProvider.CurrentMechanic;
+            usernameEditText.Enabled = false;
+            passwordOldEditText.RequestFocus();
+        }
+
+        private void PerformBackgroundWork()
+        {
+            string username = usernameEditText.Text.Trim().ToUpper();
+            string passwordOld = passwordOldEditText.Text;
+            string passwordNew = passwordNewEditText.Text;
+
+            passwordOld = EmCheck.Security.TripleDES.Encrypt("CRYPTO_KEY_PLACEHOLDER", "CRYPTO_IV_PLACEHOLDER", passwordOld);
+            passwordNew = EmCheck.Security.TripleDES.Encrypt("CRYPTO_KEY_PLACEHOLDER", "CRYPTO_IV_PLACEHOLDER", passwordNew);
+
+            string RequestUrl = EltemexUtilShared.ChangePasswordURL;
+            string postData = EltemexUtilShared.buildChangePasswordParameters(username, passwordOld, passwordNew);
+            string errMsg = string.Empty;
+            EmCheck.EltemexUtil.downloadFile(string.Empty, RequestUrl, postData, ref errMsg);
+            if (string.IsNullOrEmpty(errMsg) == false)
+            {
+                RunOnUiThread(() => { EmCheckApplication.parseAndDisplayErrorMessage(this, errMsg); });
+                return;
+            }
+
+            SetResult(Result.Ok);
+            Finish();
+        }
+
+        public async void ShowMessage(string message, bool showLong)
+        {
+            if (string.IsNullOrEmpty(message) == false)
+            {
+                await EmCheckApplication.DisplayAlertMsgUI(this, message);
+            }
+        }
+
+
+        private void ShowProgress(bool show, string message)
+        {
+            if (show)
+            {
+                if (progressDialog == null)
+                {
+                    progressDialog = ProgressDialog.Show(this, "Progress", message, true);
+                }
+                else
+                {
+                    progressDialog.SetMessage(message);
+                    if (progressDialog.IsShowing == false)
+                        progressDialog.Show();
+                }
+            }
+            else
+            {
+                if (progressDialog != null)
+                {
+                    progressDialog.Dismiss();
+                }
+            }
+
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            if (progressDialog != null)
+            {
+                progressDialog.Dismiss();
+            }
+
+        }
+        protected override void OnResume()
+        {
+            base.OnResume();
+            updateButton.Enabled = true;
+        }
+
+        #endregion
+        #region Layout Events
+
+        #endregion
+        #region UI State
+
+        #endregion
+        #region events public
+        public override void OnBackPressed()
+        {
+            SetResult(Result.Canceled);
+            Finish();
+        }
+        #endregion
+    }
+}
