@@ -559,7 +559,7 @@ namespace AeroCheckSharedLib.Utilities
                         isDateEntered = false;
                     }
 
-                    int dayNum = getLastDayOfMonth(month, cbDateEntryYearText);
+                    int dayNum = int.Parse(getLastDayOfMonth(month, cbDateEntryYearText));
                     dtDateEntered = DateTime.ParseExact(dayNum + "/" + month + "/" + cbDateEntryYearText,
                         "dd/MM/yyyy", CultureEnGb);
                 }

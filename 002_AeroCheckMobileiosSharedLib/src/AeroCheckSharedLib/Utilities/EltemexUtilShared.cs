@@ -5,13 +5,10 @@ using System.Text;
 using System.Globalization;
 using System.Web;
 using AeroCheckSharedLib.Data;
-using AeroCheckSharedLib.Interface;
-using AeroCheckSharedLib.Service;
-using AeroCheckSharedLib.Exceptions;
 
 namespace AeroCheckSharedLib.Utilities
 {
-    public class EltemexUtilShared
+    public partial class EltemexUtilShared
     {
         public static int NonScanControlItems = 0;
 

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Text;
 using System.Xml.Serialization;
+using System.Web;
 
 using AeroCheckSharedLib.Data;
 

@@ -1,9 +1,5 @@
 using System;
 
-using Android.App;
-using Android.Content;
-using Android.OS;
-using Android.Graphics;
 using System.Text;
 
 namespace AeroCheckSharedLib.Utilities
