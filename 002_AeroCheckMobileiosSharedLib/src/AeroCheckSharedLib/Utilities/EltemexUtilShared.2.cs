@@ -952,6 +952,7 @@ namespace AeroCheckSharedLib.Utilities
                    getData(scannedTag.Ain) + "|" +
                    getData(scannedTag.Action) + "|" +
                    getData(scannedTag.Bid) + "|" +
+                   (scannedTag.RequireSecondSetOfEyes ? "Y" : "") + "|" +
                    buildDataFlushLimitsLine(scannedTag.Limits) + "|" +
                    buildDataFlushSubComponentDetailsLine(scannedTag.SubComponents);
         }
