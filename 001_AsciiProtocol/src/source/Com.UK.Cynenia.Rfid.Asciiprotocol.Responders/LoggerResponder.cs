@@ -6,7 +6,7 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol.Responders
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.uk.cynenia.rfid.asciiprotocol.responders']/class[@name='LoggerResponder']"
 	[global::Android.Runtime.RegisterAttribute ("com/uk/cynenia/rfid/asciiprotocol/responders/LoggerResponder", DoNotGenerateAcw=true)]
-	public class LoggerResponder : global::Java.Lang.Object, global::Com.UK.Cynenia.Rfid.Asciiprotocol.Responders.IAsciiCommandResponder {
+	public partial class LoggerResponder : global::Java.Lang.Object, global::Com.UK.Cynenia.Rfid.Asciiprotocol.Responders.IAsciiCommandResponder {
 		internal static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/uk/cynenia/rfid/asciiprotocol/responders/LoggerResponder", typeof (LoggerResponder));
 
 		internal static IntPtr class_ref {

@@ -9,13 +9,10 @@ using Android.Content;
 using Android.Content.PM;
 using Android.Media;
 using Android.OS;
-using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Com.VellaRel.EMCheck.NurApiAndroid;
 using AeroCheckSharedLib;
 using AeroCheckSharedLib.Utilities;
-using com.solradex.emcheck.android.inputlist;
 using com.solradex.emcheck.android.main;
 
 namespace com.solradex.emcheck.android.changepassword

@@ -10,7 +10,7 @@ using AeroCheckSharedLib.Utilities;
 using AeroCheckSharedLib;
 using com.solradex.emcheck.android;
 
-using HttpUtility = AeroCheckSharedLib.Utilities.HttpUtility;
+using HttpUtility = System.Web.HttpUtility;
 
 namespace EmCheck
 {

@@ -34,7 +34,7 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol.Responders {
 		}
 
 		[Register (".ctor", "()V", "")]
-		protected AsciiResponseBase ()
+		protected unsafe AsciiResponseBase ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)

@@ -25,7 +25,6 @@ using static AeroCheckSharedLib.Utilities.Utilities;
 using static AeroCheckSharedLib.Utilities.Constants;
 using Nordicid.Nurapi;
 using Nordicid.Nuraccessory;
-using Com.Zebra.Rfid.Api3.TagData;
 using com.solradex.emcheck.android.ASCII_protocol;
 using AndroidSLEDBinding;
 

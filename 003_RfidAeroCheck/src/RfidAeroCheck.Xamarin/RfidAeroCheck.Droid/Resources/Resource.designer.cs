@@ -552,6 +552,9 @@ namespace com.solradex.emcheck.android {
 			// aapt resource value: 0x7f020027
 			public const int zoom = 2130837543;
 			
+			// aapt resource value: 0x7f020028
+			public const int ListViewBackground = 2130837544;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1285,6 +1288,285 @@ namespace com.solradex.emcheck.android {
 			// aapt resource value: 0x7f0d00af
 			public const int zoomButton = 2131558575;
 			
+			// aapt resource value: 0x7f0d00f1
+			public const int Button01 = 2131558641;
+			
+			// aapt resource value: 0x7f0d00f2
+			public const int Button02 = 2131558642;
+			
+			// aapt resource value: 0x7f0d00f3
+			public const int Button1 = 2131558643;
+			
+			// aapt resource value: 0x7f0d00f4
+			public const int Button2 = 2131558644;
+			
+			// aapt resource value: 0x7f0d00f5
+			public const int ButtonCancel = 2131558645;
+			
+			// aapt resource value: 0x7f0d00f6
+			public const int ButtonOk = 2131558646;
+			
+			// aapt resource value: 0x7f0d00f7
+			public const int CompletionStatusTextView = 2131558647;
+			
+			// aapt resource value: 0x7f0d00f8
+			public const int DoneButton = 2131558648;
+			
+			// aapt resource value: 0x7f0d00f9
+			public const int RangeRssiTextView = 2131558649;
+			
+			// aapt resource value: 0x7f0d00fa
+			public const int RssiTextView = 2131558650;
+			
+			// aapt resource value: 0x7f0d00fb
+			public const int SerialNumberInput = 2131558651;
+			
+			// aapt resource value: 0x7f0d00fc
+			public const int StartButton = 2131558652;
+			
+			// aapt resource value: 0x7f0d00fd
+			public const int StopButton = 2131558653;
+			
+			// aapt resource value: 0x7f0d00fe
+			public const int TextView01 = 2131558654;
+			
+			// aapt resource value: 0x7f0d00ff
+			public const int acceptallcertsvalue = 2131558655;
+			
+			// aapt resource value: 0x7f0d0100
+			public const int action_back = 2131558656;
+			
+			// aapt resource value: 0x7f0d0101
+			public const int action_next = 2131558657;
+			
+			// aapt resource value: 0x7f0d0102
+			public const int action_prev = 2131558658;
+			
+			// aapt resource value: 0x7f0d0103
+			public const int action_rescan = 2131558659;
+			
+			// aapt resource value: 0x7f0d0104
+			public const int action_save = 2131558660;
+			
+			// aapt resource value: 0x7f0d0105
+			public const int action_toggle_list = 2131558661;
+			
+			// aapt resource value: 0x7f0d0106
+			public const int aircraft = 2131558662;
+			
+			// aapt resource value: 0x7f0d0107
+			public const int bClear = 2131558663;
+			
+			// aapt resource value: 0x7f0d0108
+			public const int bLoc = 2131558664;
+			
+			// aapt resource value: 0x7f0d0109
+			public const int bScan = 2131558665;
+			
+			// aapt resource value: 0x7f0d010a
+			public const int bTriggerMode = 2131558666;
+			
+			// aapt resource value: 0x7f0d010b
+			public const int btnBack = 2131558667;
+			
+			// aapt resource value: 0x7f0d010c
+			public const int btnCalDate = 2131558668;
+			
+			// aapt resource value: 0x7f0d010d
+			public const int btnClear = 2131558669;
+			
+			// aapt resource value: 0x7f0d010e
+			public const int btnDateEntry = 2131558670;
+			
+			// aapt resource value: 0x7f0d010f
+			public const int btnNext = 2131558671;
+			
+			// aapt resource value: 0x7f0d0110
+			public const int btnPrev = 2131558672;
+			
+			// aapt resource value: 0x7f0d0111
+			public const int btnSave = 2131558673;
+			
+			// aapt resource value: 0x7f0d0112
+			public const int buttonAircraftRegScan = 2131558674;
+			
+			// aapt resource value: 0x7f0d0113
+			public const int buttonCancel = 2131558675;
+			
+			// aapt resource value: 0x7f0d0114
+			public const int buttonDownload = 2131558676;
+			
+			// aapt resource value: 0x7f0d0115
+			public const int buttonOK = 2131558677;
+			
+			// aapt resource value: 0x7f0d0116
+			public const int cancel = 2131558678;
+			
+			// aapt resource value: 0x7f0d0117
+			public const int cancel_btn = 2131558679;
+			
+			// aapt resource value: 0x7f0d0118
+			public const int clearLocationButton = 2131558680;
+			
+			// aapt resource value: 0x7f0d0119
+			public const int companycodevalue = 2131558681;
+			
+			// aapt resource value: 0x7f0d011a
+			public const int confirmReg = 2131558682;
+			
+			// aapt resource value: 0x7f0d011b
+			public const int cv_map = 2131558683;
+			
+			// aapt resource value: 0x7f0d011c
+			public const int deviceidvalue = 2131558684;
+			
+			// aapt resource value: 0x7f0d011d
+			public const int devicestationvalue = 2131558685;
+			
+			// aapt resource value: 0x7f0d011e
+			public const int editTextAircraftReg = 2131558686;
+			
+			// aapt resource value: 0x7f0d011f
+			public const int editTextUsername = 2131558687;
+			
+			// aapt resource value: 0x7f0d0120
+			public const int editTxtMechanic = 2131558688;
+			
+			// aapt resource value: 0x7f0d0121
+			public const int enteredDOMEditText = 2131558689;
+			
+			// aapt resource value: 0x7f0d0122
+			public const int expiry = 2131558690;
+			
+			// aapt resource value: 0x7f0d0123
+			public const int icon_image_author = 2131558691;
+			
+			// aapt resource value: 0x7f0d0124
+			public const int imageView1 = 2131558692;
+			
+			// aapt resource value: 0x7f0d0125
+			public const int imageView2 = 2131558693;
+			
+			// aapt resource value: 0x7f0d0126
+			public const int inipowervalue = 2131558694;
+			
+			// aapt resource value: 0x7f0d0127
+			public const int ipvalue = 2131558695;
+			
+			// aapt resource value: 0x7f0d0128
+			public const int listResults = 2131558696;
+			
+			// aapt resource value: 0x7f0d0129
+			public const int listViewScanControls = 2131558697;
+			
+			// aapt resource value: 0x7f0d012a
+			public const int location = 2131558698;
+			
+			// aapt resource value: 0x7f0d012b
+			public const int logonConfirmPasswordEditText = 2131558699;
+			
+			// aapt resource value: 0x7f0d012c
+			public const int logonNewPasswordEditText = 2131558700;
+			
+			// aapt resource value: 0x7f0d012d
+			public const int logonOldPasswordEditText = 2131558701;
+			
+			// aapt resource value: 0x7f0d012e
+			public const int logonUsernameEditText = 2131558702;
+			
+			// aapt resource value: 0x7f0d012f
+			public const int performScan = 2131558703;
+			
+			// aapt resource value: 0x7f0d0130
+			public const int pnoLinearLayout = 2131558704;
+			
+			// aapt resource value: 0x7f0d0131
+			public const int portvalue = 2131558705;
+			
+			// aapt resource value: 0x7f0d0132
+			public const int protocolvalue = 2131558706;
+			
+			// aapt resource value: 0x7f0d0133
+			public const int readertypevalue = 2131558707;
+			
+			// aapt resource value: 0x7f0d0134
+			public const int rescan_btn = 2131558708;
+			
+			// aapt resource value: 0x7f0d0135
+			public const int save_btn = 2131558709;
+			
+			// aapt resource value: 0x7f0d0136
+			public const int scanControlEditText = 2131558710;
+			
+			// aapt resource value: 0x7f0d0137
+			public const int scanImageView = 2131558711;
+			
+			// aapt resource value: 0x7f0d0138
+			public const int scrollView1 = 2131558712;
+			
+			// aapt resource value: 0x7f0d0139
+			public const int setLocationButton = 2131558713;
+			
+			// aapt resource value: 0x7f0d013a
+			public const int showLocationButton = 2131558714;
+			
+			// aapt resource value: 0x7f0d013b
+			public const int show_btn = 2131558715;
+			
+			// aapt resource value: 0x7f0d013c
+			public const int spaceScanControlsListview = 2131558716;
+			
+			// aapt resource value: 0x7f0d013d
+			public const int spaceScanControlsSpinner = 2131558717;
+			
+			// aapt resource value: 0x7f0d013e
+			public const int spinnerOperations = 2131558718;
+			
+			// aapt resource value: 0x7f0d013f
+			public const int spinnerScanControls = 2131558719;
+			
+			// aapt resource value: 0x7f0d0140
+			public const int tagNumberOffEditText = 2131558720;
+			
+			// aapt resource value: 0x7f0d0141
+			public const int tagNumberOnEditText = 2131558721;
+			
+			// aapt resource value: 0x7f0d0142
+			public const int tailNo = 2131558722;
+			
+			// aapt resource value: 0x7f0d0143
+			public const int textView1 = 2131558723;
+			
+			// aapt resource value: 0x7f0d0144
+			public const int textViewAircraftReg = 2131558724;
+			
+			// aapt resource value: 0x7f0d0145
+			public const int textViewScanControl = 2131558725;
+			
+			// aapt resource value: 0x7f0d0146
+			public const int tvUploadComplete = 2131558726;
+			
+			// aapt resource value: 0x7f0d0147
+			public const int tvUploadFailure = 2131558727;
+			
+			// aapt resource value: 0x7f0d0148
+			public const int tvUploadWarning = 2131558728;
+			
+			// aapt resource value: 0x7f0d0149
+			public const int txtUploadInfo = 2131558729;
+			
+			// aapt resource value: 0x7f0d014a
+			public const int txtUploadSummary = 2131558730;
+			
+			// aapt resource value: 0x7f0d014b
+			public const int unkDateCheckBox = 2131558731;
+			
+			// aapt resource value: 0x7f0d014c
+			public const int userFeedBackEditText = 2131558732;
+			
+			// aapt resource value: 0x7f0d014d
+			public const int versionTextView = 2131558733;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1542,6 +1824,165 @@ namespace com.solradex.emcheck.android {
 			// aapt resource value: 0x7f03004d
 			public const int view_settings = 2130903117;
 			
+			// aapt resource value: 0x7f03004e
+			public const int AboutTemplate = 2130903118;
+			
+			// aapt resource value: 0x7f03004f
+			public const int CertifyScanViewLayout = 2130903119;
+			
+			// aapt resource value: 0x7f030050
+			public const int CertifyScanViewLayoutZebra = 2130903120;
+			
+			// aapt resource value: 0x7f030051
+			public const int ChangePasswordViewLayout = 2130903121;
+			
+			// aapt resource value: 0x7f030052
+			public const int ChangePasswordViewLayoutZebra = 2130903122;
+			
+			// aapt resource value: 0x7f030053
+			public const int ChangePinViewLayout = 2130903123;
+			
+			// aapt resource value: 0x7f030054
+			public const int ChangePinViewLayoutZebra = 2130903124;
+			
+			// aapt resource value: 0x7f030055
+			public const int EMCheck_Scan = 2130903125;
+			
+			// aapt resource value: 0x7f030056
+			public const int EMCheck_ScanCloseWindow = 2130903126;
+			
+			// aapt resource value: 0x7f030057
+			public const int ExceptionReportHeader = 2130903127;
+			
+			// aapt resource value: 0x7f030058
+			public const int ExceptionReportHeaderNoReader = 2130903128;
+			
+			// aapt resource value: 0x7f030059
+			public const int ExceptionReportView = 2130903129;
+			
+			// aapt resource value: 0x7f03005a
+			public const int ExceptionReportViewNoReader = 2130903130;
+			
+			// aapt resource value: 0x7f03005b
+			public const int FormSpinnerItem = 2130903131;
+			
+			// aapt resource value: 0x7f03005c
+			public const int FormSpinnerItemZebra = 2130903132;
+			
+			// aapt resource value: 0x7f03005d
+			public const int LastLocation = 2130903133;
+			
+			// aapt resource value: 0x7f03005e
+			public const int LastLocation_other = 2130903134;
+			
+			// aapt resource value: 0x7f03005f
+			public const int LocateAircraft = 2130903135;
+			
+			// aapt resource value: 0x7f030060
+			public const int LocateAircraftWithoutScan = 2130903136;
+			
+			// aapt resource value: 0x7f030061
+			public const int LocateTagLayout = 2130903137;
+			
+			// aapt resource value: 0x7f030062
+			public const int LocateTagZebraLayout = 2130903138;
+			
+			// aapt resource value: 0x7f030063
+			public const int Map2 = 2130903139;
+			
+			// aapt resource value: 0x7f030064
+			public const int MultiLocContentsHeader = 2130903140;
+			
+			// aapt resource value: 0x7f030065
+			public const int MultiLocContentsHeaderNoReader = 2130903141;
+			
+			// aapt resource value: 0x7f030066
+			public const int MultiLocContentsView = 2130903142;
+			
+			// aapt resource value: 0x7f030067
+			public const int MultiLocContentsViewNoReader = 2130903143;
+			
+			// aapt resource value: 0x7f030068
+			public const int SelectRegType = 2130903144;
+			
+			// aapt resource value: 0x7f030069
+			public const int SelectRegTypeItem = 2130903145;
+			
+			// aapt resource value: 0x7f03006a
+			public const int SelectRegTypeItemZebra = 2130903146;
+			
+			// aapt resource value: 0x7f03006b
+			public const int SelectRegTypeZebra = 2130903147;
+			
+			// aapt resource value: 0x7f03006c
+			public const int ShowScanControlSummary = 2130903148;
+			
+			// aapt resource value: 0x7f03006d
+			public const int UnscannedUploadAlert = 2130903149;
+			
+			// aapt resource value: 0x7f03006e
+			public const int UploadResultsActivityComsof = 2130903150;
+			
+			// aapt resource value: 0x7f03006f
+			public const int UploadResultsActivityZebra = 2130903151;
+			
+			// aapt resource value: 0x7f030070
+			public const int UploadSummaryResultsActivityComsof = 2130903152;
+			
+			// aapt resource value: 0x7f030071
+			public const int UserFeedbackActivityComsof = 2130903153;
+			
+			// aapt resource value: 0x7f030072
+			public const int UserFeedbackActivityZebra = 2130903154;
+			
+			// aapt resource value: 0x7f030073
+			public const int activity_confirm_aircraft = 2130903155;
+			
+			// aapt resource value: 0x7f030074
+			public const int activity_confirm_aircraft_grd = 2130903156;
+			
+			// aapt resource value: 0x7f030075
+			public const int confirm_serial_number = 2130903157;
+			
+			// aapt resource value: 0x7f030076
+			public const int download_scan_config = 2130903158;
+			
+			// aapt resource value: 0x7f030077
+			public const int download_scan_config2 = 2130903159;
+			
+			// aapt resource value: 0x7f030078
+			public const int item = 2130903160;
+			
+			// aapt resource value: 0x7f030079
+			public const int scan4Small = 2130903161;
+			
+			// aapt resource value: 0x7f03007a
+			public const int simple_multiple_choice2 = 2130903162;
+			
+			// aapt resource value: 0x7f03007b
+			public const int simple_spinner_item = 2130903163;
+			
+			// aapt resource value: 0x7f03007c
+			public const int simple_spinner_item_white = 2130903164;
+			
+			// aapt resource value: 0x7f03007d
+			public const int spinner_item = 2130903165;
+			
+			// aapt resource value: 0x7f03007e
+			public const int spinner_item2 = 2130903166;
+			
+			// aapt resource value: 0x7f03007f
+			public const int spinner_layout = 2130903167;
+			
+			// aapt resource value: 0x7f030080
+			public const int spinner_layout_large = 2130903168;
+			
+			// aapt resource value: 0x7f030081
+			public const int viewsettings = 2130903169;
+			
+			// aapt resource value: 0x7f030082
+			public const int zebra_navigation_dialog_template = 2130903170;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1566,6 +2007,12 @@ namespace com.solradex.emcheck.android {
 			
 			// aapt resource value: 0x7f0c0004
 			public const int login_menu = 2131492868;
+			
+			// aapt resource value: 0x7f0c0005
+			public const int ReportMenu = 2131492869;
+			
+			// aapt resource value: 0x7f0c0006
+			public const int main = 2131492870;
 			
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2100,6 +2547,45 @@ namespace com.solradex.emcheck.android {
 			// aapt resource value: 0x7f07008b
 			public const int user_id_title_text = 2131165323;
 			
+			// aapt resource value: 0x7f0700aa
+			public const int BarcodeScanMode = 2131165354;
+			
+			// aapt resource value: 0x7f0700ab
+			public const int RfidMode = 2131165355;
+			
+			// aapt resource value: 0x7f0700ac
+			public const int ShowAllText = 2131165356;
+			
+			// aapt resource value: 0x7f0700ad
+			public const int ShowMissingText = 2131165357;
+			
+			// aapt resource value: 0x7f0700ae
+			public const int lastLocationTitle = 2131165358;
+			
+			// aapt resource value: 0x7f0700af
+			public const int locateTagHighRSSILabel = 2131165359;
+			
+			// aapt resource value: 0x7f0700b0
+			public const int locateTagLowRSSILabel = 2131165360;
+			
+			// aapt resource value: 0x7f0700b1
+			public const int locateTagRSSIRangeLabel = 2131165361;
+			
+			// aapt resource value: 0x7f0700b2
+			public const int locateTagSelectionTaglabel = 2131165362;
+			
+			// aapt resource value: 0x7f0700b3
+			public const int next = 2131165363;
+			
+			// aapt resource value: 0x7f0700b4
+			public const int save = 2131165364;
+			
+			// aapt resource value: 0x7f0700b5
+			public const int string_download_aircraft = 2131165365;
+			
+			// aapt resource value: 0x7f0700b6
+			public const int upload_summary_label = 2131165366;
+			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2177,6 +2663,9 @@ namespace com.solradex.emcheck.android {
 			// aapt resource value: 0x7f040000
 			public const int edit_settings = 2130968576;
 
+			// aapt resource value: 0x7f040001
+			public const int settings = 2130968577;
+			
 			static Xml() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

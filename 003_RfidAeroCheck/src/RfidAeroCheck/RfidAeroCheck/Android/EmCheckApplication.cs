@@ -45,7 +45,6 @@ using Debug = System.Diagnostics.Debug;
 using Handler = Android.OS.Handler;
 using Message = Android.OS.Message;
 using Encoding = System.Text.Encoding;
-using Com.Zebra.Rfid.Api3.Antennas;
 using Bool = Java.Lang.Boolean;
 using ListView = Android.Widget.ListView;
 
@@ -626,7 +625,7 @@ namespace com.solradex.emcheck.android
 		public static async Task<ViewResult> ShowMsgBoxRunOnUiThreadOnly(Activity activity,
 												string text, string caption, MsgBoxButtons buttons,
 												MsgBoxIcon icon, MsgBoxDefaultButton defaultButton,
-												string details)
+												string details = null)
 		{
 			return await ShowMsgBoxTask(activity, text, caption, buttons, icon,
 													defaultButton, details, false);
@@ -751,7 +750,7 @@ namespace com.solradex.emcheck.android
 			}
 
 			bool foundValidTag = EltemexUtilShared.processTag(newTagID, newTagFound, newExp,
-				img != null, ref displayedItems, out outputMessage);
+				img != null, ref displayedItems, ref outputMessage);
 
 			if (!AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
 			{
@@ -781,7 +780,7 @@ namespace com.solradex.emcheck.android
 			string dropRecordDisplayField = string.Empty;
 
 			foundValidTag = EltemexUtilShared.processTag(newTagID, newTagFound, newExp,
-				img != null, ref lbRfidItems, out outputMessage, out canceledPositionKeys, out displayRecordCount, out dropRecordDisplayField);
+				img != null, ref lbRfidItems, ref outputMessage, ref canceledPositionKeys, ref displayRecordCount, ref dropRecordDisplayField);
 
 			//Now handle the GUI aspects
 			if (!AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
@@ -823,12 +822,12 @@ namespace com.solradex.emcheck.android
 
 		public void clearTag(string tagEPCToClear, string tagIDToClear)
 		{
-			string s;
+			string s = string.Empty;
 			bool guiRefreshRequired = false;
 			bool textblockRefreshRequired = false;
 
 			EltemexUtilShared.clearTag(tagEPCToClear, tagIDToClear,
-				out guiRefreshRequired, out s, out textblockRefreshRequired);
+				ref guiRefreshRequired, ref s, ref textblockRefreshRequired);
 
 			//Refresh the display if required
 			if (textblockRefreshRequired)
@@ -887,9 +886,9 @@ namespace com.solradex.emcheck.android
 		//Processing for SUP-242 Refactoring
 		public void updateScannedTag(string thePos, string oldTagEpc, string oldTagID, string newTagEPC, string newTagID)
 		{
-			string displayText;
+			string displayText = string.Empty;
 			bool guiRefreshRequired;
-			guiRefreshRequired = EltemexUtilShared.updateScannedTag(thePos, oldTagEpc, oldTagID, newTagEPC, newTagID, out displayText);
+			guiRefreshRequired = EltemexUtilShared.updateScannedTag(thePos, oldTagEpc, oldTagID, newTagEPC, newTagID, ref displayText);
 
 			//Refresh the lbRfidItems ArrayList ?
 			if (guiRefreshRequired && !AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
@@ -907,8 +906,8 @@ namespace com.solradex.emcheck.android
 			bool scannedOk = false;
 			string updateTagFlags = "";
 			bool guiUpdateRequired = false;
-			EltemexUtilShared.updateScannedPosition(tagEPC, tagId, newPos, out scannedOk,
-				out updateTagFlags, out adjustSummaryCount, out guiUpdateRequired);
+			EltemexUtilShared.updateScannedPosition(tagEPC, tagId, newPos, ref scannedOk,
+				ref updateTagFlags, ref adjustSummaryCount, ref guiUpdateRequired);
 			if (guiUpdateRequired)
 			{
 				recalculateDisplayedList();
@@ -1104,7 +1103,7 @@ namespace com.solradex.emcheck.android
 			foreach (EquipmentPosition ep in AppManager.Instance.DataProvider.OrderedPositions)
 			{
 				ReportTag erl = null;
-				if (EltemexUtilShared.calculateExceptionReportLine(ep, dontDisplayClearedTags, out erl, out positionCount, out writeToList))
+				if (EltemexUtilShared.calculateExceptionReportLine(ep, dontDisplayClearedTags, ref erl, ref positionCount, ref writeToList))
 				{
 					EltemexRecord eltemex = new EltemexRecord(erl.EltemexType, erl.EltemexSubType);
 					if (!AppManager.Instance.Settings.ExceptionEmeqs.Contains(eltemex))
@@ -1522,14 +1521,14 @@ namespace com.solradex.emcheck.android
 
 			//Now write the processed and replaced info to the database and SecondSetOfEyes data
 			string errMsg = string.Empty;
-			if (!EltemexUtil.updateSelectedScanProcessedRecords(processed, replaced, out errMsg))
+			if (!EltemexUtil.updateSelectedScanProcessedRecords(processed, replaced, ref errMsg))
 			{
 				await DisplayAlertMsgUI(act, string.Format("Error updating processed records count: {0}", errMsg));
 			}
 			errMsg = string.Empty;
 			if (AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled)
 			{
-				if (!EltemexUtil.updateSelectedScanSecondSetOfEyes(requireSecondSetOfEyes, out errMsg))
+				if (!EltemexUtil.updateSelectedScanSecondSetOfEyes(requireSecondSetOfEyes, ref errMsg))
 				{
 					await DisplayAlertMsgUI(act, string.Format("Error updating SecondSetOfEyes flag: {0}", errMsg));
 				}

@@ -14,8 +14,6 @@ using System.Net;
 using System.Text;
 
 using AeroCheckSharedLib;
-using AeroCheckSharedLib.Data.NonPersist;
-using AeroCheckSharedLib.TagData;
 using AeroCheckSharedLib.Utilities;
 
 namespace EmCheck

@@ -1,0 +1,43 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.uk.cynenia.rfid.asciiprotocol.enumerations']/class[@name='BuzzerTone']"
+	[global::Android.Runtime.Register ("com/uk/cynenia/rfid/asciiprotocol/enumerations/BuzzerTone", DoNotGenerateAcw=true)]
+	public partial class BuzzerTone : global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.EnumerationBase {
+		internal static new readonly JniPeerMembers _members = new XAPeerMembers ("com/uk/cynenia/rfid/asciiprotocol/enumerations/BuzzerTone", typeof (BuzzerTone));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected BuzzerTone (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.uk.cynenia.rfid.asciiprotocol.enumerations']/class[@name='BuzzerTone']/field[@name='NOT_SPECIFIED']"
+		[Register ("NOT_SPECIFIED")]
+		public static global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.BuzzerTone NotSpecified {
+			get {
+				const string __id = "NOT_SPECIFIED.Lcom/uk/cynenia/rfid/asciiprotocol/enumerations/BuzzerTone;";
+
+				var __v = _members.StaticFields.GetObjectValue (__id);
+				return global::Java.Lang.Object.GetObject<global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.BuzzerTone> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+	}
+}

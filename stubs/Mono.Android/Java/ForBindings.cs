@@ -1,0 +1,18 @@
+// Stand-in for the Android types the reader bindings take (no Android device): Bluetooth device and socket peers.
+using System;
+using Android.Runtime;
+
+namespace Android.Bluetooth {
+
+	[Register ("android/bluetooth/BluetoothDevice", DoNotGenerateAcw=true)]
+	public sealed partial class BluetoothDevice : Java.Lang.Object {
+
+		internal BluetoothDevice (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+
+	[Register ("android/bluetooth/BluetoothSocket", DoNotGenerateAcw=true)]
+	public sealed partial class BluetoothSocket : Java.Lang.Object {
+
+		internal BluetoothSocket (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
