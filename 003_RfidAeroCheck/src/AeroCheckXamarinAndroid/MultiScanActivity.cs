@@ -13,20 +13,18 @@ using Android.Widget;
 using Android.Graphics;
 
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
-using Com.UK.Cynenia.Rfid.Asciiprotocol.Dialogs;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
 
 using AeroCheckSharedLib.Data;
 using AeroCheckSharedLib.Utilities;
 using Android.Content.PM;
 
-using EmCheck.AndroidSpecific;
 using AeroCheckSharedLib;
+using EmCheck.AndroidSpecific;
 using EmCheck;
 using com.solradex.emcheck.android.devices;
 using Com.Zebra.Rfid.Api3;
 using Com.Soltalin.Nurapi;
-using ReaderType = AeroCheckSharedLib.ReaderType;
 using Java.IO;
 
 

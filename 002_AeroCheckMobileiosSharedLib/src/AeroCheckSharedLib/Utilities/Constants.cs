@@ -15,3 +15,11 @@ namespace AeroCheckSharedLib.Utilities
         public const String ChoosePartDisplayValue = "Choose part...";
     }
 }
+
+namespace AeroCheckSharedLib.Utilities
+{
+    public static class ConstantsShared
+    {
+        public const String InductionScanContextTagValue = "INDUCTION_SCAN";
+    }
+}

@@ -227,7 +227,7 @@ namespace com.solradex.emcheck.android.induction
                                         if (inductionScanActivity.scannedEpcsAndTagids.Count == 1)
                                         {
                                             inductionScanActivity.ShowProgress(true, "Processing the results...");
-                                            _ = inductionScanActivity.processEpcResult();
+                                            inductionScanActivity.processEpcResult();
                                         }
                                         else if (inductionScanActivity.scannedEpcsAndTagids.Count < 1)
                                         {
@@ -242,7 +242,7 @@ namespace com.solradex.emcheck.android.induction
                                     else
                                     {
                                         inductionScanActivity.ShowProgress(true, "Processing the results...");
-                                        _ = inductionScanActivity.processEpcResult();
+                                        inductionScanActivity.processEpcResult();
                                     }
                                 }
                                 else

@@ -19,7 +19,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Com.Soltalin.Nurapi;
-using Java.Text;
 using Java.Util;
 using Plugin.CurrentActivity;
 using com.solradex.emcheck.android.devices;

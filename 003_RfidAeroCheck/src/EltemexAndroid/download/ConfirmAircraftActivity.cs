@@ -14,7 +14,6 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Views.InputMethods;
 using Android.Runtime;
-using Android.Graphics.Drawables;
 
 using EmCheck;
 using com.solradex.emcheck.android.devices;

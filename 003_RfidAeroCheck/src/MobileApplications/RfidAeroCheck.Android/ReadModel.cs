@@ -568,7 +568,7 @@ namespace com.solradex.emcheck.android.devices
                 {
                     if (!string.IsNullOrEmpty(tagUserMemory))
                     {
-                        tagResult = tagUserMemory.Substring(((int)byteOffset + bytesCollected) * 4, bytesToReadInLoop * 4);
+                        tagResult = tagUserMemory.Substring(byteOffsetToRead * 4, bytesReadCount * 4);
                     }
                     else
                     {

@@ -14,8 +14,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
-using Android.Support.V4.View;
-using Android.Support.V7.Widget;
 using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -29,7 +27,6 @@ using com.solradex.emcheck.android;
 using com.solradex.emcheck.android.devices;
 using com.solradex.emcheck.android.map;
 using EmCheck;
-using EmCheck.Utilities;
 using MWBarcodeScanner;
 using AeroCheckSharedLib;
 using AeroCheckSharedLib.Utilities;
@@ -793,8 +790,8 @@ namespace com.solradex.emcheck.android.locateaircraft
 
             if ("CYNENIA".Equals(AppManager.Instance.Settings.SelectedReaderType))
             {
-                ((ReadCommand)this.mModel.MReadCommand).OutputPower = this.maxPower;
-                ((ReadCommand)this.mModel.MReadCommand).SelectData = epc;
+                ((ReadTransponderCommand)this.mModel.MReadCommand).OutputPower = this.maxPower;
+                ((ReadTransponderCommand)this.mModel.MReadCommand).SelectData = epc;
             }
 
             this.mModel.read(epc);

@@ -10,9 +10,7 @@ using Android.Content.PM;
 using Android.Runtime;
 using Android.Views;
 using Android.Util;
-using Com.VellaRel.EMCheck.NurApiAndroid;
 using EmCheck;
-using com.solradex.emcheck.android.inputlist;
 using com.solradex.emcheck.android.changepin;
 using System.IO;
 

@@ -22,7 +22,6 @@ using Android.Support.V4.Content;
 
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
-using Com.UK.Cynenia.Rfid.Asciiprotocol.Device;
 
 using Com.Zebra.Rfid.Api3;
 

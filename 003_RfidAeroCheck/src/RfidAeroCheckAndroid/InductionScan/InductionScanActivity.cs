@@ -6,105 +6,22 @@ using Android.Runtime;
 using AeroCheckSharedLib.Data;
 using AeroCheckSharedLib.Utilities;
 using Android.Support.V4.App;
-using Android.Text;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using com.solradex.emcheck.android.Util;
-using NurApiDotNet;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using com.solradex.emcheck.android.limits;
-using System.Diagnostics;
-using Com.Google.Zxing.Dataprocessor;
 using Android;
+using com.solradex.emcheck.android.limits;
 using AeroCheckSharedLib;
 
 namespace com.solradex.emcheck.android.induction
 {
-    [Activity(Label = "Tag Information", ScreenOrientation = ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustResize, ConfigurationChanges = Android.Content.PM.ConfigChanges.KeyboardHidden | Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize)]
     public partial class InductionScanActivity : Activity, ActivityCompat.IOnRequestPermissionsResultCallback
     {
-        TextView  pnoTextView;
-        EditText  tagOffEditText;    
-        EditText  tidEditText;
-        EditText  enteredDateEditText;
-        EditText  serEditText;
-        Spinner   pnoSpinner;        
-        Spinner   daySpinner;
-        Spinner   monthSpinner;
-        Spinner   yearSpinner;
-        CheckBox  damagedCheckBox;
-        CheckBox  scanItemManuallyCheckBox;
-        CheckBox  unknownDateCheckBox;
-        Button    bScan;
-        Button    bLoc;
-        Button    bTriggerMode;
-        TextView  lblSubComponent;
-        TextView  tgonTextView;
-        TextView  serTextView;
-        TextView  tgoffTextView;
-        Button    bNext;
-        LinearLayout partNoLinearLayout;
-        LinearLayout damagedTagLinearLayout;
-        LinearLayout manuallyCheckedLinearLayout;
-        LinearLayout dmfExpDateLinearLayout;
-
-        List<string> daysList;
-        List<string> monthsList;
-        List<string> yearsList;
-        List<Part> partsList;
-        CallingForm callingForm;
-        int sortOrder;
-        string eltemexType;
-        string eltemexSubType;
-        string pldSequence;
-        string displayField;
-        bool scanTagManuallyChecked;
-        bool swapConfirmed;
-        bool rfidMode;
-        string serFrom2DBarcode;
-        bool isPldSequenceAvailable;
-        int index;
-        DateTime dtDmf;
-        DateTime dtExp;
-        DateTime dtpDateEntry;
-        bool isDmfEntered;
-        bool isExpEntered;
-        DisplayedDateType displayedDateType;
-        bool calendarDmfEntered;
-        bool calendarExpEntered;
-        string AinEntered;
-        string PartSerialEntered;
-        string ainFrom2DBarcode;
-        string Bid;
-        bool tagOffLostFocusProcessed;
-        string tagOffValueProcessed;
-        DateTime dtBlankDate;
-        System.Globalization.DateTimeFormatInfo myDTFI;
-        ActionMode action;
-        int subComponentIndex;
-        int subComponentCount;
-        int datesCount;
-        int limitCount;
-        bool isSubComponent;
-        Dictionary<int, PartSubComponentDetail> subComponents;
-        bool isFormInitialised;
-        Dictionary<string, string> teiDates;
-        SubComponentDetails subComponentDetail;
-        DateTime dtLimit;
-        bool isLimitEntered;
-        string pno;
-        string tid;
-        string epc;
-        string pld;
-        string tidMatchingScannedEpc;
-        int subComponentOccurrence;
-        bool blankTag;
-        int currentLimitId;
-
         void initSubComponent()
         {
             isFormInitialised = false;

@@ -3,7 +3,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using Android.Provider;
 using Android.Views;
 using Android.Widget;
 using AeroCheckSharedLib.Utilities;
@@ -11,9 +10,6 @@ using EmCheck;
 using System;
 using Android.Support.V4.Content;
 using ActivityCompat = Android.Support.V4.App.ActivityCompat;
-using Android.Gms.Common;
-using Android.Gms.Location;
-using Android.Gms.Common.Apis;
 using AeroCheckSharedLib;
 
 namespace com.solradex.emcheck.android.upload

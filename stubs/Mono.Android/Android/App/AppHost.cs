@@ -79,7 +79,6 @@ namespace Android.App
                 {
                     UiLooper = Looper.PrepareMainLooper();
                     UiLooper.Queue.UncaughtException = Crash;
-                    UiLooper.Queue.AfterEach = () => { };
                     ready.Set();
                     Looper.Loop();
                 });

@@ -206,7 +206,9 @@ namespace Android.App
         static bool Busy()
         {
             // read without the UI thread: a snapshot is enough to decide whether to keep waiting
-            Dialog top = AppHost.Dialogs.ToArray().LastOrDefault();
+            Dialog top;
+            try { top = AppHost.Dialogs.ToArray().LastOrDefault(); }
+            catch (Exception) { return true; }
             if (top is ProgressDialog)
                 return true;
             if (top != null)
@@ -512,7 +514,7 @@ namespace Android.App
                 string tag = v.Tag == null ? null : v.Tag.ToString();
                 string text = v.Describe();
                 bool clickable = v.HasClickHandler;
-                if (name == null && tag == null && !clickable && (text == null || text == "\"\"" || !(v is TextView) || !v.IsShown))
+                if (name == null && tag == null && !clickable && (text == null || text == "\"\"" || !v.IsShown))
                     continue;
                 var line = new StringBuilder("  ");
                 line.Append(name ?? (tag != null ? tag : "#" + index));

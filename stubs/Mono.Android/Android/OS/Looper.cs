@@ -64,8 +64,6 @@ namespace Android.OS
 
         /// <summary>Called with an exception a work item threw (the app would crash on a phone).</summary>
         internal Action<Exception> UncaughtException;
-        /// <summary>Called after each work item (layout pass).</summary>
-        internal Action AfterEach;
 
         sealed class Item
         {
@@ -90,28 +88,11 @@ namespace Android.OS
             }
         }
 
-        internal void PostAtFront(Action action)
-        {
-            lock (gate)
-            {
-                items.Insert(0, new Item { Due = 0, Seq = sequence++, Action = action });
-                Monitor.PulseAll(gate);
-            }
-        }
-
         internal void Remove(object token)
         {
             lock (gate)
             {
                 items.RemoveAll(it => token == null ? false : ReferenceEquals(it.Token, token));
-            }
-        }
-
-        internal bool HasItems(object token)
-        {
-            lock (gate)
-            {
-                return items.Exists(it => ReferenceEquals(it.Token, token));
             }
         }
 
@@ -178,8 +159,6 @@ namespace Android.OS
                 try
                 {
                     next.Action();
-                    if (AfterEach != null)
-                        AfterEach();
                 }
                 catch (Exception e)
                 {

@@ -214,13 +214,8 @@ namespace Android.Views
         {
             foreach (XElement c in e.Elements())
             {
-                if (c.Name.LocalName == "requestFocus")
-                {
-                    parent.FocusableInTouchMode = parent.FocusableInTouchMode || parent is EditText;
-                    parent.RequestFocus();
-                    continue;
-                }
-                parent.AddView(Create(context, c));
+                if (c.Name.LocalName != "requestFocus")
+                    parent.AddView(Create(context, c));
             }
         }
 
@@ -255,6 +250,8 @@ namespace Android.Views
             var attrs = new XmlAttributeSet(e);
             View v = Construct(context, tag, attrs, e.HasElements);
             v.ApplyXml(attrs);
+            if (e.Elements().Any(c => c.Name.LocalName == "requestFocus"))
+                v.RequestFocus();
             var group = v as ViewGroup;
             if (group != null)
                 AddChildren(context, e, group);

@@ -22,7 +22,7 @@ namespace AeroCheckSharedLib.Data
         public string CurrentMechanic { get; set; }
         public string CompletionStatusString { get; set; }
         public DateTime CheckDate { get; set; }
-        public IList<NameValuePair> OPERATIONS { get; set; }
+        public List<NameValuePair> OPERATIONS { get; set; }
         public Dictionary<string, string> SERVER_URLS { get; set; } = new Dictionary<string, string>();
 
         // tags still to scan: tag id -> position key, and EPC -> position key (one map under both names)

@@ -40,7 +40,7 @@ namespace AeroCheckSharedLib.Data
         public int subComponentCount;
         public int subComponentIndex;
         public string pno;
-        public string teiDates;
+        public Dictionary<string, string> teiDates;
         public string assemblyRef;
     }
 }

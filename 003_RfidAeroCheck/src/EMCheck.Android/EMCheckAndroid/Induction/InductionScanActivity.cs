@@ -9,24 +9,14 @@ using System;
 using System.Collections.Generic;
 using Android.Graphics;
 using Java.Lang;
-using Java.Text;
 using Android.Support.V4.App;
-using Android.Provider;
 using static Android.Views.ViewGroup;
 using System.Threading.Tasks;
-using AsciiProtocol;
 using com.solradex.emcheck.android.scan;
 using AeroCheckSharedLib;
 using AeroCheckSharedLib.Data;
 using AeroCheckSharedLib.Utilities;
-using Nursecurity.Jotter.Barcode.Responders;
-using AeroCheckSharedLib._Interfaces;
-using static AeroCheckSharedLib.Utilities.Utilities;
 using static AeroCheckSharedLib.Utilities.Constants;
-using Nordicid.Nurapi;
-using Nordicid.Nuraccessory;
-using com.solradex.emcheck.android.ASCII_protocol;
-using AndroidSLEDBinding;
 
 namespace com.solradex.emcheck.android.induction
 {
@@ -216,7 +206,7 @@ namespace com.solradex.emcheck.android.induction
 
                 if (datesCount == 0 && limitCount == 1)
                 {
-                    PartLimitDetail limit = Utilities.EltemexUtilShared.getPartLimitDetail(eltemexType, eltemexSubType, pno, currentLimitId);
+                    PartLimitDetail limit = EltemexUtilShared.getPartLimitDetail(eltemexType, eltemexSubType, pno, currentLimitId);
                     if (limit != null)
                     {
                         EltemexUtilShared.parseDateTimes(dtpDateEntry.ToString("d", myDTFI), enteredDateEditText.Text, daysList[daySpinner.SelectedItemPosition], monthsList[monthSpinner.SelectedItemPosition], yearsList[yearSpinner.SelectedItemPosition], myDTFI.ShortDatePattern, unknownDateCheckBox.Checked, dtBlankDate, limit.DateFormat, ref dtLimit, ref isLimitEntered);
@@ -387,12 +377,12 @@ namespace com.solradex.emcheck.android.induction
 
             if (isSubComponent)
             {
-                if (await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this, "Sure to cancel?", title: null, MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1) == ViewResult.No)
+                if (await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this, "Sure to cancel?", caption: null, MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1) == ViewResult.No)
                     return;
             }
             else if ((tidEditText.Text != null && !tidEditText.Text.Trim().Equals(string.Empty)) || scanItemManuallyCheckBox.Checked)
             {
-                if (await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this, "Do you want to save this tag?", title: null, MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1) == ViewResult.Yes)
+                if (await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this, "Do you want to save this tag?", caption: null, MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1) == ViewResult.Yes)
                 {
                     validateTag();
                     return;

@@ -6,25 +6,17 @@ using Android.Content.PM;
 using Android.Content.Res;
 using Android.OS;
 using Android.Runtime;
-using Android.Speech;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
 using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using AsciiProtocol;
-using AsciiProtocol.Models;
-using Devices.Shared;
 using Plugin.CurrentActivity;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
-using Xamarin.Android.AsciiCommands.Rfid.Models;
-using Xamarin.Android.Net;
-using Xamarin.Android.Net.EventArgs;
 using AeroCheckSharedLib;
 using Android.Graphics;
-using Android.Support.V4.View;
 
 namespace com.solradex.emcheck.android.induction
 {

@@ -2,25 +2,20 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics;
-using Android.Graphics.Drawables;
 using Android.Media;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using AeroCheckSharedLib;
-using solradexAeroGardUK.devices;
-using solradexAeroGardUK.library;
 using Com.Soltalin.Nurapi;
 using System;
 using System.Timers;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations;
-using Com.UK.Cynenia.Rfid.Asciiprotocol.Device;
 using EmCheck;
 using Com.Zebra.Rfid.Api3;
-using solradexAeroGardUK.helpers;
 using com.solradex.emcheck.android.devices;
 
 namespace com.solradex.emcheck.android.induction

@@ -623,8 +623,8 @@ namespace com.solradex.emcheck.android
 		}
 
 		public static async Task<ViewResult> ShowMsgBoxRunOnUiThreadOnly(Activity activity,
-												string text, string caption, MsgBoxButtons buttons,
-												MsgBoxIcon icon, MsgBoxDefaultButton defaultButton,
+												string text, string caption = null, MsgBoxButtons buttons = MsgBoxButtons.OK,
+												MsgBoxIcon icon = MsgBoxIcon.None, MsgBoxDefaultButton defaultButton = MsgBoxDefaultButton.Button1,
 												string details = null)
 		{
 			return await ShowMsgBoxTask(activity, text, caption, buttons, icon,

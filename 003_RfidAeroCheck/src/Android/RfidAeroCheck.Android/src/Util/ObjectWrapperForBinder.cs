@@ -8,12 +8,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 
-using Com.Nativec.Nurapiaandroid;
-using Com.Ias.Slpowerbindings;
-using Com.Ias.Nurapiandroid.Bluetooth;
-using AeroCheckShared.Consts;
-using AeroCheckShared.CommonInfo;
-using Android.Webkit;
 using Java.IO;
 
 namespace com.solradex.emcheck.android.Util
