@@ -11,6 +11,7 @@ namespace Android
 
         public sealed class Layout
         {
+            public const int SimpleListItem1 = 17367043;
             public const int SimpleListItemMultipleChoice = 17367059;
             public const int SimpleSpinnerDropDownItem = 17367049;
             public const int SimpleSpinnerItem = 17367048;

@@ -35,6 +35,7 @@ namespace com.solradex.emcheck.android.induction
             }
 
             String selectedPno = string.Empty;
+            string position = string.Empty;
             if (pnoSpinner.Visibility == ViewStates.Visible)
             {
                 if (partsList.Count > 1)
@@ -51,7 +52,7 @@ namespace com.solradex.emcheck.android.induction
                 && !selectedPno.Equals("---") && !selectedPno.Equals("-100")
                 && serEditText.Text != null && serEditText.Text.Trim().Length > 0
                 && (callingForm.Equals(CallingForm.Induction) || callingForm.Equals(CallingForm.LRU))
-                && EltemexUtilShared.isPartSerialAlreadyScanned(selectedPno, serEditText.Text.Trim(), pld, eltemexType, eltemexSubType, pldSequence, out string position))
+                && EltemexUtilShared.isPartSerialAlreadyScanned(selectedPno, serEditText.Text.Trim(), pld, eltemexType, eltemexSubType, pldSequence, ref position))
             {
                 if (isScan)
                 {
@@ -505,7 +506,7 @@ namespace com.solradex.emcheck.android.induction
                             monthsList[monthSpinner.SelectedItemPosition],
                             yearsList[yearSpinner.SelectedItemPosition], myDTFI.ShortDatePattern,
                             unknownDateCheckBox.Checked, dtBlankDate, AppManager.Instance.Settings.SelectedEltemexDateEntryType,
-                            out dtDmf, out isDmfEntered);
+                            ref dtDmf, ref isDmfEntered);
                     }
                     else if (displayedDateType.Equals(DisplayedDateType.EXP) && (limitCount + datesCount == 1
                         || (limitCount == 0 && datesCount == 2)))
@@ -515,7 +516,7 @@ namespace com.solradex.emcheck.android.induction
                             monthsList[monthSpinner.SelectedItemPosition],
                             yearsList[yearSpinner.SelectedItemPosition], myDTFI.ShortDatePattern,
                             unknownDateCheckBox.Checked, dtBlankDate, AppManager.Instance.Settings.SelectedEltemexDateEntryType,
-                            out dtExp, out isExpEntered);
+                            ref dtExp, ref isExpEntered);
                     }
                     //Validate only if 1 Limit count must be entered and nothing else
                     else if (datesCount == 0 && limitCount == 1)
@@ -528,7 +529,7 @@ namespace com.solradex.emcheck.android.induction
                                 monthsList[monthSpinner.SelectedItemPosition],
                                 yearsList[yearSpinner.SelectedItemPosition], myDTFI.ShortDatePattern,
                                 unknownDateCheckBox.Checked, dtBlankDate, pLimit.DateFormat,
-                                out dtLimit, out isLimitEntered);
+                                ref dtLimit, ref isLimitEntered);
 
                             if (pLimit.NextOrLast.Equals("L")
                                 && (!"L".Equals(pLimit.DateFormat) && dtLimit > DateTime.Today
@@ -654,7 +655,7 @@ namespace com.solradex.emcheck.android.induction
                             {
                                 int months = 0;
                                 int weeks = 0;
-                                EltemexUtilShared.getLife(eltemexType, eltemexSubType, part, out months, out weeks);
+                                EltemexUtilShared.getLife(eltemexType, eltemexSubType, part, ref months, ref weeks);
                                 dtExpLocal = EltemexUtilShared.calculateExpiryDate(dtDmf, months, weeks);
                             }
                             else if (isExpEntered)
@@ -663,7 +664,7 @@ namespace com.solradex.emcheck.android.induction
 
                                 int months = 0;
                                 int weeks = 0;
-                                EltemexUtilShared.getLife(eltemexType, eltemexSubType, part, out months, out weeks);
+                                EltemexUtilShared.getLife(eltemexType, eltemexSubType, part, ref months, ref weeks);
                                 dtExpAsPerLifeLocal = EltemexUtilShared.calculateExpiryDate(DateTime.Today, months, weeks);
                             }
 
@@ -720,7 +721,7 @@ namespace com.solradex.emcheck.android.induction
                         //Validate Limits
                         //Limits are not allowed to form alerts in scan mode
                         string message = string.Empty;
-                        bool limitsValid = limitsEntered(out message);
+                        bool limitsValid = limitsEntered(ref message);
                         if (message.Trim().Length > 0)
                         {
                             if (limitsValid)

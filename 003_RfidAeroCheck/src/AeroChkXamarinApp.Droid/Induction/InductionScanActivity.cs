@@ -805,7 +805,7 @@ namespace com.solradex.emcheck.android.induction
         void ku(object sender, EventArgs e)
         { try { action = ActionMode.Prev; validateTag(); } catch { } }
 
-        void kv(object sender, Android.Widget.CompoundButton.CheckedChangeEventArgs e)
+        void checkedDateChange(object sender, Android.Widget.CompoundButton.CheckedChangeEventArgs e)
         {
             if (e.IsChecked)
             {

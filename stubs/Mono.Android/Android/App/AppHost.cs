@@ -161,6 +161,8 @@ namespace Android.App
             Dialogs.Clear();
             Toasts.Clear();
             Errors.Clear();
+            // handlers of the stopped app that wait on its dialogs never end
+            LooperSynchronizationContext.PendingAsyncVoid = 0;
         }
 
         // ---- activities

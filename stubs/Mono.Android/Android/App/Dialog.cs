@@ -162,6 +162,7 @@ namespace Android.App
             string title;
             string message;
             bool cancelable = true;
+            View view;
             readonly List<Tuple<int, string, EventHandler<DialogClickEventArgs>>> buttons = new List<Tuple<int, string, EventHandler<DialogClickEventArgs>>>();
 
             public Builder(Context context)
@@ -178,6 +179,12 @@ namespace Android.App
             public Builder SetMessage(string message)
             {
                 this.message = message;
+                return this;
+            }
+
+            public Builder SetView(View view)
+            {
+                this.view = view;
                 return this;
             }
 
@@ -205,6 +212,8 @@ namespace Android.App
                 d.TitleText = title;
                 d.SetMessage(message);
                 d.Cancelable = cancelable;
+                if (view != null)
+                    d.SetContentView(view);
                 foreach (var b in buttons)
                     d.SetButton(b.Item1, b.Item2, b.Item3);
                 return d;

@@ -185,7 +185,7 @@ namespace Android.Views
         internal static View Inflate(Context context, int resource, ViewGroup root, bool attachToRoot)
         {
             View v;
-            if (resource == Android.Resource.Layout.SimpleSpinnerItem || resource == Android.Resource.Layout.SimpleSpinnerDropDownItem)
+            if (resource == Android.Resource.Layout.SimpleSpinnerItem || resource == Android.Resource.Layout.SimpleSpinnerDropDownItem || resource == Android.Resource.Layout.SimpleListItem1)
                 v = new TextView(context);
             else if (resource == Android.Resource.Layout.SimpleListItemMultipleChoice)
                 v = new CheckedTextView(context);

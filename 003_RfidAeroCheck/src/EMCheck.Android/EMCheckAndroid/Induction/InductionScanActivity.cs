@@ -235,7 +235,7 @@ namespace com.solradex.emcheck.android.induction
                     }
                 }
                 
-                if (!await validate())
+                if (!await validateEntries())
                 {
                     if (action.Equals(ActionMode.Prev))
                     {

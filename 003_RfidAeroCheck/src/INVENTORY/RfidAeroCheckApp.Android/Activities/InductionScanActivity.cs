@@ -38,7 +38,7 @@ namespace com.solradex.emcheck.android.induction
             Save
         }
 
-        private async void doScan()
+        private async void scanForRfidTags()
         {
             matchingCageTagRead = false;
             var tagid_to_scan = string.Empty;

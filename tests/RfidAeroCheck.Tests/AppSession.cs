@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Android.App;
+using Xunit;
+
+namespace RfidAeroCheck.Tests
+{
+    // the server replacement with a fresh copy of the sample data, and the app started by the host stand-in as the shell starts it
+    internal sealed class AppSession : IDisposable
+    {
+        static int serverPort;
+        static string stateDir;
+
+        public HostShell Host { get; }
+        public string Home { get; }
+        public string Screen { get; private set; }
+
+        public AppSession(string rfidField = "", string home = null)
+        {
+            StartServer();
+            SharedLibState.Reset();
+            Home = home ?? Path.Combine(Path.GetTempPath(), "aerocheck-app-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Home, "Documents"));
+            File.WriteAllText(Path.Combine(Home, "field.txt"), rfidField.Replace(' ', '\n'));
+            Environment.SetEnvironmentVariable("HOME", Home);
+            Environment.SetEnvironmentVariable("AEROCHECK_DATA_DIR", Home);
+            Environment.SetEnvironmentVariable("AEROCHECK_RFID_FIELD", Path.Combine(Home, "field.txt"));
+            Host = HostShell.Start(typeof(com.solradex.emcheck.android.splash.ProgramActivity).Assembly, Path.Combine(RepoRoot, "003_RfidAeroCheck"));
+            Screen = Host.Screen();
+        }
+
+        public static string RepoRoot
+        {
+            get
+            {
+                string dir = AppContext.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "RfidAeroCheck.sln")))
+                {
+                    dir = Path.GetDirectoryName(dir);
+                }
+                return dir;
+            }
+        }
+
+        static void StartServer()
+        {
+            if (serverPort != 0)
+            {
+                return;
+            }
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            serverPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            stateDir = Path.Combine(Path.GetTempPath(), "aerocheck-server-" + Guid.NewGuid().ToString("N"));
+            string[] args = { serverPort.ToString(), Path.Combine(RepoRoot, "stubs", "AeroCheckServer", "data"), stateDir };
+            new Thread(() => AeroCheckServer.Program.Main(args)) { IsBackground = true }.Start();
+            Thread.Sleep(500);
+        }
+
+        public string Run(params string[] commands)
+        {
+            foreach (string command in commands)
+            {
+                Screen = Host.Run(command);
+                Assert.DoesNotContain("FATAL EXCEPTION", Screen);
+            }
+            return Screen;
+        }
+
+        // the settings a person enters before the first login: this machine's server, the company, the device and the SLED reader
+        public string Configure()
+        {
+            return Run("menu settings_menu_item", "type server_address 127.0.0.1", "type port " + serverPort, "type company_code AEROCO",
+                "type device_name HH01", "type device_station LHR", "select reader_type 1", "back");
+        }
+
+        public string Login(string user = "MECH1", string password = "mech1pass", bool configure = true)
+        {
+            if (configure)
+            {
+                Configure();
+            }
+            Run("type usernameEditText " + user, "type passwordEditText " + password, "click loginButton");
+            if (Screen.Contains("Welcome to AeroCheck"))
+            {
+                Run("dialog OK");
+            }
+            return Screen;
+        }
+
+        public void Dispose()
+        {
+            Host.Stop();
+        }
+    }
+}

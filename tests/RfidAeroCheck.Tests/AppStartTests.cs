@@ -1,0 +1,76 @@
+using Xunit;
+
+namespace RfidAeroCheck.Tests
+{
+    [Collection("AppManager")]
+    public class AppStartTests
+    {
+        [Fact]
+        public void ProgramStartsAtLoginAndASampleUserReachesTheMainScreen()
+        {
+            using (AppSession app = new AppSession())
+            {
+                Assert.Contains("(LoginActivity)", app.Screen);
+                string screen = app.Login();
+                Assert.Contains("(EmCheckMainActivity)", screen);
+                Assert.Contains("\"MECH1\"", screen);
+                Assert.Contains("SLED reader connected", screen);
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedWithTheServersMessage()
+        {
+            using (AppSession app = new AppSession())
+            {
+                string screen = app.Login("MECH1", "wrong");
+                Assert.Contains("(LoginActivity)", screen);
+                Assert.Contains("Invalid user ID or password", screen);
+            }
+        }
+
+        [Fact]
+        public void LoginNeedsUserPasswordAndServerSettings()
+        {
+            using (AppSession app = new AppSession())
+            {
+                Assert.Contains("Username is required.", app.Run("click loginButton"));
+                app.Run("dialog OK", "type usernameEditText MECH1", "type passwordEditText mech1pass", "click loginButton");
+                Assert.Contains("Please enter the server and company code in Settings.", app.Screen);
+            }
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndShownAgainAfterARestart()
+        {
+            string home;
+            using (AppSession app = new AppSession())
+            {
+                app.Configure();
+                home = app.Home;
+            }
+            using (AppSession app = new AppSession(home: home))
+            {
+                app.Login(configure: false);
+                string screen = app.Run("menu settings_menu_item");
+                Assert.Contains("(ViewSettingsActivity)", screen);
+                Assert.Matches("ipvalue +EditText +\"127.0.0.1\"", screen);
+                Assert.Matches("companycodevalue +EditText +\"AEROCO\"", screen);
+                Assert.Matches("readertypevalue +EditText +\"SLED\"", screen);
+            }
+        }
+
+        [Fact]
+        public void SettingsRefuseAServerNameWithItsProtocol()
+        {
+            using (AppSession app = new AppSession())
+            {
+                app.Run("menu settings_menu_item", "type server_address http://127.0.0.1", "type company_code AEROCO", "type device_name HH01",
+                    "type device_station LHR");
+                string screen = app.Run("back");
+                Assert.Contains("Do not include http/https prefix in Server Name.", screen);
+                Assert.Contains("(ChangeSettingsActivity)", screen);
+            }
+        }
+    }
+}
