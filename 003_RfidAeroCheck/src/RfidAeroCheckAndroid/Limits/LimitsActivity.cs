@@ -25,6 +25,8 @@ namespace com.solradex.emcheck.android.limits
         private List<PartLimitDetail> partLimits = new List<PartLimitDetail>();
         private string dmf;
         private string exp;
+        private bool isDmfEntered;
+        private bool isExpEntered;
         private ListView mainList;
         private Button okButton;
 
@@ -37,6 +39,8 @@ namespace com.solradex.emcheck.android.limits
             limitParams = ((ObjectWrapperForBinder)Intent.Extras.GetBinder("limitParams")).getData();
             dmf = Intent.GetStringExtra("dtDmf");
             exp = Intent.GetStringExtra("dtExp");
+            isDmfEntered = Intent.GetBooleanExtra("isDmfEntered", false);
+            isExpEntered = Intent.GetBooleanExtra("isExpEntered", false);
 
             if (limitParams.assemblyRef == "SC")
             {
@@ -65,7 +69,7 @@ namespace com.solradex.emcheck.android.limits
                 foreach (PartLimitDetail partLimit in partDetail.PartLimits.Values)
                 {
                     partLimits.Add(partLimit);
-                    if (!limits.ContainsKey(partLimit.LimitId))
+                    if (!limits.ContainsKey(partLimit.LimitId) || string.IsNullOrEmpty(limits[partLimit.LimitId].LimitDate))
                     {
                         // a date read from the tag's TEIs, or today where the limit defaults to it
                         string limitDate = string.Empty;
@@ -92,7 +96,10 @@ namespace com.solradex.emcheck.android.limits
 
         private void showLimits()
         {
+            // the manufacture and expiry dates first: with limits, the tag screen takes its dates here
             List<string> rows = new List<string>();
+            rows.Add("Manufacture date: " + (isDmfEntered ? dmf : string.Empty));
+            rows.Add("Expiry date: " + (isExpEntered ? exp : string.Empty));
             foreach (PartLimitDetail partLimit in partLimits)
             {
                 rows.Add(partLimit.Description + (partLimit.RequiredLimit ? " *" : "") + ": " + limits[partLimit.LimitId].LimitDate);
@@ -102,14 +109,15 @@ namespace com.solradex.emcheck.android.limits
 
         private void editLimit(int position)
         {
-            PartLimitDetail partLimit = partLimits[position];
+            PartLimitDetail partLimit = position > 1 ? partLimits[position - 2] : null;
+            string description = position == 0 ? "Manufacture date" : position == 1 ? "Expiry date" : partLimit.Description;
             View view = LayoutInflater.Inflate(Resource.Layout.limit_tab, null);
-            view.FindViewById<TextView>(Resource.Id.pno).Text = partLimit.Description;
+            view.FindViewById<TextView>(Resource.Id.pno).Text = description;
             EditText dateEditText = view.FindViewById<EditText>(Resource.Id.exp);
-            dateEditText.Text = limits[partLimit.LimitId].LimitDate;
+            dateEditText.Text = position == 0 ? (isDmfEntered ? dmf : string.Empty) : position == 1 ? (isExpEntered ? exp : string.Empty) : limits[partLimit.LimitId].LimitDate;
 
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-            builder.SetTitle(partLimit.Description);
+            builder.SetTitle(description);
             builder.SetView(view);
             builder.SetPositiveButton("OK", (s, e) =>
             {
@@ -120,7 +128,20 @@ namespace com.solradex.emcheck.android.limits
                     EmCheckApplication.DisplayAlertMsg(this, "Please enter the date as yyyy-MM-dd.");
                     return;
                 }
-                limits[partLimit.LimitId] = new LimitDetail(partLimit.LimitId, limitDate);
+                if (position == 0)
+                {
+                    dmf = limitDate;
+                    isDmfEntered = limitDate.Length > 0;
+                }
+                else if (position == 1)
+                {
+                    exp = limitDate;
+                    isExpEntered = limitDate.Length > 0;
+                }
+                else
+                {
+                    limits[partLimit.LimitId] = new LimitDetail(partLimit.LimitId, limitDate);
+                }
                 showLimits();
             });
             builder.SetNegativeButton("Cancel", (s, e) => { });
@@ -141,10 +162,10 @@ namespace com.solradex.emcheck.android.limits
             result.PutExtra("dtDmf", dmf);
             result.PutExtra("dtExp", exp);
             result.PutExtra("blankTag", Intent.GetBooleanExtra("blankTag", false));
-            result.PutExtra("isDmfEntered", Intent.GetBooleanExtra("isDmfEntered", false));
-            result.PutExtra("isExpEntered", Intent.GetBooleanExtra("isExpEntered", false));
-            result.PutExtra("calendarDmfEntered", Intent.GetBooleanExtra("calendarDmfEntered", false));
-            result.PutExtra("calendarExpEntered", Intent.GetBooleanExtra("calendarExpEntered", false));
+            result.PutExtra("isDmfEntered", isDmfEntered);
+            result.PutExtra("isExpEntered", isExpEntered);
+            result.PutExtra("calendarDmfEntered", isDmfEntered || Intent.GetBooleanExtra("calendarDmfEntered", false));
+            result.PutExtra("calendarExpEntered", isExpEntered || Intent.GetBooleanExtra("calendarExpEntered", false));
             result.PutExtra("menuAction", menuAction);
             SetResult(Result.Ok, result);
             Finish();
