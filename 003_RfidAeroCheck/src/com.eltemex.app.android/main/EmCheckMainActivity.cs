@@ -143,7 +143,16 @@ namespace com.solradex.emcheck.android.main
                     }
                     break;
                 case MultiScanRequest:
+                    // the tags found become the scanned tags of their positions, as after the report's rescan
+                    string reason = string.Empty;
+                    if (EltemexUtilShared.doPostMaintenance(false, ref reason) != 1)
+                    {
+                        await EmCheckApplication.DisplayAlertMsgUI(this, "No valid tags read during this scan");
+                    }
                     StartActivityForResult(typeof(ExceptionReportActivity), ExceptionReportRequest);
+                    break;
+                case ExceptionReportRequest:
+                    EmCheckApplication.saveScans(this);
                     break;
                 case CertifyScanRequest:
                     if (nextScreen.Equals("UPLOAD"))
