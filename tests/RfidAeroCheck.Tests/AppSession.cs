@@ -92,6 +92,22 @@ namespace RfidAeroCheck.Tests
             return Screen;
         }
 
+        // from the main screen: downloads the aircraft's scan control for the operation (0 scan, 1 induction) and returns to the main screen
+        public string Download(string reg, int operation = 0)
+        {
+            Run("click file_download", "type editTextAircraftReg " + reg, "select spinnerOperations " + operation, "click buttonDownload", "click buttonDownload");
+            while (Screen.Contains("-- dialog"))
+            {
+                Run("dialog OK");
+            }
+            return Screen;
+        }
+
+        public string AppFile(string name)
+        {
+            return System.IO.File.ReadAllText(Path.Combine(Home, "Documents", name));
+        }
+
         public void Dispose()
         {
             Host.Stop();
