@@ -14,6 +14,9 @@ namespace RfidAeroCheck.Tests
         static int serverPort;
         static string stateDir;
 
+        // the server replacement's state folder: what it keeps (uploads, changed passwords and PINs)
+        public static string ServerState { get { return stateDir; } }
+
         public HostShell Host { get; }
         public string Home { get; }
         public string Screen { get; private set; }
@@ -21,6 +24,7 @@ namespace RfidAeroCheck.Tests
         public AppSession(string rfidField = "", string home = null)
         {
             StartServer();
+            ResetReader();
             SharedLibState.Reset();
             Home = home ?? Path.Combine(Path.GetTempPath(), "aerocheck-app-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Home, "Documents"));
@@ -108,9 +112,23 @@ namespace RfidAeroCheck.Tests
             return System.IO.File.ReadAllText(Path.Combine(Home, "Documents", name));
         }
 
+        // as a new process of the app: the SLED connection and the listeners of an earlier session are gone
+        static void ResetReader()
+        {
+            if (com.solradex.emcheck.android.EmCheckApplication.mConnectedReader != null)
+            {
+                com.solradex.emcheck.android.EmCheckApplication.mConnectedReader.Disconnect();
+            }
+            com.solradex.emcheck.android.EmCheckApplication.mConnectedReader = null;
+            com.solradex.emcheck.android.EmCheckApplication.mReaderDevice = null;
+            com.solradex.emcheck.android.EmCheckApplication.sledInitialized = false;
+            typeof(Com.Zebra.Rfid.Api3.ReaderDevice).GetField("sled", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        }
+
         public void Dispose()
         {
             Host.Stop();
+            ResetReader();
         }
     }
 }

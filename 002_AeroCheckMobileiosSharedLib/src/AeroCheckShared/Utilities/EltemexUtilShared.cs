@@ -423,6 +423,7 @@ namespace AeroCheckSharedLib.Utilities
                     AppManager.Instance.Settings.SelectedScanControlId = fd.ScanControlId;
                     AppManager.Instance.Settings.SelectedScanControlDesc = fd.ScanControlDesc;
                     AppManager.Instance.Settings.SelectedScanControlDisplayValue = fd.DisplayValue;
+                    AppManager.Instance.Settings.SelectedScanControlTotalEquipment = fd.TotalTags;
                     if (!string.IsNullOrEmpty(fd.CheckDateTime))
                     {
                         AppManager.Instance.DataProvider.CheckDate = DateTime.ParseExact(fd.CheckDateTime.Substring(0, 10), "yyyy-MM-dd", CultureInfo.CurrentCulture);

@@ -543,6 +543,7 @@ namespace AeroCheckSharedLib.Utilities
                 EquipmentPosition tempPosition = null;
                 initTagFromAttribs(newCurrentTag, ref tempPosition, ref readTag);
                 readTag.Epc = tagEpcId;
+                readTag.Action = "S";
 
                 AppManager.Instance.DataProvider.ScannedTags.Add(currentPosition, readTag);
 

@@ -832,6 +832,7 @@ namespace com.solradex.emcheck.android.locateaircraft
             if (EltemexUtil.CurrentLocation.Length == 0)
             {
                 RunOnUiThread(() => {
+                    ShowProgress(false, "");
                     ShowMessage("Location not found!", false);
                 });
             }

@@ -119,6 +119,10 @@ namespace com.solradex.emcheck.android.login
             }
             else
             {
+                if (requestCode == ChangePinRequest)
+                {
+                    AppManager.Instance.DataProvider.CompanyConfig.ChangePinOnLogin = false;
+                }
                 ShowLoggedInScreen();
             }
         }

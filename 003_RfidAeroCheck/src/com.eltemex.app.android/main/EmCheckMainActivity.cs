@@ -38,7 +38,7 @@ namespace com.solradex.emcheck.android.main
         private const int ExceptionReportRequest = 5;
         private const int CertifyScanRequest = 6;
 
-        // the screen that the scan control being selected opens: SCAN, REPORT, CERTIFY, FEEDBACK, UPLOAD
+        // the screen that the scan control being selected opens: SCAN, REPORT, CERTIFY, FEEDBACK, UPLOAD, LAST_LOCATION
         private string nextScreen;
 
         #region controls
@@ -75,7 +75,7 @@ namespace com.solradex.emcheck.android.main
             FindViewById<Button>(Resource.Id.upload_results).Click += (a, e) => { selectScanControl(null, "UPLOAD"); };
             FindViewById<Button>(Resource.Id.show_scans).Click += (a, e) => { selectScanControl(null, "CERTIFY"); };
             FindViewById<Button>(Resource.Id.user_feedback).Click += (a, e) => { selectScanControl(null, "FEEDBACK"); };
-            FindViewById<Button>(Resource.Id.last_location).Click += (a, e) => { StartActivity(typeof(LastLocationActivity)); };
+            FindViewById<Button>(Resource.Id.last_location).Click += (a, e) => { selectScanControl(null, "LAST_LOCATION"); };
             FindViewById<Button>(Resource.Id.locate_aircraft).Click += (a, e) => { StartActivity(typeof(LocateAircraftActivity)); };
 
             connectReader();
@@ -202,6 +202,9 @@ namespace com.solradex.emcheck.android.main
                     break;
                 case "FEEDBACK":
                     StartActivity(typeof(UserFeedbackActivity));
+                    break;
+                case "LAST_LOCATION":
+                    StartActivity(typeof(LastLocationActivity));
                     break;
             }
         }

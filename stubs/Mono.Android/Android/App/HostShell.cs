@@ -465,6 +465,9 @@ namespace Android.App
                     RenderPreferences(sb, pa.Screen);
                 else
                     RenderViews(sb, top.Window.Content);
+                // a fragment without views of its own (a map) is shown by what it holds
+                foreach (Fragment f in top.FragmentManager.Fragments.Where(f => !(f is DialogFragment) && f.FragmentView == null))
+                    sb.AppendLine("  fragment " + (f.FragmentTag ?? "-") + "  " + f);
                 if (top.ActionBar.HomeAsUp || (top.OptionsMenu != null && top.OptionsMenu.Items.Any(i => i.IsVisible)))
                 {
                     var items = new List<string>();

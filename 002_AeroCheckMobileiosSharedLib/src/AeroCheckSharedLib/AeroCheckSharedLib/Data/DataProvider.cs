@@ -20,7 +20,11 @@ namespace AeroCheckSharedLib.Data
         public CompanyConfig CompanyConfig { get; set; }
         public CompanyUser CompanyUser { get; set; }
         public string CurrentMechanic { get; set; }
-        public string CompletionStatusString { get; set; }
+        // the scan screen's count: expected tags found so far (this scan and the saved one) of those found and still to scan
+        public string CompletionStatusString
+        {
+            get { return string.Format("Found {0} of {1} tags", AsTag.Count + AsTagEpc.Count, AsTag.Count + AsTagEpc.Count + TagsToScan); }
+        }
         public DateTime CheckDate { get; set; }
         public List<NameValuePair> OPERATIONS { get; set; }
         public Dictionary<string, string> SERVER_URLS { get; set; } = new Dictionary<string, string>();
@@ -67,8 +71,8 @@ namespace AeroCheckSharedLib.Data
         public MyPoint BottomRightEquipmentLocation { get; set; }
         public int EquipmentBoxHeight { get; set; }
         public int EquipmentBoxWidth { get; set; }
-        public int ExpectedTagCount { get; set; }
-        public int ScannedTagCount { get; set; }
+        public int ExpectedTagCount { get { return AeroCheckSharedLib.Utilities.EltemexUtilShared.ExpectedTagsCount; } }
+        public int ScannedTagCount { get { return ScannedTags.Count; } }
         public int TagsToScan { get; set; }
         public bool IsListLoaded { get; set; }
         public bool IsTagAdded { get; set; }

@@ -4,9 +4,10 @@ namespace AeroCheckSharedLib.Data
     public enum CallingForm
     {
         Blank, CC, ELTEMEXInductionFillMainActivity, ELTEMEXInductionMultilineFromMainActivity, EM_SELECT_REG_ACTIVITY,
-        EXCEPTION_ACTIVITY, Engineering, ExceptionReportActivity, Induct, Inducting, Induction, InductionActivity, LRU,
+        EXCEPTION_ACTIVITY, Engineering, Induct, Inducting, Induction, InductionActivity, LRU,
         MASTERCONFIG, ManualForm, MultipleExceptionReportActivity, MultipleInductionActivity, PopupForm, Remove,
-        Replacement, Reporte, ScanForm, Swap, System, Tags
+        Replacement, Reporte, ScanForm, Swap, System, Tags,
+        ExceptionReportActivity = EXCEPTION_ACTIVITY // the exception report's name for itself, as the induction screen reads it
     }
 
     public enum SerOrEPC
