@@ -28,7 +28,7 @@ namespace RfidAeroCheck.Tests
             SharedLibState.Reset();
             Home = home ?? Path.Combine(Path.GetTempPath(), "aerocheck-app-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Home, "Documents"));
-            File.WriteAllText(Path.Combine(Home, "field.txt"), rfidField.Replace(' ', '\n'));
+            PutInField(rfidField.Replace(' ', '\n'));
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("AEROCHECK_DATA_DIR", Home);
             Environment.SetEnvironmentVariable("AEROCHECK_RFID_FIELD", Path.Combine(Home, "field.txt"));
@@ -107,12 +107,18 @@ namespace RfidAeroCheck.Tests
             return Screen;
         }
 
+        // the tags the person puts in the SLED reader's field, one "EPC [user memory] [@proximity]" a line; read on every inventory
+        public void PutInField(string lines)
+        {
+            System.IO.File.WriteAllText(Path.Combine(Home, "field.txt"), lines);
+        }
+
         public string AppFile(string name)
         {
             return System.IO.File.ReadAllText(Path.Combine(Home, "Documents", name));
         }
 
-        // as a new process of the app: the SLED connection and the listeners of an earlier session are gone
+        // as a new process of the app: the SLED connection, its listeners and the tag in hand of an earlier session are gone
         static void ResetReader()
         {
             if (com.solradex.emcheck.android.EmCheckApplication.mConnectedReader != null)
@@ -122,6 +128,7 @@ namespace RfidAeroCheck.Tests
             com.solradex.emcheck.android.EmCheckApplication.mConnectedReader = null;
             com.solradex.emcheck.android.EmCheckApplication.mReaderDevice = null;
             com.solradex.emcheck.android.EmCheckApplication.sledInitialized = false;
+            com.solradex.emcheck.android.EmCheckApplication.ReadTag = null;
             typeof(Com.Zebra.Rfid.Api3.ReaderDevice).GetField("sled", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 

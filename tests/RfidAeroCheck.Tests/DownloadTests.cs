@@ -47,7 +47,7 @@ namespace RfidAeroCheck.Tests
                     app.Run("click file_download");
                     if (fromTag)
                     {
-                        File.WriteAllText(Path.Combine(app.Home, "field.txt"), AircraftTag("G-RFAB") + "\n" + EquipmentTag + "\n");
+                        app.PutInField(AircraftTag("G-RFAB") + "\n" + EquipmentTag + "\n");
                         app.Run("click buttonAircraftRegScan");
                     }
                     else
@@ -136,7 +136,7 @@ namespace RfidAeroCheck.Tests
                 Assert.Contains("(ConfirmAircraftActivity)", app.Run("click maintenance_scan"));
                 if (fromTag)
                 {
-                    File.WriteAllText(Path.Combine(app.Home, "field.txt"), AircraftTag(given) + "\n" + EquipmentTag + "\n");
+                    app.PutInField(AircraftTag(given) + "\n" + EquipmentTag + "\n");
                     Assert.Contains("aircraftRegEditText  EditText  \"" + given + "\"", app.Run("click scanButton"));
                 }
                 else
@@ -161,8 +161,7 @@ namespace RfidAeroCheck.Tests
         static string AircraftTag(string reg)
         {
             string epc = RfidUtils.encodeAs6BitHex("<B>00111011" + RfidUtils.intToBinaryString(12, 6) + "<C>#K1234\0" + reg, 16);
-            string userMemory = ("0900020000500000" + "0040" + RfidUtils.encodeAs6BitHex("<C>OIN " + reg, 16)).PadRight(128, '0');
-            return epc + " " + userMemory;
+            return epc + " " + ReadModelTests.SingleRecordTag("OIN " + reg);
         }
     }
 }

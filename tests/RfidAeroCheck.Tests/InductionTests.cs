@@ -12,17 +12,10 @@ namespace RfidAeroCheck.Tests
     {
         const string SpareEpc = "3034000000000000000186A9";
 
-        // single-record user memory (TOC header, 6-bit TEI text) as the SLED reader returns it
-        static string SingleRecordTag(string teiText)
-        {
-            return ("09000200005000000040" + RfidUtils.encodeAs6BitHex("<C>" + teiText, 16)).PadRight(128, '0');
-        }
-
         static AppSession Start(string fieldLine, string reg, int operation)
         {
-            EmCheckApplication.ReadTag = null; // a new process has no tag in hand
             AppSession app = new AppSession();
-            File.WriteAllText(Path.Combine(app.Home, "field.txt"), fieldLine + "\n");
+            app.PutInField(fieldLine + "\n");
             app.Login();
             app.Download(reg, operation);
             return app;
@@ -42,7 +35,7 @@ namespace RfidAeroCheck.Tests
         [Fact]
         public void InductionReadsTheSpareTagAndSavesItsPartSerialDatesAndLimit()
         {
-            using (AppSession app = Start(SpareEpc + " " + SingleRecordTag("PNR P01074-103*SER LV9009*UCN 100009*DMF 20250101"), "G-RFAA", 1))
+            using (AppSession app = Start(SpareEpc + " " + ReadModelTests.SingleRecordTag("PNR P01074-103*SER LV9009*UCN 100009*DMF 20250101"), "G-RFAA", 1))
             {
                 app.Run("click induction", "item list 1", "dialog Replace", "click bScan");
                 Assert.Contains("tagNumberOnEditText  EditText  \"100009\"", app.Screen);

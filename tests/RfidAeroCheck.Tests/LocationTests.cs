@@ -39,9 +39,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = LastLocationOfGRfaa())
             {
-                // a single-record tag: TOC header (DSFID, version 1.0, no descriptors, 64 bytes of user memory), then its TEIs in 6-bit code
-                string userMemory = ("0900" + "0200" + "00" + "50" + "00000040" + RfidUtils.encodeAs6BitHex("<C>MFR K1234*PNR P01074-101*SER 100001", 16)).PadRight(128, '0');
-                File.WriteAllText(Path.Combine(app.Home, "field.txt"), "3034000000000000000186A1 " + userMemory + "\n");
+                app.PutInField("3034000000000000000186A1 " + ReadModelTests.SingleRecordTag("MFR K1234*PNR P01074-101*SER 100001") + "\n");
 
                 app.Run("click performScan");
 

@@ -225,7 +225,7 @@ namespace RfidAeroCheck.Tests
             return RfidUtils.encodeAs6BitHex("<C>" + text, 16);
         }
 
-        static string SingleRecordTag(string teiText)
+        internal static string SingleRecordTag(string teiText)
         {
             return (TocHeader(0, 64) + SixBit(teiText)).PadRight(128, '0');
         }

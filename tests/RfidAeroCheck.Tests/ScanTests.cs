@@ -19,11 +19,6 @@ namespace RfidAeroCheck.Tests
             return app.Run("click StartButton", "wait 1500", "click StopButton", "click DoneButton");
         }
 
-        static void PutInField(AppSession app, string lines)
-        {
-            File.WriteAllText(Path.Combine(app.Home, "field.txt"), lines);
-        }
-
         [Fact]
         public void ScanListsTheExpectedTagsStillMissingAndIgnoresUnknownTags()
         {
@@ -76,7 +71,7 @@ namespace RfidAeroCheck.Tests
             using (AppSession app = new AppSession(A1 + " " + A3))
             {
                 ScanAircraft(app);
-                PutInField(app, A1 + "\n" + A3 + "\n" + A2 + " @35\n");
+                app.PutInField(A1 + "\n" + A3 + "\n" + A2 + " @35\n");
                 string screen = app.Run("item list 1", "dialog Locate");
                 Assert.Contains("tagToLocateTextView  TextView  \"" + A2 + "\"", screen);
                 Assert.Contains("\"Seat 1B\"", screen);
@@ -124,7 +119,7 @@ namespace RfidAeroCheck.Tests
                 {
                     app.Run("click save_btn", "dialog Yes", "click exception_report");
                 }
-                PutInField(app, A1 + "\n" + A3 + "\n" + (inField ? A2 + " @60\n" : ""));
+                app.PutInField(A1 + "\n" + A3 + "\n" + (inField ? A2 + " @60\n" : ""));
                 string screen = app.Run("item list 1", "dialog Locate", "wait 300");
                 Assert.Contains("progress " + (inField ? 60 : 0) + "/100", screen);
                 Assert.Equal(!enabled, screen.Contains("markScannedButton  Button  \"Mark Scanned\"  [disabled]"));

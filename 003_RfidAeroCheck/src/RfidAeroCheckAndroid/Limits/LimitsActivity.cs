@@ -98,13 +98,27 @@ namespace com.solradex.emcheck.android.limits
         {
             // the manufacture and expiry dates first: with limits, the tag screen takes its dates here
             List<string> rows = new List<string>();
-            rows.Add("Manufacture date: " + (isDmfEntered ? dmf : string.Empty));
-            rows.Add("Expiry date: " + (isExpEntered ? exp : string.Empty));
-            foreach (PartLimitDetail partLimit in partLimits)
+            rows.Add("Manufacture date: " + rowDate(0));
+            rows.Add("Expiry date: " + rowDate(1));
+            for (int i = 0; i < partLimits.Count; i++)
             {
-                rows.Add(partLimit.Description + (partLimit.RequiredLimit ? " *" : "") + ": " + limits[partLimit.LimitId].LimitDate);
+                rows.Add(partLimits[i].Description + (partLimits[i].RequiredLimit ? " *" : "") + ": " + rowDate(i + 2));
             }
             mainList.Adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleListItem1, rows);
+        }
+
+        // the date a row of the list shows: the manufacture date, the expiry date, then each limit's
+        private string rowDate(int position)
+        {
+            if (position == 0)
+            {
+                return isDmfEntered ? dmf : string.Empty;
+            }
+            if (position == 1)
+            {
+                return isExpEntered ? exp : string.Empty;
+            }
+            return limits[partLimits[position - 2].LimitId].LimitDate;
         }
 
         private void editLimit(int position)
@@ -114,7 +128,7 @@ namespace com.solradex.emcheck.android.limits
             View view = LayoutInflater.Inflate(Resource.Layout.limit_tab, null);
             view.FindViewById<TextView>(Resource.Id.pno).Text = description;
             EditText dateEditText = view.FindViewById<EditText>(Resource.Id.exp);
-            dateEditText.Text = position == 0 ? (isDmfEntered ? dmf : string.Empty) : position == 1 ? (isExpEntered ? exp : string.Empty) : limits[partLimit.LimitId].LimitDate;
+            dateEditText.Text = rowDate(position);
 
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
             builder.SetTitle(description);

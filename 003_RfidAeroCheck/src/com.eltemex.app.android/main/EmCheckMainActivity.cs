@@ -296,9 +296,10 @@ namespace com.solradex.emcheck.android.main
                 DisplayMetrics metrics = new DisplayMetrics();
                 WindowManager.DefaultDisplay.GetMetrics(metrics);
                 await EltemexXmlHandler.parseXml(EltemexUtilShared.buildRfidFileNamePath(reg, scanControlId), metrics.WidthPixels, false, this);
-                if (File.Exists(EltemexUtilShared.buildPartsFileNamePath(reg, scanControlId)))
+                string partsFile = EltemexUtilShared.buildPartsFileNamePath(reg, scanControlId);
+                if (File.Exists(partsFile))
                 {
-                    GenericXmlHandler.readPartsXml(EltemexUtilShared.buildPartsFileNamePath(reg, scanControlId));
+                    GenericXmlHandler.readPartsXml(partsFile);
                 }
 
                 string scanFile = EltemexUtilShared.buildScanFileNamePath(reg, scanControlId);
