@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Xml.Linq;
 using Android.App;
 using Xunit;
 
@@ -96,6 +98,13 @@ namespace RfidAeroCheck.Tests
             return Screen;
         }
 
+        // logged in as MECH1 and the aircraft's scan control downloaded for the operation (0 scan, 1 induction): the main screen
+        public string LoginAndDownload(string reg, int operation = 0)
+        {
+            Login();
+            return Download(reg, operation);
+        }
+
         // from the main screen: downloads the aircraft's scan control for the operation (0 scan, 1 induction) and returns to the main screen
         public string Download(string reg, int operation = 0)
         {
@@ -111,6 +120,25 @@ namespace RfidAeroCheck.Tests
         public void PutInField(string lines)
         {
             System.IO.File.WriteAllText(Path.Combine(Home, "field.txt"), lines);
+        }
+
+        // a user of the server replacement's state copy, added (or reset) when the attributes are given
+        public static XElement ServerUser(string code, params string[] attributes)
+        {
+            string file = Path.Combine(ServerState, "users.xml");
+            XDocument users = XDocument.Load(File.Exists(file) ? file : Path.Combine(RepoRoot, "stubs", "AeroCheckServer", "data", "users.xml"));
+            if (attributes.Length > 0)
+            {
+                users.Root.Elements().Where(u => (string)u.Attribute("userCode") == code).Remove();
+                XElement user = new XElement("companyuser", new XAttribute("userCode", code), new XAttribute("scanCertificationEnabled", "Y"));
+                for (int i = 0; i < attributes.Length; i += 2)
+                {
+                    user.SetAttributeValue(attributes[i], attributes[i + 1]);
+                }
+                users.Root.Add(user);
+                users.Save(file);
+            }
+            return users.Root.Elements().Single(u => (string)u.Attribute("userCode") == code);
         }
 
         public string AppFile(string name)

@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace RfidAeroCheck.Tests
@@ -26,6 +27,22 @@ namespace RfidAeroCheck.Tests
                 string screen = app.Login("MECH1", "wrong");
                 Assert.Contains("(LoginActivity)", screen);
                 Assert.Contains("Invalid user ID or password", screen);
+            }
+        }
+
+        [Fact]
+        public void ForgotPasswordGivesTheMailedTemporaryPasswordAndRefusesTheOldOne()
+        {
+            using (AppSession app = new AppSession())
+            {
+                AppSession.ServerUser("FGT1", "password", "fgt1pass");
+                app.Configure();
+                Assert.Contains("A new password has been sent to FGT1.", app.Run("type usernameEditText FGT1", "menu forgot_password_menu_item"));
+                string temporary = File.ReadAllText(Path.Combine(AppSession.ServerState, "mail", "FGT1.txt")).Trim().Split(' ')[4];
+                app.Run("dialog OK");
+                Assert.Contains("Invalid user ID or password", app.Login("FGT1", "fgt1pass", false));
+                app.Run("dialog OK");
+                Assert.Contains("(ChangePasswordActivity)", app.Login("FGT1", temporary, false));
             }
         }
 

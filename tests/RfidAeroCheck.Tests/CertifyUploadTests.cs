@@ -1,7 +1,5 @@
 using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
-using System.Xml.Linq;
 using Xunit;
 
 namespace RfidAeroCheck.Tests
@@ -16,8 +14,7 @@ namespace RfidAeroCheck.Tests
         static AppSession Scanned(string field)
         {
             AppSession app = new AppSession(field);
-            app.Login();
-            app.Download("G-RFAB");
+            app.LoginAndDownload("G-RFAB");
             app.Run("click maintenance_scan", "click StartButton", "wait 1500", "click StopButton", "click DoneButton", "click save_btn", "dialog Yes");
             Assert.Contains("(EmCheckMainActivity)", app.Screen);
             return app;
@@ -26,25 +23,6 @@ namespace RfidAeroCheck.Tests
         static string Sign(AppSession app, string user, string pin)
         {
             return app.Run("type userIdEditText " + user, "type pinEditText " + pin, "click signButton", "wait 500");
-        }
-
-        // a user of the server replacement's state copy, added (or reset) when the attributes are given
-        static XElement ServerUser(string code, params string[] attributes)
-        {
-            string file = Path.Combine(AppSession.ServerState, "users.xml");
-            XDocument users = XDocument.Load(File.Exists(file) ? file : Path.Combine(AppSession.RepoRoot, "stubs", "AeroCheckServer", "data", "users.xml"));
-            if (attributes.Length > 0)
-            {
-                users.Root.Elements().Where(u => (string)u.Attribute("userCode") == code).Remove();
-                XElement user = new XElement("companyuser", new XAttribute("userCode", code), new XAttribute("scanCertificationEnabled", "Y"));
-                for (int i = 0; i < attributes.Length; i += 2)
-                {
-                    user.SetAttributeValue(attributes[i], attributes[i + 1]);
-                }
-                users.Root.Add(user);
-                users.Save(file);
-            }
-            return users.Root.Elements().Single(u => (string)u.Attribute("userCode") == code);
         }
 
         static string TraceId(AppSession app)
@@ -73,13 +51,13 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = Scanned(Cpt + " " + Fo))
             {
-                ServerUser("CERT2", "password", "cert2pass", "pin", "4444", "changePasswordOnLogin", "N", "changePinOnLogin", "Y");
+                AppSession.ServerUser("CERT2", "password", "cert2pass", "pin", "4444", "changePasswordOnLogin", "N", "changePinOnLogin", "Y");
                 app.Run("click show_scans", "click #3");
                 Assert.Contains("logonUsernameEditText  EditText  \"CERT2\"", Sign(app, "CERT2", "4444"));
                 app.Run("type logonOldPasswordEditText 4444", "type logonNewPasswordEditText 6666", "type logonConfirmPasswordEditText 6666", "click updateButton", "wait 500");
                 Assert.Contains("(EmCheckMainActivity)", app.Screen);
-                Assert.Equal("6666", (string)ServerUser("CERT2").Attribute("pin"));
-                Assert.Equal("N", (string)ServerUser("CERT2").Attribute("changePinOnLogin"));
+                Assert.Equal("6666", (string)AppSession.ServerUser("CERT2").Attribute("pin"));
+                Assert.Equal("N", (string)AppSession.ServerUser("CERT2").Attribute("changePinOnLogin"));
                 Assert.Contains("status=\"Signed\"", app.AppFile("files.xml"));
             }
         }
@@ -89,19 +67,19 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = new AppSession(Cpt + " " + Fo))
             {
-                ServerUser("CHG1", "password", "chg1pass", "pin", "3333", "changePasswordOnLogin", "Y", "changePinOnLogin", "Y");
+                AppSession.ServerUser("CHG1", "password", "chg1pass", "pin", "3333", "changePasswordOnLogin", "Y", "changePinOnLogin", "Y");
                 Assert.Contains("(ChangePasswordActivity)", app.Login("CHG1", "chg1pass"));
                 app.Run("type logonOldPasswordEditText chg1pass", "type logonNewPasswordEditText newpass1", "type logonConfirmPasswordEditText newpass2", "click updateButton");
                 Assert.Contains("New passwords do not match.", app.Screen);
-                Assert.Equal("chg1pass", (string)ServerUser("CHG1").Attribute("password"));
+                Assert.Equal("chg1pass", (string)AppSession.ServerUser("CHG1").Attribute("password"));
                 app.Run("dialog OK", "type logonConfirmPasswordEditText newpass1", "click updateButton", "wait 500");
                 Assert.Contains("(ChangePinActivity)", app.Screen);
                 app.Run("type logonOldPasswordEditText 3333", "type logonNewPasswordEditText 5555", "type logonConfirmPasswordEditText 5556", "click updateButton");
                 Assert.Contains("New pins do not match.", app.Screen);
                 app.Run("dialog OK", "type logonConfirmPasswordEditText 5555", "click updateButton", "wait 500");
                 Assert.Contains("(EmCheckMainActivity)", app.Screen);
-                Assert.Equal("newpass1", (string)ServerUser("CHG1").Attribute("password"));
-                Assert.Equal("5555", (string)ServerUser("CHG1").Attribute("pin"));
+                Assert.Equal("newpass1", (string)AppSession.ServerUser("CHG1").Attribute("password"));
+                Assert.Equal("5555", (string)AppSession.ServerUser("CHG1").Attribute("pin"));
 
                 // the PIN change asked at login is done: another user certifies without being asked to change his
                 app.Download("G-RFAB");
@@ -116,8 +94,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = new AppSession())
             {
-                app.Login();
-                app.Download("G-RFAB");
+                app.LoginAndDownload("G-RFAB");
                 app.Run("click user_feedback", "type userFeedBackEditText Galley G2 placard loose", "click Button2");
                 Assert.Contains("<userFeedback key=\"G-RFAB_2001\">Galley G2 placard loose</userFeedback>", app.AppFile("userfeedback.xml"));
                 Assert.Contains("\"Galley G2 placard loose\"", app.Run("click user_feedback"));

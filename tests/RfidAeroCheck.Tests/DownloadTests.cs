@@ -21,8 +21,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = new AppSession())
             {
-                app.Login();
-                Assert.Contains("(EmCheckMainActivity)", app.Download("G-RFAA"));
+                Assert.Contains("(EmCheckMainActivity)", app.LoginAndDownload("G-RFAA"));
                 Assert.Contains("scanControlId=\"1001\"", app.AppFile("G-RFAA_1001_rfid.xml"));
                 Assert.Contains("P01074-101", app.AppFile("G-RFAA_1001_parts.xml"));
                 Assert.True(new FileInfo(Path.Combine(app.Home, "Documents", "IMG_AEROCO_G-RFAA_1001.png")).Length > 0);
@@ -88,8 +87,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = new AppSession())
             {
-                app.Login();
-                app.Download("G-RFAA");
+                app.LoginAndDownload("G-RFAA");
                 app.Download("G-RFAB");
                 string list = app.Run("click maintenance_scan");
                 Assert.Contains("(SelectRegTypeActivity)", list);
@@ -107,8 +105,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = new AppSession())
             {
-                app.Login();
-                app.Download("G-RFAA");
+                app.LoginAndDownload("G-RFAA");
                 app.Download("G-RFAB");
                 string summary = app.Run("click show_scans");
                 Assert.Contains("(ShowScanControlSummary)", summary);
@@ -131,8 +128,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = new AppSession())
             {
-                app.Login();
-                app.Download("G-RFAA");
+                app.LoginAndDownload("G-RFAA");
                 Assert.Contains("(ConfirmAircraftActivity)", app.Run("click maintenance_scan"));
                 if (fromTag)
                 {

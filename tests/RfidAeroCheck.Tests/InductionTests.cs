@@ -16,8 +16,7 @@ namespace RfidAeroCheck.Tests
         {
             AppSession app = new AppSession();
             app.PutInField(fieldLine + "\n");
-            app.Login();
-            app.Download(reg, operation);
+            app.LoginAndDownload(reg, operation);
             return app;
         }
 

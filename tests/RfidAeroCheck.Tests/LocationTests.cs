@@ -15,8 +15,7 @@ namespace RfidAeroCheck.Tests
         static AppSession LastLocationOfGRfaa()
         {
             AppSession app = new AppSession();
-            app.Login();
-            app.Download("G-RFAA");
+            app.LoginAndDownload("G-RFAA");
             Assert.Contains("Aircraft Reg: G-RFAA", app.Run("click last_location"));
             return app;
         }

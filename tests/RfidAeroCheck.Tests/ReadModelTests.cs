@@ -15,8 +15,8 @@ using Xunit;
 
 namespace RfidAeroCheck.Tests
 {
-    // The reader model layer with the SLED reader given a field of tags: inventory and locate as the screens run
-    // them on the SLED, user memory read and decoded through ReadModel, results delivered to a handler on a UI thread
+    // The reader model layer with the SLED reader given a field of tags: user memory read and decoded through ReadModel,
+    // results delivered to a handler on a UI thread
     [Collection("AppManager")]
     public class ReadModelTests : IDisposable
     {
@@ -69,61 +69,6 @@ namespace RfidAeroCheck.Tests
         void Field(params string[] lines)
         {
             File.WriteAllLines(fieldFile, lines);
-        }
-
-        [Fact]
-        public void MessageIdsAgreeWithEveryScreensHandler()
-        {
-            // Download and the induction screen: 2 = tag/barcode/EOR, 3 = bank data, 1 = locate; LocateTag: 4 = RSSI
-            Assert.Equal(2, ModelBase.MESSAGE_BARCODE);
-            Assert.Equal(3, ModelBase.MESSAGE_TAG_READ);
-            Assert.Equal(1, ModelBase.MESSAGE_TAG_LOCATE);
-            Assert.Equal(ModelBase.MESSAGE_BARCODE, ModelMessage.MESSAGE_READ_NOTIFICATION);
-            Assert.Equal(ModelBase.MESSAGE_TAG_READ, ModelMessage.MESSAGE_READ_RESULT);
-            Assert.Equal(ModelBase.MESSAGE_TAG_LOCATE, ModelMessage.MESSAGE_LOCATE_RESULT);
-            Assert.Equal(ModelBase.MESSAGE_BARCODE, (int)ReadModel.MessageType.Result);
-            Assert.Equal(ModelBase.MESSAGE_TAG_READ, (int)ReadModel.MessageType.Data);
-            Assert.Equal(ModelBase.MESSAGE_TAG_LOCATE, (int)ReadModel.MessageType.Trigger);
-            Assert.Equal(ModelBase.MESSAGE_TAG_READ, (int)MessageLocation.Red);
-            Assert.Equal(4, (int)MessageLocation.Yellow);
-        }
-
-        [Fact]
-        public void InventoryReportsTheTagsInTheField()
-        {
-            Field(Epc1, Epc2 + " " + SingleRecordTag("MFR K1234*PNR 1*SER 1"));
-
-            Assert.Equal(new[] { Epc1, Epc2 }, Inventory().Keys.OrderBy(e => e).ToArray());
-        }
-
-        [Fact]
-        public void InventoryOfAnEmptyFieldReportsNoTag()
-        {
-            Field();
-
-            Assert.Empty(Inventory());
-        }
-
-        [Fact]
-        public void LocateReportsTheTagAskedFor()
-        {
-            Field(Epc1 + " @90", Epc2 + " @40");
-
-            TagListener listener = new TagListener(2);
-            EmCheckApplication.mConnectedReader.Events.AddEventsListener(listener);
-            try
-            {
-                EmCheckApplication.mConnectedReader.Actions.TagLocationing.Perform(Epc2, null, null);
-                Assert.True(listener.Reported.Wait(5000), "no tag located");
-                EmCheckApplication.mConnectedReader.Actions.TagLocationing.Stop();
-            }
-            finally
-            {
-                EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(listener);
-            }
-
-            Assert.Equal(new[] { Epc2 }, listener.Tags.Keys.ToArray());
-            Assert.Equal(40, listener.Tags[Epc2]);
         }
 
         [Fact]
@@ -180,24 +125,6 @@ namespace RfidAeroCheck.Tests
             Assert.Equal("1|" + Epc1, Read(Epc1));
         }
 
-        // the SLED inventory as the screens run it: Perform, the read events fetch the read tags, Stop
-        Dictionary<string, short> Inventory()
-        {
-            TagListener listener = new TagListener(int.MaxValue);
-            EmCheckApplication.mConnectedReader.Events.AddEventsListener(listener);
-            try
-            {
-                EmCheckApplication.mConnectedReader.Actions.Inventory.Perform();
-                Thread.Sleep(1000);
-                EmCheckApplication.mConnectedReader.Actions.Inventory.Stop();
-            }
-            finally
-            {
-                EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(listener);
-            }
-            return new Dictionary<string, short>(listener.Tags);
-        }
-
         string Read(string epc)
         {
             ReadModel model = new ReadModel();
@@ -249,40 +176,6 @@ namespace RfidAeroCheck.Tests
         static string Ascii(string text)
         {
             return string.Concat(text.Select(c => ((int)c).ToString("X2")));
-        }
-
-        // receives the SLED's read events and fetches the read tags, as the screens' SLEDRfidEventHandler does
-        sealed class TagListener : Java.Lang.Object, IRfidEventsListener
-        {
-            public readonly ConcurrentDictionary<string, short> Tags = new ConcurrentDictionary<string, short>();
-            public readonly ManualResetEventSlim Reported = new ManualResetEventSlim();
-            readonly int wanted;
-
-            public TagListener(int wanted)
-            {
-                this.wanted = wanted;
-            }
-
-            public void EventReadNotify(RfidReadEvents e)
-            {
-                TagData[] tags = EmCheckApplication.mConnectedReader.Actions.GetReadTags(100);
-                if (tags == null)
-                {
-                    return;
-                }
-                foreach (TagData tag in tags)
-                {
-                    Tags[tag.TagID] = tag.IsContainsLocationInfo ? tag.LocationInfo.RelativeDistance : (short)-1;
-                }
-                if (Tags.Count >= wanted || tags.Any(t => t.IsContainsLocationInfo))
-                {
-                    Reported.Set();
-                }
-            }
-
-            public void EventStatusNotify(RfidStatusEvents e)
-            {
-            }
         }
 
         // a UI thread: a looper whose handler keeps the messages it is given

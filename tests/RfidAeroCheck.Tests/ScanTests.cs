@@ -12,8 +12,7 @@ namespace RfidAeroCheck.Tests
         // from the main screen: the aircraft confirmed by its typed registration, one scan with the tags in the field, Done
         static string ScanAircraft(AppSession app)
         {
-            app.Login();
-            app.Download("G-RFAA");
+            app.LoginAndDownload("G-RFAA");
             app.Run("click maintenance_scan", "type aircraftRegEditText OIN G-RFAA", "click nextButton");
             Assert.Contains("\"Found 0 of 4 tags\"", app.Screen);
             return app.Run("click StartButton", "wait 1500", "click StopButton", "click DoneButton");
@@ -24,8 +23,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = new AppSession("303400000000000000030D41 3034000000000000000186A9"))
             {
-                app.Login();
-                app.Download("G-RFAB");
+                app.LoginAndDownload("G-RFAB");
                 string screen = app.Run("click maintenance_scan");
                 Assert.Contains("[1] Captain seat", screen);
                 screen = app.Run("click StartButton", "wait 1000");
@@ -132,8 +130,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = new AppSession(A1 + " " + A2 + " " + A3 + " 3034000000000000000186A4"))
             {
-                app.Login();
-                app.Download("G-RFAA");
+                app.LoginAndDownload("G-RFAA");
                 string screen = app.Run("click maintenance_scan", "type aircraftRegEditText OIN G-RFAA", "click nextButton", "click StartButton", "wait 500");
                 Assert.Contains("\"Found 4 of 4 tags\"", screen);
                 Assert.Contains("StopButton  Button  \"Stop\"  [disabled]", screen);

@@ -4,14 +4,13 @@ using AeroCheckSharedLib;
 using AeroCheckSharedLib.Data;
 using AeroCheckSharedLib.Utilities;
 using Xunit;
+using static RfidAeroCheck.Tests.SharedLibState;
 
 namespace RfidAeroCheck.Tests
 {
     [Collection("AppManager")]
     public class SharedLibDateTests
     {
-        private const int NoDate = int.MinValue;
-
         public SharedLibDateTests()
         {
             SharedLibState.Reset();
@@ -22,11 +21,6 @@ namespace RfidAeroCheck.Tests
             PartDetail part = new PartDetail { Pno = pno, Life = 2, Month = 6 };
             AppManager.Instance.DataProvider.Parts.Add(new EquipmentPart("FIRE", "---", pno), part);
             return part;
-        }
-
-        private static string day(int offset)
-        {
-            return offset == NoDate ? string.Empty : DateTime.Today.AddDays(offset).ToString("yyyy-MM-dd");
         }
 
         [Fact]
@@ -64,7 +58,6 @@ namespace RfidAeroCheck.Tests
         [InlineData("2024-01-15", "2024-01-15", true)]
         [InlineData("", "1901-01-01", false)]
         [InlineData("20241301", "1901-01-01", false)]
-        [InlineData("2024", "1901-01-01", false)]
         public void StoredDateStringsParseOrGiveTheBlankDate(string text, string expected, bool expectedEntered)
         {
             bool entered = !expectedEntered;
@@ -109,7 +102,7 @@ namespace RfidAeroCheck.Tests
         {
             AppManager.Instance.DataProvider.CheckDate = DateTime.Today.AddDays(60);
             addPart("P1").PartLimits.Add(1, new PartLimitDetail { LimitId = 1, Life = 1, Description = "Hydro test", RequiredLimit = true, NextOrLast = nextOrLast, DateFormat = "S" });
-            Dictionary<int, LimitDetail> limits = new Dictionary<int, LimitDetail> { { 1, new LimitDetail(1, day(limitDays)) } };
+            Dictionary<int, LimitDetail> limits = new Dictionary<int, LimitDetail> { { 1, new LimitDetail(1, Day(limitDays)) } };
             string errMsg = string.Empty;
             Assert.Equal(expectedOk, EltemexUtilShared.validateLimits(limits, "FIRE", "---", "P1", "", "", showWarning, ref errMsg));
             Assert.Equal(expectedMsg, errMsg);

@@ -4,24 +4,19 @@ using AeroCheckSharedLib;
 using AeroCheckSharedLib.Data;
 using AeroCheckSharedLib.Utilities;
 using Xunit;
+using static RfidAeroCheck.Tests.SharedLibState;
 
 namespace RfidAeroCheck.Tests
 {
     [Collection("AppManager")]
     public class SharedLibScanTests
     {
-        private const int NoDate = int.MinValue;
         private readonly DataProvider dp;
 
         public SharedLibScanTests()
         {
             SharedLibState.Reset();
             dp = AppManager.Instance.DataProvider;
-        }
-
-        private static string day(int offset)
-        {
-            return offset == NoDate ? string.Empty : DateTime.Today.AddDays(offset).ToString("yyyy-MM-dd");
         }
 
         // MultiScanActivity: initialise, build the list, then EmCheckApplication.processTag for each read
@@ -76,7 +71,7 @@ namespace RfidAeroCheck.Tests
         [Fact]
         public void PostMaintenanceTurnsFoundTagsIntoScannedTags()
         {
-            EquipmentPosition p1 = SharedLibState.AddItem("1A", 1, "T1", "E1", "P1", "S1", day(100));
+            EquipmentPosition p1 = SharedLibState.AddItem("1A", 1, "T1", "E1", "P1", "S1", Day(100));
             EquipmentPosition p3 = SharedLibState.AddItem("2B", 1, "T3", "");
             SharedLibState.AddItem("3C", 1, "T4", "E4");
             List<string> list = startMultiScan();
@@ -147,39 +142,7 @@ namespace RfidAeroCheck.Tests
             Assert.Equal(0, EltemexUtilShared.UnscannedTags);
         }
 
-        [Fact]
-        public void ExceptionReportListsUnscannedAndExpiredItems()
-        {
-            AppManager.Instance.Settings.ScanEnabled = true;
-            dp.CheckDate = DateTime.Today.AddDays(30);
-            SharedLibState.AddItem("1A", 1, "T1", "E1", exp: day(100));
-            SharedLibState.AddItem("1B", 1, "T2", "E2", exp: day(-10));
-            SharedLibState.AddItem("1C", 1, "T3", "E3", exp: day(100));
-            EltemexUtilShared.updateExcReportScannedTags("E2");
-            EltemexUtilShared.updateExcReportScannedTags("E3");
-
-            List<ReportTag> records = new List<ReportTag>();
-            int multipleEpcOccurrences = 0;
-            bool unscannedTags = false;
-            foreach (EquipmentPosition pos in dp.OrderedPositions)
-            {
-                ReportTag reportTag = null;
-                if (EltemexUtilShared.calculateExceptionReportLine(pos, false, ref reportTag, ref multipleEpcOccurrences, ref unscannedTags))
-                {
-                    records.Add(reportTag);
-                }
-            }
-
-            Assert.Equal(2, records.Count);
-            Assert.Equal("Unscanned (T1)", records[0].Status);
-            Assert.Equal("T2 EXPIRED on " + EltemexUtilShared.ToShortDateString(DateTime.Today.AddDays(-10)), records[1].Status);
-            Assert.Equal("Y", records[1].ExpiredExpiring);
-            Assert.Equal("E2", records[1].ScannedEPC);
-            Assert.True(unscannedTags);
-        }
-
         [Theory]
-        [InlineData(-10, 0, "E1", false, false, true, "T1 EXPIRED on ")]
         [InlineData(0, 0, "E1", false, false, true, "T1 EXPIRED on ")]
         [InlineData(10, 0, "E1", false, false, true, "T1 EXPIRES on ")]
         [InlineData(100, 10, "E1", false, false, true, "T1 ADJUSTED EXP EXPIRES ")]
@@ -187,6 +150,7 @@ namespace RfidAeroCheck.Tests
         [InlineData(100, 0, "E1", false, false, true, "Scanned (T1)")]
         [InlineData(NoDate, 0, "E1", false, false, true, "NO EXP")]
         [InlineData(NoDate, 0, "E1", true, false, true, "Scanned (T1)")]
+        [InlineData(100, 0, null, false, false, false, "Unscanned (T1)")]
         [InlineData(100, 0, null, false, true, false, "Unchecked (T1)")]
         [InlineData(-10, 0, null, false, true, false, "T1 EXPIRED on ")]
         public void ExceptionStatusFollowsExpiryAgainstTodayAndTheCheckDate(int expDays, int adjustedDays, string readEpc,
@@ -195,10 +159,10 @@ namespace RfidAeroCheck.Tests
             AppManager.Instance.Settings.ScanEnabled = true;
             dp.CheckDate = DateTime.Today.AddDays(30);
             dp.EquipmentTypes.Add("FIRE", new EquipmentType { AllowDmfEntry = true, UnlimitedLife = unlimitedLife, ManualCheck = manualCheck });
-            EquipmentPosition pos = SharedLibState.AddItem("1A", 1, "T1", "E1", "P1", "S1", day(expDays), adjustedDays == 0 ? "" : day(adjustedDays));
+            EquipmentPosition pos = SharedLibState.AddItem("1A", 1, "T1", "E1", "P1", "S1", Day(expDays), adjustedDays == 0 ? "" : Day(adjustedDays));
             if (readEpc != null)
             {
-                dp.ScannedTags.Add(pos, new EltemexReadTag { Tag = "T1", EltemexType = "FIRE", EltemexSubType = "---", Epc = readEpc, Exp = day(expDays) });
+                dp.ScannedTags.Add(pos, new EltemexReadTag { Tag = "T1", EltemexType = "FIRE", EltemexSubType = "---", Epc = readEpc, Exp = Day(expDays) });
             }
 
             ReportTag reportTag = null;

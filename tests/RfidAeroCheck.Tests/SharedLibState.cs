@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using AeroCheckSharedLib;
 using AeroCheckSharedLib.Data;
@@ -8,6 +9,14 @@ namespace RfidAeroCheck.Tests
     // a fresh AppManager state for each test, and scan-control items loaded the way EltemexXmlHandler loads them
     internal static class SharedLibState
     {
+        // a blank date, or today moved by a number of days, as the scan control writes dates
+        public const int NoDate = int.MinValue;
+
+        public static string Day(int offset)
+        {
+            return offset == NoDate ? string.Empty : DateTime.Today.AddDays(offset).ToString("yyyy-MM-dd");
+        }
+
         public static void Reset()
         {
             foreach (string field in new[] { "dataProvider", "settings" })
