@@ -141,6 +141,17 @@ namespace RfidAeroCheck.Tests
             return users.Root.Elements().Single(u => (string)u.Attribute("userCode") == code);
         }
 
+        // the test's own copy of the company data with attributes changed ("name", "value" pairs): the server answers it until the session ends
+        public static void Company(params string[] attributes)
+        {
+            XDocument company = XDocument.Load(Path.Combine(RepoRoot, "stubs", "AeroCheckServer", "data", "company.xml"));
+            for (int i = 0; i < attributes.Length; i += 2)
+            {
+                company.Root.SetAttributeValue(attributes[i], attributes[i + 1]);
+            }
+            company.Save(Path.Combine(ServerState, "company.xml"));
+        }
+
         public string AppFile(string name)
         {
             return System.IO.File.ReadAllText(Path.Combine(Home, "Documents", name));
@@ -164,6 +175,7 @@ namespace RfidAeroCheck.Tests
         {
             Host.Stop();
             ResetReader();
+            File.Delete(Path.Combine(stateDir, "company.xml"));
         }
     }
 }

@@ -12,10 +12,41 @@ namespace RfidAeroCheck.Tests
             using (AppSession app = new AppSession())
             {
                 Assert.Contains("(LoginActivity)", app.Screen);
+                Assert.Contains("productVersionTextView  TextView  \"Version: 6.5.2\"", app.Screen);
                 string screen = app.Login();
                 Assert.Contains("(EmCheckMainActivity)", screen);
                 Assert.Contains("\"MECH1\"", screen);
                 Assert.Contains("SLED reader connected", screen);
+            }
+        }
+
+        [Fact]
+        public void LocateAircraftAndUserFeedbackAreShownOnlyWhereTheCompanyEnablesThem()
+        {
+            using (AppSession app = new AppSession())
+            {
+                AppSession.Company("enableLocateAircraft", "N", "userFeedback", "N");
+                string screen = app.Login();
+                Assert.Contains("locate_aircraft  Button  \"Locate Aircraft\"  [hidden]", screen);
+                Assert.Contains("user_feedback  Button  \"User Feedback\"  [hidden]", screen);
+            }
+        }
+
+        // data of the old company not yet uploaded: the login to another company asks before clearing it, and No keeps it
+        [Fact]
+        public void LoginToAnotherCompanyAsksBeforeClearingDataNotYetUploaded()
+        {
+            using (AppSession app = new AppSession())
+            {
+                app.LoginAndDownload("G-RFAB");
+                app.Run("click user_feedback", "type userFeedBackEditText Placard loose", "click Button2", "click logoutButton");
+                Assert.Contains("dataToUploadTextView  TextView  \"Data to upload\"", app.Screen);
+                AppSession.Company("companyCode", "AEROCO2", "enableClearDataPromptOnLogin", "Y");
+                app.Run("menu settings_menu_item", "type company_code AEROCO2", "back");
+                Assert.Contains("If you continue you will delete the data not yet uploaded", app.Login(configure: false));
+                Assert.Contains("(EmCheckMainActivity)", app.Run("dialog No", "dialog OK"));
+                Assert.True(File.Exists(Path.Combine(app.Home, "Documents", "G-RFAB_2001_rfid.xml")));
+                Assert.Contains("Placard loose", app.AppFile("userfeedback.xml"));
             }
         }
 

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RfidAeroCheck.Tests
 {
-    // G-RFAB scan control 2001: CPT ...030D41, FO ...030D42, G2 ...030D43; AEROCO requires certification, warns over 50% unscanned
+    // G-RFAB scan control 2001: CPT ...030D41, FO ...030D42 and ...030D44, G2 ...030D43; AEROCO requires certification, warns over 50% unscanned
     [Collection("AppManager")]
     public class CertifyUploadTests
     {
@@ -15,7 +15,7 @@ namespace RfidAeroCheck.Tests
         {
             AppSession app = new AppSession(field);
             app.LoginAndDownload("G-RFAB");
-            app.Run("click maintenance_scan", "click StartButton", "wait 1500", "click StopButton", "click DoneButton", "click save_btn", "dialog Yes");
+            app.Run("click maintenance_scan", "click StartButton", "wait 1500", "click StopButton", "click DoneButton", "dialog OK", "click save_btn", "dialog Yes");
             Assert.Contains("(EmCheckMainActivity)", app.Screen);
             return app;
         }
@@ -83,7 +83,7 @@ namespace RfidAeroCheck.Tests
 
                 // the PIN change asked at login is done: another user certifies without being asked to change his
                 app.Download("G-RFAB");
-                app.Run("click maintenance_scan", "click StartButton", "wait 1500", "click StopButton", "click DoneButton", "click save_btn", "dialog Yes");
+                app.Run("click maintenance_scan", "click StartButton", "wait 1500", "click StopButton", "click DoneButton", "dialog OK", "click save_btn", "dialog Yes");
                 app.Run("click show_scans", "click #3");
                 Assert.Contains("(EmCheckMainActivity)", Sign(app, "INSP1", "2222"));
             }
@@ -104,6 +104,28 @@ namespace RfidAeroCheck.Tests
         }
 
         [Fact]
+        public void FeedbackIsReadBackAfterARestartAndKeptBesideANewOne()
+        {
+            string home;
+            using (AppSession app = new AppSession())
+            {
+                app.LoginAndDownload("G-RFAB");
+                app.Run("click user_feedback", "type userFeedBackEditText Galley G2 placard loose", "click Button2");
+                home = app.Home;
+            }
+            using (AppSession app = new AppSession(home: home))
+            {
+                app.Login(configure: false);
+                Assert.Contains("\"Galley G2 placard loose\"", app.Run("click user_feedback"));
+                app.Run("click Button1");
+                app.Download("G-RFAA");
+                app.Run("click user_feedback", "item list 1", "type userFeedBackEditText Seat 1A cover torn", "click Button2");
+                Assert.Contains("<userFeedback key=\"G-RFAB_2001\">Galley G2 placard loose</userFeedback>", app.AppFile("userfeedback.xml"));
+                Assert.Contains("<userFeedback key=\"G-RFAA_1001\">Seat 1A cover torn</userFeedback>", app.AppFile("userfeedback.xml"));
+            }
+        }
+
+        [Fact]
         public void UploadCertifiesFirstAndTheServerKeepsTheScanAndItsStatus()
         {
             using (AppSession app = Scanned(Cpt + " " + Fo))
@@ -114,7 +136,7 @@ namespace RfidAeroCheck.Tests
                 Assert.Contains("\"G-RFAB Cockpit and galley equipment uploaded. Equipment modified: 0, signed off: 1.\"", app.Screen);
                 string upload = File.ReadAllText(Path.Combine(AppSession.ServerState, "uploads", TraceId(app) + ".xml"));
                 Assert.Contains("scanCertificationUser=\"INSP1\"", upload);
-                Assert.Contains("totalEquipment=\"3\"", upload);
+                Assert.Contains("totalEquipment=\"4\"", upload);
                 Assert.Contains("userFeedbackText=\"Placard%20loose\"", upload);
                 Assert.Contains("epcHex=\"" + Fo + "\" action=\"S\"", upload);
                 Assert.DoesNotContain("missingTagsConfirmed", upload);
@@ -131,7 +153,7 @@ namespace RfidAeroCheck.Tests
             {
                 app.Run("click upload_results");
                 Sign(app, "INSP1", "2222");
-                Assert.Contains("\"67% Items unscanned\"", app.Screen);
+                Assert.Contains("\"75% Items unscanned\"", app.Screen);
                 Assert.Contains("editTxtMechanic  EditText  \"MECH1\"", app.Screen);
                 app.Run(password == null ? "click Button01" : "type TextView01 " + password, password == null ? "wait 100" : "click Button02", "wait 500");
                 Assert.Contains(expected, app.Screen);

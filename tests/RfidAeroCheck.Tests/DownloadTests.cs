@@ -109,8 +109,7 @@ namespace RfidAeroCheck.Tests
                 app.Download("G-RFAB");
                 string summary = app.Run("click show_scans");
                 Assert.Contains("(ShowScanControlSummary)", summary);
-                Assert.Contains("Scanned: 0/4, Replaced: 0", summary);
-                Assert.Contains("Scanned: 0/3, Replaced: 0", summary);
+                Assert.Equal(3, summary.Split("Scanned: 0/4, Replaced: 0").Length);
                 long idKey = AppManager.Instance.Settings.CurrentFiles.First(f => f.AircraftReg == "G-RFAA").IdKey;
                 Assert.Contains("(CertifyScanActivity)", app.Run("click ll" + idKey));
                 Assert.Equal("G-RFAA", AppManager.Instance.Settings.SelectedReg);

@@ -50,6 +50,29 @@ namespace RfidAeroCheck.Tests
         }
 
         [Fact]
+        public void UntouchedRowWithNoPartChosenMovesOnAndIsNotSaved()
+        {
+            using (AppSession app = Start(string.Empty, "G-RFAA", 1))
+            {
+                Assert.Contains("\"Seat 1B\"", app.Run("click induction", "item list 1", "dialog Replace", "click btnNext"));
+                Assert.Contains("\"Crew seat FA1\"", app.Run("click btnSave"));
+                Assert.False(File.Exists(Path.Combine(app.Home, "Documents", "G-RFAA_1001_stags.xml")));
+            }
+        }
+
+        // a position of two items: the scanned one's tag beside what is expected
+        [Fact]
+        public void LocationContentsShowTheScannedItemOfAPositionOfTwo()
+        {
+            using (AppSession app = Start("303400000000000000030D41\n303400000000000000030D42", "G-RFAB", 0))
+            {
+                app.Run("click maintenance_scan", "click StartButton", "wait 1500", "click StopButton", "click DoneButton", "dialog OK", "item list 1", "dialog Replace", "click bLoc");
+                Assert.Contains("] First officer seat | 200002 | 200002\n", app.Screen);
+                Assert.Contains("] First officer seat spare | 200004\n", app.Screen);
+            }
+        }
+
+        [Fact]
         public void ReplacementFromTheExceptionReportSavesTheTypedTag()
         {
             using (AppSession app = Start(string.Empty, "G-RFAB", 0))
@@ -67,7 +90,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = Start("303400000000000000030D41", "G-RFAB", 0))
             {
-                app.Run("click maintenance_scan", "click StartButton", "wait 2000", "click StopButton", "click DoneButton", "item list 2", "dialog Replace");
+                app.Run("click maintenance_scan", "click StartButton", "wait 2000", "click StopButton", "click DoneButton", "dialog OK", "item list 3", "dialog Replace");
                 Assert.Contains("\"Is the tag physically damaged? Or missing?\"", app.Screen);
                 app.Run("check scanItemManuallyCheckBox", "select pnoSpinner 1", "type serialNumberEditText FE9999", "type enteredDOMEditText 31/12/2028",
                     "click btnDateEntry", "type enteredDOMEditText 01/01/2024", "click btnBack", "dialog Yes", "type SerialNumberInput FE9999", "click ButtonOk");
@@ -75,6 +98,7 @@ namespace RfidAeroCheck.Tests
                 Assert.DoesNotContain("Galley G2", app.Screen);
                 app.Run("click save_btn", "dialog Yes");
                 Assert.Contains("|898052|FE9999|2024-01-01|2028-12-31|G2|", app.AppFile("G-RFAB_2001_stags.xml"));
+                Assert.Contains("|FE|||Y|", app.AppFile("G-RFAB_2001_stags.xml"));
             }
         }
 
@@ -83,7 +107,7 @@ namespace RfidAeroCheck.Tests
         {
             using (AppSession app = Start(string.Empty, "G-RFAB", 0))
             {
-                app.Run("click replacement", "item list 3", "dialog Replace", "type tagNumberOnEditText 100009", "select pnoSpinner 1", "type serialNumberEditText FE9999",
+                app.Run("click replacement", "item list 4", "dialog Replace", "type tagNumberOnEditText 100009", "select pnoSpinner 1", "type serialNumberEditText FE9999",
                     "type enteredDOMEditText 31/12/2028", "click btnDateEntry", "type enteredDOMEditText 01/01/2024", "click btnBack", "dialog Yes");
                 Assert.Contains("(ConfirmSerActivity)", app.Screen);
                 app.Run("type SerialNumberInput FE9998", "click ButtonOk");

@@ -15,7 +15,7 @@ namespace RfidAeroCheck.Tests
             app.LoginAndDownload("G-RFAA");
             app.Run("click maintenance_scan", "type aircraftRegEditText OIN G-RFAA", "click nextButton");
             Assert.Contains("\"Found 0 of 4 tags\"", app.Screen);
-            return app.Run("click StartButton", "wait 1500", "click StopButton", "click DoneButton");
+            return app.Run("click StartButton", "wait 1500", "click StopButton", "click DoneButton", "dialog OK", "dialog OK");
         }
 
         [Fact]
@@ -27,13 +27,13 @@ namespace RfidAeroCheck.Tests
                 string screen = app.Run("click maintenance_scan");
                 Assert.Contains("[1] Captain seat", screen);
                 screen = app.Run("click StartButton", "wait 1000");
-                Assert.Contains("\"Found 1 of 3 tags\"", screen);
+                Assert.Contains("\"Found 1 of 4 tags\"", screen);
                 Assert.DoesNotContain("Captain seat", screen);
                 Assert.Contains("First officer seat", screen);
                 Assert.Contains("Galley G2", screen);
-                screen = app.Run("click StopButton", "click DoneButton");
+                screen = app.Run("click StopButton", "click DoneButton", "dialog OK");
                 Assert.Contains("[1] FO | First officer seat | Unscanned (200002)", screen);
-                Assert.Contains("[2] G2 | Galley G2 | Unscanned (200003)", screen);
+                Assert.Contains("[3] G2 | Galley G2 | Unscanned (200003)", screen);
             }
         }
 
@@ -135,9 +135,27 @@ namespace RfidAeroCheck.Tests
                 Assert.Contains("\"Found 4 of 4 tags\"", screen);
                 Assert.Contains("StopButton  Button  \"Stop\"  [disabled]", screen);
                 Assert.DoesNotContain("StartButton  Button  \"Start\"  [disabled]", screen);
-                screen = app.Run("click DoneButton");
+                Assert.Contains("Found 4 of 4 expected tags!", app.Run("click DoneButton"));
+                Assert.Contains("Replace any expired life vest before flight.", app.Run("dialog OK"));
+                screen = app.Run("dialog OK");
                 Assert.Contains("list  ListView  1 items", screen);
                 Assert.Contains("[1] 1B | Seat 1B | 100002 EXPIRED on", screen);
+            }
+        }
+
+        // a scan control saved, then another scanned in the same session: each counts its own tags
+        [Fact]
+        public void SecondScanControlIsScannedOnItsOwnAfterTheFirstIsSaved()
+        {
+            using (AppSession app = new AppSession(A1 + " " + A2 + " " + A3 + " 3034000000000000000186A4 303400000000000000030D41"))
+            {
+                app.LoginAndDownload("G-RFAA");
+                app.Download("G-RFAB");
+                app.Run("click maintenance_scan", "item list 1", "click StartButton", "wait 1000", "click StopButton", "click DoneButton", "dialog OK", "click save_btn", "dialog Yes");
+                Assert.Contains("\"Found 0 of 4 tags\"", app.Run("click maintenance_scan", "item list 0", "type aircraftRegEditText OIN G-RFAA", "click nextButton"));
+                Assert.Contains("\"Found 4 of 4 tags\"", app.Run("click StartButton", "wait 500"));
+                app.Run("click DoneButton", "dialog OK", "dialog OK", "click cancel_btn", "dialog Yes");
+                Assert.Contains("\"Found 1 of 4 tags\"", app.Run("click maintenance_scan", "item list 1"));
             }
         }
 

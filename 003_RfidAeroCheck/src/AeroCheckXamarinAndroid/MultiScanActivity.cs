@@ -19,8 +19,8 @@ using AeroCheckSharedLib.Data;
 using AeroCheckSharedLib.Utilities;
 using Android.Content.PM;
 
-using AeroCheckSharedLib;
 using EmCheck.AndroidSpecific;
+using AeroCheckSharedLib;
 using EmCheck;
 using com.solradex.emcheck.android.devices;
 using Com.Zebra.Rfid.Api3;

@@ -55,6 +55,19 @@ namespace Com.Soltalin.Nurapi {
 			}
 		}
 
+		public unsafe int ScaledRssi {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.soltalin.nurapi']/class[@name='NurTag']/method[@name='getScaledRssi' and count(parameter)=0]"
+			[Register ("getScaledRssi", "()I", "")]
+			get {
+				const string __id = "getScaledRssi.()I";
+				try {
+					var __rm = _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+					return __rm;
+				} finally {
+				}
+			}
+		}
+
 		[Register ("getEpc", "()[B", "")]
 		public unsafe byte[] GetEpc ()
 		{

@@ -11,7 +11,7 @@ namespace AeroCheckSharedLib.Utilities
         public const int DateDialogID = 1;
         public const String CurrentIndex = "current_index";
         public const String CurrentPld = "current_pld";
-        public const String ChoosePartIdKey = "-1";
+        public const String ChoosePartIdKey = "-100";
         public const String ChoosePartDisplayValue = "Choose part...";
     }
 }

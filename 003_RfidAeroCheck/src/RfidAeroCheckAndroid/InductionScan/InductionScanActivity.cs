@@ -14,8 +14,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Android;
 using com.solradex.emcheck.android.limits;
+using Android;
 using AeroCheckSharedLib;
 
 namespace com.solradex.emcheck.android.induction

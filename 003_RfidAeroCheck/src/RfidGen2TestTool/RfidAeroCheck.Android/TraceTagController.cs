@@ -81,7 +81,7 @@ namespace EmCheck
 						NurTag tag = EmCheckApplication.mNurApi.Storage.Get(i);
 						if (tag != null && mTracedEpc.Equals(tag.EpcString, StringComparison.OrdinalIgnoreCase))
 						{
-							signal = 100;
+							signal = tag.ScaledRssi;
 						}
 					}
 					TracedTagInfo info = new TracedTagInfo();

@@ -29,6 +29,7 @@ namespace com.solradex.emcheck.android.login
         private EditText usernameEditText;
         private EditText passwordEditText;
         private Button loginButton;
+        private TextView dataToUploadTextView;
         private ProgressDialog progressDialog;
         #endregion
 
@@ -45,6 +46,8 @@ namespace com.solradex.emcheck.android.login
             usernameEditText = FindViewById<EditText>(Resource.Id.usernameEditText);
             passwordEditText = FindViewById<EditText>(Resource.Id.passwordEditText);
             loginButton = FindViewById<Button>(Resource.Id.loginButton);
+            dataToUploadTextView = FindViewById<TextView>(Resource.Id.dataToUploadTextView);
+            FindViewById<TextView>(Resource.Id.productVersionTextView).Text = AppManager.Instance.Settings.VersionString;
 
             loginButton.Click += (a, e) =>
             {
@@ -75,6 +78,9 @@ namespace com.solradex.emcheck.android.login
             base.OnResume();
             loadSettings();
             loginButton.Enabled = true;
+            string errMsg = string.Empty;
+            EltemexUtil.initFileList(ref errMsg);
+            dataToUploadTextView.Text = EltemexUtil.isAnyTagDataPresent() ? "Data to upload" : string.Empty;
         }
 
         protected override void OnPause()
@@ -186,7 +192,9 @@ namespace com.solradex.emcheck.android.login
             {
                 EltemexUtil.initFileList(ref errMsg);
             }
-            if (string.IsNullOrEmpty(errMsg) && AppManager.Instance.Settings.ClearExistingData)
+            if (string.IsNullOrEmpty(errMsg) && AppManager.Instance.Settings.ClearExistingData
+                && !(AppManager.Instance.DataProvider.CompanyConfig.EnableClearDataPromptOnLogin && EltemexUtil.isAnyTagDataPresent()
+                    && EmCheckApplication.ShowMsgBox(this, "If you continue you will delete the data not yet uploaded", null, MsgBoxButtons.YesNo, MsgBoxIcon.Exclamation, MsgBoxDefaultButton.Button2, null) == ViewResult.No))
             {
                 // the server or company changed: the data downloaded from the old one is cleared
                 foreach (FileDescription fileDesc in AppManager.Instance.Settings.CurrentFiles)

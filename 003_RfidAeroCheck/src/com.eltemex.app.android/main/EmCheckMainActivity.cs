@@ -17,6 +17,7 @@ using Com.Zebra.Scannercontrol;
 using EmCheck;
 using com.solradex.emcheck.android.about;
 using com.solradex.emcheck.android.download;
+using com.solradex.emcheck.android.induction;
 using com.solradex.emcheck.android.lastlocation;
 using com.solradex.emcheck.android.locateaircraft;
 using com.solradex.emcheck.android.scan;
@@ -77,6 +78,8 @@ namespace com.solradex.emcheck.android.main
             FindViewById<Button>(Resource.Id.user_feedback).Click += (a, e) => { selectScanControl(null, "FEEDBACK"); };
             FindViewById<Button>(Resource.Id.last_location).Click += (a, e) => { selectScanControl(null, "LAST_LOCATION"); };
             FindViewById<Button>(Resource.Id.locate_aircraft).Click += (a, e) => { StartActivity(typeof(LocateAircraftActivity)); };
+            FindViewById<Button>(Resource.Id.locate_aircraft).Visibility = AppManager.Instance.DataProvider.CompanyConfig.EnableLocateAircraft ? ViewStates.Visible : ViewStates.Gone;
+            FindViewById<Button>(Resource.Id.user_feedback).Visibility = AppManager.Instance.DataProvider.CompanyConfig.UserFeedback ? ViewStates.Visible : ViewStates.Gone;
 
             connectReader();
         }
@@ -148,6 +151,20 @@ namespace com.solradex.emcheck.android.main
                     if (EltemexUtilShared.doPostMaintenance(false, ref reason) != 1)
                     {
                         await EmCheckApplication.DisplayAlertMsgUI(this, "No valid tags read during this scan");
+                    }
+                    else
+                    {
+                        int expectedTags = AppManager.Instance.DataProvider.ExpectedTagCount;
+                        int scannedTags = AppManager.Instance.DataProvider.ScannedTags.Count - AppManager.Instance.Settings.ManualCheckCount;
+                        await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this,
+                            string.Format("Scan {0:P} complete.\r\nFound {1} of {2} expected tags!\r\nPlease proceed to Exception Report",
+                                expectedTags == 0 ? 0 : (scannedTags * 1.0) / expectedTags, scannedTags, expectedTags),
+                            null, MsgBoxButtons.OK, MsgBoxIcon.Exclamation, MsgBoxDefaultButton.Button1, null);
+                    }
+                    EmCheckApplication.populateAdapterData();
+                    if (!EltemexUtil.byPassExceptionMessages && !await EmCheckApplication.processScanControlMessages(this, "PRE-EXCEPT", true))
+                    {
+                        return;
                     }
                     StartActivityForResult(typeof(ExceptionReportActivity), ExceptionReportRequest);
                     break;
@@ -289,6 +306,7 @@ namespace com.solradex.emcheck.android.main
             {
                 AppManager.Instance.DataProvider.ScannedTags.Clear();
                 EltemexUtilShared.clearScannedTagAttributes();
+                EltemexUtilShared.resetMultiScanData();
                 AppManager.Instance.DataProvider.ClearedDuplicates.Clear();
                 AppManager.Instance.DataProvider.IsListLoaded = false;
                 AppManager.Instance.Settings.ManualCheckCount = 0;
@@ -435,14 +453,31 @@ namespace com.solradex.emcheck.android.main
             {
                 string barcode = Encoding.UTF8.GetString(barcodeData).Trim();
                 Activity target = activity;
-                if (target == null || string.IsNullOrEmpty(context))
+                string screen = context;
+                if (target == null || string.IsNullOrEmpty(screen))
                 {
                     return;
                 }
                 target.RunOnUiThread(() =>
                 {
-                    dynamic screen = target;
-                    screen.SetSLEDBarcode(barcode);
+                    switch (screen)
+                    {
+                        case "CONFIRM_AIRCRAFT":
+                            ((ConfirmAircraftActivity)target).SetSLEDBarcode(barcode);
+                            break;
+                        case ConstantsShared.InductionScanContextTagValue:
+                            ((InductionScanActivity)target).SetSLEDBarcode(barcode);
+                            break;
+                        case "LAST_LOCATION":
+                            ((LastLocationActivity)target).SetSLEDBarcode(barcode);
+                            break;
+                        case "DOWNLOAD":
+                            ((DownloadActivity)target).SetSLEDBarcode(barcode);
+                            break;
+                        case "LOCATE_AIRCRAFT":
+                            ((LocateAircraftActivity)target).SetSLEDBarcode(barcode);
+                            break;
+                    }
                 });
             }
         }

@@ -82,6 +82,20 @@ namespace EmCheck
             }
         }
 
+        public static void parseUserFeedbackXml(String xmlFile)
+        {
+            AppManager.Instance.DataProvider.UserFeedbacks.Clear();
+
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.Load(xmlFile);
+
+            foreach (XmlNode item in doc.DocumentElement.SelectNodes("userFeedback"))
+            {
+                AppManager.Instance.DataProvider.UserFeedbacks[getAttributeValue(item.Attributes, "key")] = item.InnerText;
+            }
+        }
+
         public static void writeUserFeedbackXml(String xmlFile, ref string errorMsg)
         {
             try

@@ -48,7 +48,7 @@ namespace com.solradex.emcheck.android.induction
 
             foreach (EquipmentSubType sub in AppManager.Instance.DataProvider.EquipmentSubTypesList[eltemexType])
             {
-                int pldSeq = 0;
+                int pldSeq = 1;
 
                 while (true)
                 {

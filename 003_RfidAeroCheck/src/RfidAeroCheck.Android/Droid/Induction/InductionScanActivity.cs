@@ -320,6 +320,7 @@ namespace com.solradex.emcheck.android.induction
 
             scanItemManuallyCheckBox.CheckedChange += (object sender, CompoundButton.CheckedChangeEventArgs e) =>
             {
+                scanTagManuallyChecked = e.IsChecked;
                 if (e.IsChecked)
                 {
                     tidEditText.Text = string.Empty;

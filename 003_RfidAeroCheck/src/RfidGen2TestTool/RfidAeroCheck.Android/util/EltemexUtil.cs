@@ -285,6 +285,10 @@ namespace EmCheck
                 try
                 {
                     FileDescXmlHandler.parseXml(AppManager.Instance.FileDescFile, null);
+                    if (System.IO.File.Exists(AppManager.Instance.UserFeedbackFile))
+                    {
+                        FileDescXmlHandler.parseUserFeedbackXml(AppManager.Instance.UserFeedbackFile);
+                    }
                 }
                 catch (Exception e)
                 {
