@@ -8,18 +8,9 @@ namespace Android.Runtime {
 
 	public static unsafe class JNIEnv {
 
-		public static IntPtr Handle {
-			get { return IntPtr.Zero; }
-		}
-
 		public static IntPtr NewString (string text)
 		{
 			return PeerTable.NewLocal (text);
-		}
-
-		public static IntPtr NewString (Java.Lang.ICharSequence text)
-		{
-			return PeerTable.NewLocal (text?.ToString ());
 		}
 
 		public static string GetString (IntPtr value, JniHandleOwnership transfer)
@@ -42,16 +33,6 @@ namespace Android.Runtime {
 
 		public static void DeleteGlobalRef (IntPtr jobject)
 		{
-		}
-
-		public static IntPtr NewLocalRef (IntPtr jobject)
-		{
-			return jobject;
-		}
-
-		public static IntPtr FindClass (string classname)
-		{
-			return PeerTable.NewHandle ();
 		}
 
 		public static IntPtr GetObjectClass (IntPtr jobject)
@@ -85,22 +66,7 @@ namespace Android.Runtime {
 			return PeerTable.NewHandle ();
 		}
 
-		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature)
-		{
-			return PeerTable.NewHandle ();
-		}
-
-		public static IntPtr GetFieldID (IntPtr kls, string name, string signature)
-		{
-			return PeerTable.NewHandle ();
-		}
-
 		public static IntPtr ToLocalJniHandle (IJavaObject value)
-		{
-			return value == null ? IntPtr.Zero : value.Handle;
-		}
-
-		public static IntPtr ToJniHandle (IJavaObject value)
 		{
 			return value == null ? IntPtr.Zero : value.Handle;
 		}
@@ -110,40 +76,11 @@ namespace Android.Runtime {
 			return PeerTable.NewHandle ();
 		}
 
-		public static IntPtr StartCreateInstance (Type type, string constructorSignature, params JValue[] constructorParameters)
-		{
-			return PeerTable.NewHandle ();
-		}
-
-		public static IntPtr StartCreateInstance (IntPtr jclass, string constructorSignature, params JValue[] constructorParameters)
-		{
-			return PeerTable.NewHandle ();
-		}
-
 		public static void FinishCreateInstance (IntPtr instance, string constructorSignature, params JValue[] constructorParameters)
 		{
 		}
 
-		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
-		{
-		}
-
 		public static IntPtr NewArray<T> (T[] array)
-		{
-			return PeerTable.NewLocal (array?.Clone ());
-		}
-
-		public static IntPtr NewArray (byte[] array)
-		{
-			return PeerTable.NewLocal (array?.Clone ());
-		}
-
-		public static IntPtr NewArray (int[] array)
-		{
-			return PeerTable.NewLocal (array?.Clone ());
-		}
-
-		public static IntPtr NewArray (string[] array)
 		{
 			return PeerTable.NewLocal (array?.Clone ());
 		}
@@ -160,11 +97,6 @@ namespace Android.Runtime {
 				Array.Copy (src, a, Math.Min (a.Length, src.Length));
 		}
 
-		public static void CopyArray (IntPtr src, byte[] dest) { CopyArray<byte> (src, dest); }
-		public static void CopyArray (byte[] src, IntPtr dest) { CopyArray<byte> (src, dest); }
-		public static void CopyArray (IntPtr src, int[] dest) { CopyArray<int> (src, dest); }
-		public static void CopyArray (int[] src, IntPtr dest) { CopyArray<int> (src, dest); }
-
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type = null)
 		{
 			var a = PeerTable.Lookup (array_ptr) as Array;
@@ -179,86 +111,13 @@ namespace Android.Runtime {
 			return r;
 		}
 
-		public static T[] GetArray<T> (IntPtr array_ptr)
-		{
-			return (T[]) GetArray (array_ptr, JniHandleOwnership.DoNotTransfer, typeof (T));
-		}
-
-		public static int GetArrayLength (IntPtr array_ptr)
-		{
-			return (PeerTable.Lookup (array_ptr) as Array)?.Length ?? 0;
-		}
-
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { }
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { }
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { }
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) { return default; }
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) { return default; }
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod) { return default; }
-		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static char CallCharMethod (IntPtr jobject, IntPtr jmethod) { return default; }
-		public static char CallCharMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static char CallCharMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod) { return default; }
-		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) { return default; }
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) { return default; }
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) { return default; }
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) { return default; }
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return default; }
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod) { return default; }
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return default; }
 	}
 
 	public struct JValue {
@@ -266,17 +125,10 @@ namespace Android.Runtime {
 		readonly long value;
 		readonly double d;
 
-		public static JValue Zero = new JValue (IntPtr.Zero);
-
 		public JValue (IntPtr value) { this.value = value.ToInt64 (); d = 0; }
 		public JValue (IJavaObject value) : this (value == null ? IntPtr.Zero : value.Handle) {}
 		public JValue (bool value) { this.value = value ? 1 : 0; d = 0; }
-		public JValue (sbyte value) { this.value = value; d = 0; }
-		public JValue (char value) { this.value = value; d = 0; }
-		public JValue (short value) { this.value = value; d = 0; }
 		public JValue (int value) { this.value = value; d = 0; }
-		public JValue (long value) { this.value = value; d = 0; }
-		public JValue (float value) { this.value = 0; d = value; }
 		public JValue (double value) { this.value = 0; d = value; }
 	}
 
