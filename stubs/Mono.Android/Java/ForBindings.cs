@@ -6,13 +6,9 @@ namespace Android.Bluetooth {
 
 	[Register ("android/bluetooth/BluetoothDevice", DoNotGenerateAcw=true)]
 	public sealed partial class BluetoothDevice : Java.Lang.Object {
-
-		internal BluetoothDevice (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	[Register ("android/bluetooth/BluetoothSocket", DoNotGenerateAcw=true)]
 	public sealed partial class BluetoothSocket : Java.Lang.Object {
-
-		internal BluetoothSocket (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -6,8 +6,6 @@ namespace Android.Runtime {
 	public enum JniHandleOwnership {
 		DoNotTransfer = 0,
 		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
-		DoNotRegister = 0x10,
 	}
 
 	public interface IJavaObject : IDisposable {
@@ -33,7 +31,6 @@ namespace Android.Runtime {
 		public string Signature { get; set; }
 		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
-		public int ApiSince { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue | AttributeTargets.Property | AttributeTargets.Field)]
@@ -41,14 +38,5 @@ namespace Android.Runtime {
 	}
 
 	public static class Extensions {
-
-		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject
-		{
-			if (instance == null)
-				return null;
-			if (instance is TResult r)
-				return r;
-			throw new InvalidCastException ($"Unable to convert instance of type '{instance.GetType ().FullName}' to type '{typeof (TResult).FullName}'.");
-		}
 	}
 }

@@ -19,8 +19,6 @@ namespace Android.Runtime {
 				this.items.AddRange (items);
 		}
 
-		public JavaList (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
-
 		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
 		{
 			var o = PeerTable.Lookup (handle);
@@ -51,8 +49,6 @@ namespace Android.Runtime {
 		public int Count {
 			get { return items.Count; }
 		}
-
-		public int Size () { return items.Count; }
 
 		public bool IsReadOnly {
 			get { return false; }
@@ -116,11 +112,6 @@ namespace Android.Runtime {
 			if (transfer == JniHandleOwnership.TransferLocalRef)
 				PeerTable.DeleteLocal (handle);
 			return o as ICollection<T>;
-		}
-
-		public static IntPtr ToLocalJniHandle (ICollection<T> items)
-		{
-			return items == null ? IntPtr.Zero : PeerTable.NewLocal (new JavaList<T> (items));
 		}
 	}
 }

@@ -98,11 +98,6 @@ namespace Android.App
             Title = Resources.GetText(titleId);
         }
 
-        public bool IsFinishing
-        {
-            get { return Finishing; }
-        }
-
         public virtual void SetContentView(int layoutResID)
         {
             SetContentView(LayoutInflater.Inflate(layoutResID, null, false));
@@ -121,11 +116,6 @@ namespace Android.App
         public T FindViewById<T>(int id) where T : View
         {
             return window.Content == null ? null : window.Content.FindViewById<T>(id);
-        }
-
-        public View FindViewById(int id)
-        {
-            return window.Content == null ? null : window.Content.FindViewById(id);
         }
 
         public void RunOnUiThread(Action action)
@@ -217,11 +207,6 @@ namespace Android.App
         public virtual bool OnOptionsItemSelected(IMenuItem item)
         {
             return false;
-        }
-
-        public void InvalidateOptionsMenu()
-        {
-            AppHost.Post(() => AppHost.BuildOptionsMenu(this));
         }
 
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)

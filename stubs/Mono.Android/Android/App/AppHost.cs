@@ -398,12 +398,6 @@ namespace Android.App
             return new BoxedObject(value);
         }
 
-        internal static object Unbox(Java.Lang.Object o)
-        {
-            var b = o as BoxedObject;
-            return b != null ? b.Value : o;
-        }
-
         public override string ToString()
         {
             return Value.ToString();

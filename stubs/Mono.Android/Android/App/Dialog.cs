@@ -21,8 +21,6 @@ namespace Android.App
             this.context = context;
         }
 
-        public Context Context { get { return context; } }
-
         internal Activity OwnerActivity { get { return context as Activity; } }
 
         public Window Window { get { return window; } }
@@ -294,11 +292,7 @@ namespace Android.App
         {
         }
 
-        public Activity Activity { get { return Host; } }
-
         public Bundle Arguments { get; set; }
-
-        public View View { get { return FragmentView; } }
 
         public virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -326,11 +320,6 @@ namespace Android.App
                 if (dialog != null)
                     dialog.SetCancelable(value);
             }
-        }
-
-        public void Show(FragmentManager manager, string tag)
-        {
-            manager.BeginTransaction().Add(0, this, tag).Commit();
         }
 
         public void Dismiss()

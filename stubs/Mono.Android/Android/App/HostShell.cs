@@ -98,23 +98,6 @@ namespace Android.App
             return error == null ? screen : "! " + error + System.Environment.NewLine + screen;
         }
 
-        /// <summary>True when the app has no activity left.</summary>
-        public bool Finished
-        {
-            get { return OnUi(() => AppHost.Activities.Count == 0 ? "y" : null) != null; }
-        }
-
-        /// <summary>The activity on top (for tests), or null.</summary>
-        public Activity CurrentActivity
-        {
-            get
-            {
-                Activity a = null;
-                OnUi(() => { a = AppHost.Top; return null; });
-                return a;
-            }
-        }
-
         public void Stop()
         {
             AppHost.Stop();

@@ -31,19 +31,9 @@ namespace Android.Content
             get { return Android.App.AppHost.Resources; }
         }
 
-        public virtual string PackageName
-        {
-            get { return Android.App.AppHost.PackageName; }
-        }
-
         public virtual Java.Lang.Object GetSystemService(string name)
         {
             return Android.App.AppHost.GetSystemService(name);
-        }
-
-        public string GetString(int resId)
-        {
-            return Resources.GetString(resId);
         }
 
         public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs)
@@ -136,11 +126,6 @@ namespace Android.Content
         public int GetIntExtra(string name, int defaultValue)
         {
             return extras == null ? defaultValue : extras.GetInt(name, defaultValue);
-        }
-
-        public bool HasExtra(string name)
-        {
-            return extras != null && extras.ContainsKey(name);
         }
 
         public override string ToString()

@@ -6,8 +6,6 @@ namespace Android.Media
     public enum Stream
     {
         NotificationDefault = -1,
-        Music = 3,
-        Notification = 5,
     }
 
     public enum Tone

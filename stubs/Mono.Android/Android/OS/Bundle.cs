@@ -18,8 +18,6 @@ namespace Android.OS
                 PutAll(b);
         }
 
-        public ICollection<string> KeySet() { return Map.Keys; }
-        public bool ContainsKey(string key) { return Map.ContainsKey(key); }
         public void PutAll(Bundle b) { foreach (var kv in b.Map) Map[kv.Key] = kv.Value; }
         public void PutString(string key, string value) { Map[key] = value; }
         public void PutInt(string key, int value) { Map[key] = value; }
@@ -84,15 +82,6 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
-        Kitkat = 19,
-        Lollipop = 21,
-        LollipopMr1 = 22,
         M = 23,
-        N = 24,
-        NMr1 = 25,
-        O = 26,
-        OMr1 = 27,
-        P = 28,
-        Q = 29,
     }
 }

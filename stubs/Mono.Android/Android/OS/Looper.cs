@@ -88,14 +88,6 @@ namespace Android.OS
             }
         }
 
-        internal void Remove(object token)
-        {
-            lock (gate)
-            {
-                items.RemoveAll(it => token == null ? false : ReferenceEquals(it.Token, token));
-            }
-        }
-
         internal void Quit()
         {
             lock (gate)
@@ -244,13 +236,6 @@ namespace Android.OS
                 throw new InvalidOperationException("Can't create handler inside thread that has not called Looper.prepare()");
         }
 
-        public Handler(Looper looper)
-        {
-            this.looper = looper;
-        }
-
-        public Looper Looper { get { return looper; } }
-
         public virtual void HandleMessage(Message msg)
         {
         }
@@ -263,24 +248,9 @@ namespace Android.OS
                 HandleMessage(msg);
         }
 
-        public Message ObtainMessage()
-        {
-            return new Message { Target = this };
-        }
-
-        public Message ObtainMessage(int what)
-        {
-            return new Message { Target = this, What = what };
-        }
-
         public Message ObtainMessage(int what, Java.Lang.Object obj)
         {
             return new Message { Target = this, What = what, Obj = obj };
-        }
-
-        public Message ObtainMessage(int what, int arg1, int arg2, Java.Lang.Object obj)
-        {
-            return new Message { Target = this, What = what, Arg1 = arg1, Arg2 = arg2, Obj = obj };
         }
 
         public bool SendMessage(Message msg)
@@ -294,47 +264,14 @@ namespace Android.OS
             looper.Queue.Post(() => DispatchMessage(msg), delayMillis, this);
             return true;
         }
-
-        public bool SendEmptyMessage(int what)
-        {
-            return SendMessage(ObtainMessage(what));
-        }
-
-        public bool Post(Action action)
-        {
-            return PostDelayed(action, 0);
-        }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            looper.Queue.Post(action, delayMillis, this);
-            return true;
-        }
-
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token)
-        {
-            looper.Queue.Remove(this);
-        }
     }
 
     public sealed class Message : Java.Lang.Object
     {
         public int What { get; set; }
-        public int Arg1 { get; set; }
-        public int Arg2 { get; set; }
         public Java.Lang.Object Obj { get; set; }
         public Handler Target { get; set; }
         internal Action Callback;
-
-        public static Message Obtain()
-        {
-            return new Message();
-        }
-
-        public static Message Obtain(Handler h, int what, Java.Lang.Object obj)
-        {
-            return new Message { Target = h, What = what, Obj = obj };
-        }
 
         public void SendToTarget()
         {

@@ -97,8 +97,6 @@ namespace Android.Preferences
 
         public Context Context { get { return context; } }
 
-        public string Key { get { return PreferenceKey; } }
-
         internal ISharedPreferences Prefs { get { return PreferenceManager.GetDefaultSharedPreferences(context); } }
 
         protected virtual Java.Lang.Object OnGetDefaultValue(TypedArray a, int index)

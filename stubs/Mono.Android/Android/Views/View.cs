@@ -32,8 +32,6 @@ namespace Android.Views
 
         public virtual int Id { get; set; }
 
-        public IViewParent Parent { get { return ParentGroup; } }
-
         public ViewStates Visibility
         {
             get { return visibility; }
@@ -58,8 +56,6 @@ namespace Android.Views
         public bool Focusable { get; set; }
 
         public bool FocusableInTouchMode { get; set; }
-
-        public bool Clickable { get; set; }
 
         public TextAlignment TextAlignment { get; set; }
 
@@ -231,11 +227,6 @@ namespace Android.Views
             return (T)FindViewTraversal(id);
         }
 
-        public View FindViewById(int id)
-        {
-            return FindViewTraversal(id);
-        }
-
         internal virtual View FindViewTraversal(int id)
         {
             return id != 0 && Id == id ? this : null;
@@ -258,17 +249,7 @@ namespace Android.Views
             return true;
         }
 
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            Android.App.AppHost.Post(action, delayMillis);
-            return true;
-        }
-
         public void SetBackgroundResource(int resid)
-        {
-        }
-
-        public void SetBackgroundColor(Color color)
         {
         }
 
@@ -277,10 +258,6 @@ namespace Android.Views
         }
 
         public void ScrollTo(int x, int y)
-        {
-        }
-
-        public void Invalidate()
         {
         }
 
@@ -334,33 +311,17 @@ namespace Android.Views
 
     public enum TextAlignment
     {
-        Inherit = 0,
-        Gravity = 1,
-        TextStart = 2,
-        TextEnd = 3,
         Center = 4,
     }
 
     public enum FocusSearchDirection
     {
-        Backward = 1,
-        Forward = 2,
-        Left = 17,
-        Up = 33,
-        Right = 66,
         Down = 130,
     }
 
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0,
-        CenterHorizontal = 1,
-        Left = 3,
-        Right = 5,
-        CenterVertical = 16,
-        Top = 48,
-        Bottom = 80,
         Center = 17,
     }
 
@@ -370,13 +331,6 @@ namespace Android.Views
 
         public ViewGroup(Context context) : base(context)
         {
-        }
-
-        public int ChildCount { get { return Children.Count; } }
-
-        public View GetChildAt(int index)
-        {
-            return index >= 0 && index < Children.Count ? Children[index] : null;
         }
 
         public virtual void AddView(View child)
@@ -440,7 +394,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int FillParent = -1;
-            public const int MatchParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)
@@ -490,15 +443,10 @@ namespace Android.Views
     {
         Down = 0,
         Up = 1,
-        Multiple = 2,
     }
 
     public enum Keycode
     {
-        Unknown = 0,
-        Back = 4,
-        Tab = 61,
         Enter = 66,
-        Del = 67,
     }
 }

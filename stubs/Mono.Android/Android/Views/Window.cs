@@ -56,8 +56,6 @@ namespace Android.Views
             Android.App.AppHost.ScheduleLayout();
         }
 
-        public View DecorView { get { return Content; } }
-
         internal void Attached(View subtree)
         {
             foreach (View v in subtree.Walk())
@@ -113,13 +111,9 @@ namespace Android.Views
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
-        StateHidden = 2,
         StateAlwaysHidden = 3,
-        StateVisible = 4,
         StateAlwaysVisible = 5,
         AdjustResize = 16,
-        AdjustPan = 32,
     }
 
     public interface IWindowManager

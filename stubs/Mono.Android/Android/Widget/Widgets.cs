@@ -182,8 +182,6 @@ namespace Android.Widget
         public CheckedTextView(Context context) : base(context)
         {
         }
-
-        public bool Checked { get; set; }
     }
 
     public class ImageView : View
@@ -375,7 +373,6 @@ namespace Android.Widget
 
     public enum ToastLength
     {
-        Short = 0,
         Long = 1,
     }
 

@@ -6,17 +6,12 @@ namespace Java.IO {
 
 	[Register ("java/io/IOException", DoNotGenerateAcw=true)]
 	public partial class IOException : Java.Lang.Exception {
-		public IOException () {}
 		public IOException (string message) : base (message) {}
-		public IOException (string message, Java.Lang.Throwable cause) : base (message, cause) {}
-		protected IOException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	[Register ("java/io/FileNotFoundException", DoNotGenerateAcw=true)]
 	public partial class FileNotFoundException : IOException {
-		public FileNotFoundException () {}
 		public FileNotFoundException (string message) : base (message) {}
-		protected FileNotFoundException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	[Register ("java/io/File", DoNotGenerateAcw=true)]
@@ -24,19 +19,10 @@ namespace Java.IO {
 
 		readonly string path;
 
-		public File (string pathname)
-		{
-			path = pathname ?? throw new Java.Lang.NullPointerException ();
-		}
-
 		public File (string parent, string child)
 		{
 			path = parent == null ? child : global::System.IO.Path.Combine (parent, child);
 		}
-
-		public File (File parent, string child) : this (parent?.Path, child) {}
-
-		protected File (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public string Path {
 			get { return path; }
@@ -44,32 +30,6 @@ namespace Java.IO {
 
 		public string AbsolutePath {
 			get { return global::System.IO.Path.GetFullPath (path); }
-		}
-
-		public string Name {
-			get { return global::System.IO.Path.GetFileName (path); }
-		}
-
-		public string Parent {
-			get { return global::System.IO.Path.GetDirectoryName (path); }
-		}
-
-		public bool Exists ()
-		{
-			return global::System.IO.File.Exists (path) || global::System.IO.Directory.Exists (path);
-		}
-
-		public bool IsDirectory {
-			get { return global::System.IO.Directory.Exists (path); }
-		}
-
-		public bool IsFile {
-			get { return global::System.IO.File.Exists (path); }
-		}
-
-		public long Length ()
-		{
-			return IsFile ? new global::System.IO.FileInfo (path).Length : 0;
 		}
 
 		public bool Delete ()
@@ -87,14 +47,6 @@ namespace Java.IO {
 			} catch (UnauthorizedAccessException) {
 			}
 			return false;
-		}
-
-		public bool Mkdirs ()
-		{
-			if (Exists ())
-				return false;
-			global::System.IO.Directory.CreateDirectory (path);
-			return true;
 		}
 
 		public override string ToString ()
@@ -124,15 +76,8 @@ namespace Java.IO {
 			}
 		}
 
-		protected RandomAccessFile (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 		public Java.Nio.Channels.FileChannel Channel {
 			get { return channel ?? (channel = new Java.Nio.Channels.FileChannel (stream)); }
-		}
-
-		public long Length ()
-		{
-			return stream.Length;
 		}
 
 		public void Close ()

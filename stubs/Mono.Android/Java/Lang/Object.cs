@@ -60,17 +60,6 @@ namespace Java.Lang {
 			return GetObject<T> (handle, transfer);
 		}
 
-		public static IJavaObject GetObject (IntPtr handle, JniHandleOwnership transfer, Type type = null)
-		{
-			var o = PeerTable.Lookup (handle) as IJavaObject;
-			return o != null && (type == null || type.IsInstanceOfType (o)) ? o : null;
-		}
-
-		public T JavaCast<T> () where T : class, IJavaObject
-		{
-			return Android.Runtime.Extensions.JavaCast<T> (this);
-		}
-
 		public void Dispose ()
 		{
 			Dispose (true);
@@ -88,10 +77,6 @@ namespace Java.Lang {
 		public override string ToString ()
 		{
 			return GetType ().FullName + "@" + handle.ToString ("x");
-		}
-
-		public Class Class {
-			get { return new Class (GetType ()); }
 		}
 
 		public static implicit operator Object (string value)
@@ -138,21 +123,10 @@ namespace Java.Lang {
 	[Register ("java/lang/Class", DoNotGenerateAcw=true)]
 	public sealed partial class Class : Object {
 
-		public Class (Type type)
-		{
-			Type = type;
-		}
-
-		public Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
-
 		internal Type Type { get; }
 
 		public string Name {
 			get { return Type?.FullName; }
-		}
-
-		public string SimpleName {
-			get { return Type?.Name; }
 		}
 
 		public override string ToString ()
@@ -174,10 +148,6 @@ namespace Java.Lang {
 			this.value = value;
 		}
 
-		public String (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
-
-		public int Length () { return value?.Length ?? 0; }
-
 		public override string ToString () { return value; }
 
 		public override bool Equals (object obj) { return obj is String s ? s.value == value : obj is string t && t == value; }
@@ -190,11 +160,8 @@ namespace Java.Lang {
 
 		protected Number () {}
 
-		protected Number (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
-
 		public abstract int IntValue ();
 		public abstract long LongValue ();
-		public virtual double DoubleValue () { return LongValue (); }
 	}
 
 	[Register ("java/lang/Integer", DoNotGenerateAcw=true)]
@@ -202,12 +169,7 @@ namespace Java.Lang {
 
 		readonly int value;
 
-		public const int MaxValue = int.MaxValue;
-		public const int MinValue = int.MinValue;
-
 		public Integer (int value) { this.value = value; }
-
-		public Integer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 		public override int IntValue () { return value; }
 		public override long LongValue () { return value; }
@@ -215,11 +177,7 @@ namespace Java.Lang {
 		public override bool Equals (object obj) { return obj is Integer i && i.value == value; }
 		public override int GetHashCode () { return value; }
 
-		public static Integer ValueOf (int i) { return new Integer (i); }
-		public static int ParseInt (string s) { return int.Parse (s); }
-		public static int ParseInt (string s, int radix) { return Convert.ToInt32 (s, radix); }
 		public static string ToHexString (int i) { return i.ToString ("x"); }
-		public static string ToBinaryString (int i) { return Convert.ToString (i, 2); }
 	}
 
 	[Register ("java/lang/Long", DoNotGenerateAcw=true)]
@@ -229,16 +187,11 @@ namespace Java.Lang {
 
 		public Long (long value) { this.value = value; }
 
-		public Long (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
-
 		public override int IntValue () { return (int) value; }
 		public override long LongValue () { return value; }
 		public override string ToString () { return value.ToString (); }
 		public override bool Equals (object obj) { return obj is Long l && l.value == value; }
 		public override int GetHashCode () { return value.GetHashCode (); }
-
-		public static Long ValueOf (long l) { return new Long (l); }
-		public static string ToHexString (long l) { return l.ToString ("x"); }
 	}
 
 	[Register ("java/lang/Boolean", DoNotGenerateAcw=true)]
@@ -246,19 +199,11 @@ namespace Java.Lang {
 
 		readonly bool value;
 
-		public static readonly Boolean True = new Boolean (true);
-		public static readonly Boolean False = new Boolean (false);
-
 		public Boolean (bool value) { this.value = value; }
-
-		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 		public bool BooleanValue () { return value; }
 		public override string ToString () { return value ? "true" : "false"; }
 		public override bool Equals (object obj) { return obj is Boolean b && b.value == value; }
 		public override int GetHashCode () { return value ? 1231 : 1237; }
-
-		public static Boolean ValueOf (bool b) { return b ? True : False; }
-		public static bool ParseBoolean (string s) { return string.Equals (s, "true", StringComparison.OrdinalIgnoreCase); }
 	}
 }

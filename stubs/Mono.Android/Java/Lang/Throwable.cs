@@ -21,8 +21,6 @@ namespace Java.Lang {
 			SetHandle (PeerTable.NewHandle (), JniHandleOwnership.TransferLocalRef);
 		}
 
-		public Throwable (Throwable cause) : this (cause?.ToString (), cause) {}
-
 		public Throwable (IntPtr handle, JniHandleOwnership transfer)
 		{
 			SetHandle (handle, transfer);
@@ -56,22 +54,9 @@ namespace Java.Lang {
 			PeerTable.Register (value, this);
 		}
 
-		public virtual string LocalizedMessage {
-			get { return Message; }
-		}
-
-		public Throwable Cause {
-			get { return InnerException as Throwable; }
-		}
-
 		public void PrintStackTrace ()
 		{
 			Console.Error.WriteLine (ToString ());
-		}
-
-		public static Throwable FromException (global::System.Exception e)
-		{
-			return e as Throwable ?? new Throwable (e?.Message, null);
 		}
 
 		public void Dispose ()
@@ -93,8 +78,6 @@ namespace Java.Lang {
 	public partial class Exception : Throwable {
 		public Exception () {}
 		public Exception (string message) : base (message) {}
-		public Exception (string message, Throwable cause) : base (message, cause) {}
-		public Exception (Throwable cause) : base (cause) {}
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 
@@ -102,29 +85,21 @@ namespace Java.Lang {
 	public partial class RuntimeException : Exception {
 		public RuntimeException () {}
 		public RuntimeException (string message) : base (message) {}
-		public RuntimeException (string message, Throwable cause) : base (message, cause) {}
-		public RuntimeException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 
 	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw=true)]
 	public partial class IllegalArgumentException : RuntimeException {
 		public IllegalArgumentException () {}
 		public IllegalArgumentException (string message) : base (message) {}
-		public IllegalArgumentException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 
 	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw=true)]
 	public partial class IllegalStateException : RuntimeException {
-		public IllegalStateException () {}
 		public IllegalStateException (string message) : base (message) {}
-		public IllegalStateException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 
 	[Register ("java/lang/InterruptedException", DoNotGenerateAcw=true)]
 	public partial class InterruptedException : Exception {
-		public InterruptedException () {}
-		public InterruptedException (string message) : base (message) {}
-		public InterruptedException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 }
 
@@ -133,7 +108,5 @@ namespace Java.Lang {
 	[Register ("java/lang/NullPointerException", DoNotGenerateAcw=true)]
 	public partial class NullPointerException : RuntimeException {
 		public NullPointerException () {}
-		public NullPointerException (string message) : base (message) {}
-		public NullPointerException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 }

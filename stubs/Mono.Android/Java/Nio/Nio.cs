@@ -15,15 +15,9 @@ namespace Java.Nio {
 			Limit = capacity;
 		}
 
-		protected Buffer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 		public int Capacity { get; }
 
 		public int Limit { get; private set; }
-
-		public int Remaining {
-			get { return Limit - position; }
-		}
 
 		public int Position ()
 		{
@@ -35,12 +29,6 @@ namespace Java.Nio {
 			if (newPosition < 0 || newPosition > Limit)
 				throw new Java.Lang.IllegalArgumentException ();
 			position = newPosition;
-			return this;
-		}
-
-		public Buffer Rewind ()
-		{
-			position = 0;
 			return this;
 		}
 	}
@@ -55,22 +43,6 @@ namespace Java.Nio {
 			bytes = new byte [capacity];
 		}
 
-		protected ByteBuffer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
-		public static ByteBuffer Allocate (int capacity)
-		{
-			return new ByteBuffer (capacity);
-		}
-
-		public static ByteBuffer Wrap (byte[] array)
-		{
-			var b = new ByteBuffer (array.Length);
-			global::System.Array.Copy (array, b.bytes, array.Length);
-			return b;
-		}
-
-		public byte[] Array () { return bytes; }
-
 		public ByteBuffer Put (byte[] src)
 		{
 			global::System.Array.Copy (src, 0, bytes, Position (), src.Length);
@@ -83,13 +55,6 @@ namespace Java.Nio {
 			global::System.Array.Copy (bytes, Position (), dst, 0, dst.Length);
 			Position (Position () + dst.Length);
 			return this;
-		}
-
-		public byte Get ()
-		{
-			byte b = bytes [Position ()];
-			Position (Position () + 1);
-			return b;
 		}
 	}
 
@@ -114,8 +79,6 @@ namespace Java.Nio {
 				read += n;
 			}
 		}
-
-		protected MappedByteBuffer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		// Writes the buffer's bytes back to the mapped file region.
 		public MappedByteBuffer Force ()
@@ -143,8 +106,6 @@ namespace Java.Nio.Channels {
 			this.stream = stream;
 		}
 
-		protected FileChannel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 		[Register ("java/nio/channels/FileChannel$MapMode", DoNotGenerateAcw=true)]
 		public partial class MapMode : Java.Lang.Object {
 
@@ -152,9 +113,7 @@ namespace Java.Nio.Channels {
 
 			internal string Name { get; }
 
-			public static MapMode ReadOnly { get; } = new MapMode ("READ_ONLY");
 			public static MapMode ReadWrite { get; } = new MapMode ("READ_WRITE");
-			public static MapMode Private { get; } = new MapMode ("PRIVATE");
 
 			public override string ToString () { return Name; }
 		}
@@ -169,11 +128,6 @@ namespace Java.Nio.Channels {
 			if (mode == MapMode.ReadWrite)
 				maps.Add (m);
 			return m;
-		}
-
-		public long Size ()
-		{
-			return stream.Length;
 		}
 
 		public void Close ()

@@ -8,19 +8,11 @@ namespace Java.Util {
 	[Register ("java/util/Observable", DoNotGenerateAcw=true)]
 	public partial class Observable : Java.Lang.Object {
 
-		public Observable () {}
-
 		protected Observable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	[Register ("java/util/Date", DoNotGenerateAcw=true)]
 	public partial class Date : Java.Lang.Object {
-
-		public Date () : this (Java.Lang.JavaSystem.CurrentTimeMillis ()) {}
-
-		public Date (long milliseconds) { Time = milliseconds; }
-
-		protected Date (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public virtual long Time { get; set; }
 
@@ -33,31 +25,9 @@ namespace Java.Util {
 	[Register ("java/util/Locale", DoNotGenerateAcw=true)]
 	public sealed partial class Locale : Java.Lang.Object {
 
-		public Locale (string language) : this (language, "") {}
-
-		public Locale (string language, string country)
-		{
-			Language = language ?? "";
-			Country = country ?? "";
-		}
-
-		public Locale (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 		public string Language { get; }
 
 		public string Country { get; }
-
-		public static Locale Default {
-			get {
-				var c = global::System.Globalization.CultureInfo.CurrentCulture;
-				var parts = c.Name.Split ('-');
-				return new Locale (parts [0], parts.Length > 1 ? parts [1] : "");
-			}
-		}
-
-		public static Locale Us {
-			get { return new Locale ("en", "US"); }
-		}
 
 		public override string ToString ()
 		{
@@ -73,20 +43,7 @@ namespace Java.Util {
 
 		protected TimerTask () {}
 
-		protected TimerTask (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 		public abstract void Run ();
-
-		public virtual bool Cancel ()
-		{
-			lock (this) {
-				bool pending = !cancelled && timer != null;
-				cancelled = true;
-				timer?.Dispose ();
-				timer = null;
-				return pending;
-			}
-		}
 	}
 
 	[Register ("java/util/Timer", DoNotGenerateAcw=true)]
@@ -97,25 +54,9 @@ namespace Java.Util {
 
 		public Timer () {}
 
-		public Timer (bool isDaemon) {}
-
-		public Timer (string name) {}
-
-		protected Timer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 		public virtual void Schedule (TimerTask task, long delay)
 		{
 			Start (task, delay, -1);
-		}
-
-		public virtual void Schedule (TimerTask task, long delay, long period)
-		{
-			Start (task, delay, period);
-		}
-
-		public virtual void ScheduleAtFixedRate (TimerTask task, long delay, long period)
-		{
-			Start (task, delay, period);
 		}
 
 		void Start (TimerTask task, long delay, long period)
@@ -146,22 +87,6 @@ namespace Java.Util {
 				lock (tasks)
 					tasks.Remove (task);
 		}
-
-		public virtual void Cancel ()
-		{
-			lock (tasks) {
-				cancelled = true;
-				foreach (var t in tasks)
-					t.Cancel ();
-				tasks.Clear ();
-			}
-		}
-
-		public virtual int Purge ()
-		{
-			lock (tasks)
-				return tasks.RemoveAll (t => t.cancelled);
-		}
 	}
 
 	public enum CalendarField {
@@ -171,7 +96,6 @@ namespace Java.Util {
 		WeekOfYear = 3,
 		WeekOfMonth = 4,
 		Date = 5,
-		DayOfMonth = 5,
 		DayOfYear = 6,
 		DayOfWeek = 7,
 		AmPm = 9,
@@ -189,20 +113,8 @@ namespace Java.Util {
 
 		protected Calendar () { time = DateTime.Now; }
 
-		protected Calendar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 		public static Calendar Instance {
 			get { return new Calendar (); }
-		}
-
-		public long TimeInMillis {
-			get { return new DateTimeOffset (time).ToUnixTimeMilliseconds (); }
-			set { time = DateTimeOffset.FromUnixTimeMilliseconds (value).LocalDateTime; }
-		}
-
-		public Date Time {
-			get { return new Date (TimeInMillis); }
-			set { TimeInMillis = value.Time; }
 		}
 
 		public int Get (CalendarField field)
@@ -224,24 +136,6 @@ namespace Java.Util {
 			case CalendarField.WeekOfMonth: return (time.Day - 1) / 7 + 1;
 			}
 			return 0;
-		}
-
-		public void Set (CalendarField field, int value)
-		{
-			switch (field) {
-			case CalendarField.Year: time = time.AddYears (value - time.Year); break;
-			case CalendarField.Month: time = time.AddMonths (value - (time.Month - 1)); break;
-			case CalendarField.Date: time = time.AddDays (value - time.Day); break;
-			case CalendarField.HourOfDay: time = time.AddHours (value - time.Hour); break;
-			case CalendarField.Minute: time = time.AddMinutes (value - time.Minute); break;
-			case CalendarField.Second: time = time.AddSeconds (value - time.Second); break;
-			case CalendarField.Millisecond: time = time.AddMilliseconds (value - time.Millisecond); break;
-			}
-		}
-
-		public void Set (int year, int month, int date)
-		{
-			time = new DateTime (year, 1, 1, time.Hour, time.Minute, time.Second).AddMonths (month).AddDays (date - 1);
 		}
 	}
 }

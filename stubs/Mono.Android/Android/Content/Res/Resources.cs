@@ -29,24 +29,6 @@ namespace Android.Content.Res
             return s;
         }
 
-        public string[] GetStringArray(int id)
-        {
-            string[] a = ResourceTable.Current.GetStringArray(id);
-            if (a == null)
-                throw new NotFoundException("String array resource ID #0x" + id.ToString("x"));
-            return a;
-        }
-
-        public DisplayMetrics DisplayMetrics
-        {
-            get
-            {
-                var m = new DisplayMetrics();
-                Android.Views.Display.Fill(m);
-                return m;
-            }
-        }
-
         public class NotFoundException : Exception
         {
             public NotFoundException(string message) : base(message)
@@ -63,8 +45,6 @@ namespace Android.Content.Res
         {
             this.values = values;
         }
-
-        public int Length() { return values.Length; }
 
         public bool HasValue(int index)
         {
@@ -324,15 +304,6 @@ namespace Android.Content.Res
             return kn.Key == "android:id" ? "android:" + kn.Value.ToLowerInvariant() : kn.Value;
         }
 
-        /// <summary>The id with this name (app ids first, then android:x).</summary>
-        internal int IdByName(string name)
-        {
-            int v = GetId("id", name);
-            if (v == 0 && name.StartsWith("android:"))
-                v = GetId("android:id", name.Substring(8));
-            return v;
-        }
-
         internal KeyValuePair<string, string> NameOf(int id)
         {
             KeyValuePair<string, string> kn;
@@ -364,13 +335,6 @@ namespace Android.Content.Res
                 return null;
             string s;
             return strings.TryGetValue(kn.Value, out s) ? s : null;
-        }
-
-        internal string[] GetStringArray(int id)
-        {
-            KeyValuePair<string, string> kn = NameOf(id);
-            string[] a;
-            return kn.Key == "array" && arrays.TryGetValue(kn.Value, out a) ? a : null;
         }
 
         internal string[] GetStringArray(string reference)
@@ -446,11 +410,6 @@ namespace Android.Content.Res
         {
             string v;
             return values.TryGetValue(name, out v) ? v : null;
-        }
-
-        internal bool Has(string name)
-        {
-            return values.ContainsKey(name);
         }
 
         public int AttributeCount { get { return values.Count; } }
