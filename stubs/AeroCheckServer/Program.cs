@@ -18,15 +18,10 @@ namespace AeroCheckServer
 
         public static int Main(string[] args)
         {
-            if (args.Length == 2 && args[0] == "--encrypt")
-            {
-                Console.WriteLine(Store.encrypt(args[1]));
-                return 0;
-            }
             int port;
             if (args.Length < 2 || !int.TryParse(args[0], out port) || !Directory.Exists(args[1]))
             {
-                Console.Error.WriteLine("usage: AeroCheckServer <port> <datafolder> [statefolder]   |   AeroCheckServer --encrypt <text>");
+                Console.Error.WriteLine("usage: AeroCheckServer <port> <datafolder> [statefolder]");
                 return 2;
             }
             string dataDir = Path.GetFullPath(args[1]);

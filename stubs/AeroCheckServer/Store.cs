@@ -175,13 +175,5 @@ namespace AeroCheckServer
                 return null;
             }
         }
-
-        public static string encrypt(string text)
-        {
-            using (TripleDES tdes = cipher())
-            {
-                return Convert.ToBase64String(tdes.EncryptCbc(Encoding.UTF8.GetBytes(text), tdes.IV));
-            }
-        }
     }
 }

@@ -56,11 +56,8 @@ namespace Android.Gms.Maps
     /// <summary>The map: its type, its markers and where its camera looks (for a host shell to show).</summary>
     public class GoogleMap : Java.Lang.Object
     {
-        public const int MapTypeNone = 0;
-        public const int MapTypeNormal = 1;
-        public const int MapTypeSatellite = 2;
-        public const int MapTypeTerrain = 3;
-        public const int MapTypeHybrid = 4;
+        public const int MapTypeNormal = 0;
+        public const int MapTypeHybrid = 1;
 
         readonly List<Marker> markers = new List<Marker>();
 
@@ -89,7 +86,7 @@ namespace Android.Gms.Maps
 
         public override string ToString()
         {
-            string[] types = { "none", "normal", "satellite", "terrain", "hybrid" };
+            string[] types = { "normal", "hybrid" };
             StringBuilder text = new StringBuilder("map (" + (MapType >= 0 && MapType < types.Length ? types[MapType] : MapType.ToString()) + ")");
             text.Append(CameraPosition == null ? ", camera not moved" : ", " + CameraPosition);
             foreach (Marker marker in markers)

@@ -13,11 +13,11 @@ namespace MWBarcodeScanner
         public const int MWB_CODE_MASK_EANUPC = 0x00000010;
         public const int MWB_CODE_MASK_128 = 0x00000020;
         public const int MWB_CODE_MASK_PDF = 0x00000040;
-        public const int MWB_CODE_MASK_25 = 0x00000100;
-        public const int MWB_CODE_MASK_93 = 0x00000200;
-        public const int MWB_CODE_MASK_CODABAR = 0x00000400;
-        public const int MWB_CODE_MASK_11 = 0x00001000;
-        public const int MWB_CODE_MASK_MSI = 0x00002000;
+        public const int MWB_CODE_MASK_25 = 0x00000080;
+        public const int MWB_CODE_MASK_93 = 0x00000100;
+        public const int MWB_CODE_MASK_CODABAR = 0x00000200;
+        public const int MWB_CODE_MASK_11 = 0x00000400;
+        public const int MWB_CODE_MASK_MSI = 0x00000800;
 
         public const int MWB_SCANDIRECTION_HORIZONTAL = 0x00000001;
         public const int MWB_SCANDIRECTION_VERTICAL = 0x00000002;

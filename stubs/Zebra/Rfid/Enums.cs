@@ -58,8 +58,6 @@ namespace Com.Zebra.Rfid.Api3
 
     public class HANDHELD_TRIGGER_EVENT_TYPE : Java.Lang.Object
     {
-        public static readonly HANDHELD_TRIGGER_EVENT_TYPE HandheldTriggerPressed = new HANDHELD_TRIGGER_EVENT_TYPE(1);
-        public static readonly HANDHELD_TRIGGER_EVENT_TYPE HandheldTriggerReleased = new HANDHELD_TRIGGER_EVENT_TYPE(0);
         HANDHELD_TRIGGER_EVENT_TYPE(int value) { Value = value; }
         public int Value { get; private set; }
     }

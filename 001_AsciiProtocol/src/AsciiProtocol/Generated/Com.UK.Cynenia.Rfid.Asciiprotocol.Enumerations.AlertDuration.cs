@@ -28,16 +28,5 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations {
 		protected AlertDuration (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
-
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.uk.cynenia.rfid.asciiprotocol.enumerations']/class[@name='AlertDuration']/field[@name='NOT_SPECIFIED']"
-		[Register ("NOT_SPECIFIED")]
-		public static global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.AlertDuration NotSpecified {
-			get {
-				const string __id = "NOT_SPECIFIED.Lcom/uk/cynenia/rfid/asciiprotocol/enumerations/AlertDuration;";
-
-				var __v = _members.StaticFields.GetObjectValue (__id);
-				return global::Java.Lang.Object.GetObject<global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.AlertDuration> (__v.Handle, JniHandleOwnership.TransferLocalRef);
-			}
-		}
 	}
 }

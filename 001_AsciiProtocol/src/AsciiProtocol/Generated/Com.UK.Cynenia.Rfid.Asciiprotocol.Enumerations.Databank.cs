@@ -40,39 +40,6 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations {
 			}
 		}
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.uk.cynenia.rfid.asciiprotocol.enumerations']/class[@name='Databank']/field[@name='NOT_SPECIFIED']"
-		[Register ("NOT_SPECIFIED")]
-		public static global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.Databank NotSpecified {
-			get {
-				const string __id = "NOT_SPECIFIED.Lcom/uk/cynenia/rfid/asciiprotocol/enumerations/Databank;";
-
-				var __v = _members.StaticFields.GetObjectValue (__id);
-				return global::Java.Lang.Object.GetObject<global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.Databank> (__v.Handle, JniHandleOwnership.TransferLocalRef);
-			}
-		}
-
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.uk.cynenia.rfid.asciiprotocol.enumerations']/class[@name='Databank']/field[@name='RESERVED']"
-		[Register ("RESERVED")]
-		public static global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.Databank Reserved {
-			get {
-				const string __id = "RESERVED.Lcom/uk/cynenia/rfid/asciiprotocol/enumerations/Databank;";
-
-				var __v = _members.StaticFields.GetObjectValue (__id);
-				return global::Java.Lang.Object.GetObject<global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.Databank> (__v.Handle, JniHandleOwnership.TransferLocalRef);
-			}
-		}
-
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.uk.cynenia.rfid.asciiprotocol.enumerations']/class[@name='Databank']/field[@name='TRANSPONDER_IDENTIFIER']"
-		[Register ("TRANSPONDER_IDENTIFIER")]
-		public static global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.Databank TransponderIdentifier {
-			get {
-				const string __id = "TRANSPONDER_IDENTIFIER.Lcom/uk/cynenia/rfid/asciiprotocol/enumerations/Databank;";
-
-				var __v = _members.StaticFields.GetObjectValue (__id);
-				return global::Java.Lang.Object.GetObject<global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.Databank> (__v.Handle, JniHandleOwnership.TransferLocalRef);
-			}
-		}
-
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.uk.cynenia.rfid.asciiprotocol.enumerations']/class[@name='Databank']/field[@name='USER']"
 		[Register ("USER")]
 		public static global::Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations.Databank User {
