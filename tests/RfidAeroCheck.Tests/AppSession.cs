@@ -141,7 +141,7 @@ namespace RfidAeroCheck.Tests
             return users.Root.Elements().Single(u => (string)u.Attribute("userCode") == code);
         }
 
-        // the test's own copy of the company data with attributes changed ("name", "value" pairs): the server answers it until the session ends
+        // the test's copy of the company data, attributes changed ("name", "value" pairs), until the session ends
         public static void Company(params string[] attributes)
         {
             XDocument company = XDocument.Load(Path.Combine(RepoRoot, "stubs", "AeroCheckServer", "data", "company.xml"));

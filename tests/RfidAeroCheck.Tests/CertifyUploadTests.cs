@@ -90,21 +90,7 @@ namespace RfidAeroCheck.Tests
         }
 
         [Fact]
-        public void FeedbackIsKeptForTheSelectedScanControlAndCleared()
-        {
-            using (AppSession app = new AppSession())
-            {
-                app.LoginAndDownload("G-RFAB");
-                app.Run("click user_feedback", "type userFeedBackEditText Galley G2 placard loose", "click Button2");
-                Assert.Contains("<userFeedback key=\"G-RFAB_2001\">Galley G2 placard loose</userFeedback>", app.AppFile("userfeedback.xml"));
-                Assert.Contains("\"Galley G2 placard loose\"", app.Run("click user_feedback"));
-                app.Run("click btnClear", "click Button2");
-                Assert.False(File.Exists(Path.Combine(app.Home, "Documents", "userfeedback.xml")));
-            }
-        }
-
-        [Fact]
-        public void FeedbackIsReadBackAfterARestartAndKeptBesideANewOne()
+        public void FeedbackIsKeptForEachScanControlAfterARestartAndCleared()
         {
             string home;
             using (AppSession app = new AppSession())
@@ -122,6 +108,8 @@ namespace RfidAeroCheck.Tests
                 app.Run("click user_feedback", "item list 1", "type userFeedBackEditText Seat 1A cover torn", "click Button2");
                 Assert.Contains("<userFeedback key=\"G-RFAB_2001\">Galley G2 placard loose</userFeedback>", app.AppFile("userfeedback.xml"));
                 Assert.Contains("<userFeedback key=\"G-RFAA_1001\">Seat 1A cover torn</userFeedback>", app.AppFile("userfeedback.xml"));
+                app.Run("click user_feedback", "item list 0", "click btnClear", "click Button2");
+                Assert.DoesNotContain("G-RFAB_2001", app.AppFile("userfeedback.xml"));
             }
         }
 

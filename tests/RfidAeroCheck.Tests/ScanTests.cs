@@ -83,26 +83,6 @@ namespace RfidAeroCheck.Tests
             }
         }
 
-        [Fact]
-        public void SavedScanIsReadBackWhenTheScanControlIsOpenedAgain()
-        {
-            string home;
-            using (AppSession app = new AppSession(A1 + " " + A2 + " " + A3))
-            {
-                ScanAircraft(app);
-                app.Run("click save_btn", "dialog Yes", "dialog Yes");
-                home = app.Home;
-            }
-            using (AppSession app = new AppSession(home: home))
-            {
-                app.Login(configure: false);
-                string screen = app.Run("click exception_report");
-                Assert.Contains("[1] 1B | Seat 1B | 100002 EXPIRED on", screen);
-                Assert.Contains("[2] G1 | Galley G1 | Unscanned (100004)", screen);
-                Assert.Contains("list  ListView  2 items", screen);
-            }
-        }
-
         // the locate bar moves only with the tag in the reader's field; Mark Scanned only from the scan's report, not the main screen's
         [Theory]
         [InlineData(true, false, true)]
@@ -143,7 +123,7 @@ namespace RfidAeroCheck.Tests
             }
         }
 
-        // a scan control saved, then another scanned in the same session: each counts its own tags
+        // a scan control saved, then another scanned in the same session: each counts its own tags, and the saved scan is read back
         [Fact]
         public void SecondScanControlIsScannedOnItsOwnAfterTheFirstIsSaved()
         {
