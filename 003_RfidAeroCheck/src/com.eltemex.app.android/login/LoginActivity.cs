@@ -48,6 +48,8 @@ namespace com.solradex.emcheck.android.login
             loginButton = FindViewById<Button>(Resource.Id.loginButton);
             dataToUploadTextView = FindViewById<TextView>(Resource.Id.dataToUploadTextView);
             FindViewById<TextView>(Resource.Id.productVersionTextView).Text = AppManager.Instance.Settings.VersionString;
+            string errMsg = string.Empty;
+            EltemexUtil.initFileList(ref errMsg);
 
             loginButton.Click += (a, e) =>
             {
@@ -78,8 +80,6 @@ namespace com.solradex.emcheck.android.login
             base.OnResume();
             loadSettings();
             loginButton.Enabled = true;
-            string errMsg = string.Empty;
-            EltemexUtil.initFileList(ref errMsg);
             dataToUploadTextView.Text = EltemexUtil.isAnyTagDataPresent() ? "Data to upload" : string.Empty;
         }
 
