@@ -163,6 +163,8 @@ namespace Android.App
             Errors.Clear();
             // handlers of the stopped app that wait on its dialogs never end
             LooperSynchronizationContext.PendingAsyncVoid = 0;
+            // a layout pass posted to the stopped looper never runs: the next app schedules its own
+            layoutScheduled = false;
         }
 
         // ---- activities
