@@ -308,7 +308,6 @@ namespace com.solradex.emcheck.android.main
                 EltemexUtilShared.clearScannedTagAttributes();
                 EltemexUtilShared.resetMultiScanData();
                 AppManager.Instance.DataProvider.ClearedDuplicates.Clear();
-                AppManager.Instance.DataProvider.IsListLoaded = false;
                 AppManager.Instance.Settings.ManualCheckCount = 0;
 
                 DisplayMetrics metrics = new DisplayMetrics();
