@@ -185,8 +185,7 @@ namespace AeroCheckSharedLib.Data
                 this.exp.GetHashCode() +
                 this.dmf.GetHashCode() +
                 this.notAccomplished.GetHashCode() +
-                this.ain.GetHashCode() +
-                this.bid.GetHashCode();
+                this.ain.GetHashCode();
         }
 
         public override bool Equals(object obj)
