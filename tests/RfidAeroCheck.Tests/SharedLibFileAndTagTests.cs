@@ -83,6 +83,7 @@ namespace RfidAeroCheck.Tests
         [InlineData("PNO 1 PNR 2 SER 3", "PNO,PNR,SER", "PNR 2|SER 3", true, "2")]
         [InlineData("PNO 1/PNR 2/SER 3/DMF 2020", "PNR,SER", "PNR 2|SER 3", true, "2")]
         [InlineData("PNO x1*SER 3", "SER", "SER 3", false, "X1")]
+        [InlineData("PNR 555 SER ", "PNR,SER", "PNR 555|SER", true, "555")]
         public void TeiStringsSplitInEitherFormAndPnrWinsOverPno(string tei, string required, string expected, bool pnr, string pno)
         {
             EltemexUtilShared.extractTEIs(tei, new List<string>(required.Split(',')), out List<string> teis,

@@ -260,12 +260,12 @@ namespace AeroCheckSharedLib.Utilities
                     }
 
                     teiList.Add(keyData);
-                    if ("PNR ".Equals(keyData.Substring(0, 4)))
+                    if (keyData.StartsWith("PNR ", StringComparison.Ordinal))
                     {
                         PNRSpecified = true;
                         pnoPnrTei = keyData.Replace("\0", string.Empty).Substring(4).ToUpper();
                     }
-                    else if ("PNO ".Equals(keyData.Substring(0, 4)) && !PNRSpecified)
+                    else if (keyData.StartsWith("PNO ", StringComparison.Ordinal) && !PNRSpecified)
                     {
                         pnoPnrTei = keyData.Replace("\0", string.Empty).Substring(4).ToUpper();
                     }
