@@ -59,7 +59,7 @@ namespace AeroCheckSharedLib.Utilities
                 }
                 else
                 {
-                    return false;
+                    continue;
                 }
 
                 if (isLine1CertificationRequired != isLine2CertificationRequired || certStatus != LinE2certStatus)
