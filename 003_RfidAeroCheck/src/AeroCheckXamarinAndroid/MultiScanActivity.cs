@@ -227,6 +227,10 @@ namespace com.solradex.emcheck.android.scan
                                    {
                                         EmCheckApplication.Current.OriginalImage = convertToMutable(bitmap);
                                    }
+                                   else
+                                   {
+                                        EmCheckApplication.Current.OriginalImage = bitmap;
+                                   }
                               }
                               catch (Exception e)
                               {
@@ -256,11 +260,11 @@ namespace com.solradex.emcheck.android.scan
 
                     AppManager.Instance.DataProvider.BottomRightEquipmentLocation = new MyPoint(0, 0);
 
-                    EmCheckApplication.Current.ScrollViewImage = EmCheckApplication.Current.OriginalImage;
-                    EmCheckApplication.Current.Canvas = new Canvas(EmCheckApplication.Current.ScrollViewImage);
-                    EmCheckApplication.Current.Paint = new Paint();
                     try
                     {
+                         EmCheckApplication.Current.ScrollViewImage = EmCheckApplication.Current.OriginalImage;
+                         EmCheckApplication.Current.Canvas = new Canvas(EmCheckApplication.Current.ScrollViewImage);
+                         EmCheckApplication.Current.Paint = new Paint();
                          foreach (KeyValuePair<string, SummaryCount> s in AppManager.Instance.DataProvider.PldSummaryCounts)
                          {
                               if ((s.Value.EquipmentBoxTopLeft.Y > AppManager.Instance.DataProvider.BottomRightEquipmentLocation.Y)
