@@ -627,6 +627,7 @@ namespace com.solradex.emcheck.android.induction
                 }
                 catch (Exception ex)
                 {
+                    mCurrentPowerLevel--;
                 }
             }
 
@@ -773,10 +774,10 @@ namespace com.solradex.emcheck.android.induction
                 }
                 else if (serEditText.IsFocused && AppManager.Instance.Settings.SelectedEltemexAinEnabled)
                 {
-                    if (serEditText.Text.IndexOf("AIN ") > -1)
+                    if (scanString.IndexOf("AIN ") > -1)
                     {
                         string sValue = string.Empty;
-                        if (EltemexUtilShared.extractTeiValueFromTeiString(serEditText.Text, "AIN", out sValue))
+                        if (EltemexUtilShared.extractTeiValueFromTeiString(scanString, "AIN", out sValue))
                         {
                             serEditText.Text = sValue;
                         }
