@@ -303,7 +303,7 @@ namespace com.solradex.emcheck.android.induction
 
                             foreach (String teiItem in teiStrings)
                             {
-                                if (partLimitTeis.Contains(teiItem.Substring(0, 3)))
+                                if (teiItem.Length > 3 && partLimitTeis.Contains(teiItem.Substring(0, 3)))
                                 {
                                     teiDates.Add(teiItem.Substring(0, 3), teiItem.Replace("\0", "").Substring(4).ToUpper());
                                 }
@@ -649,7 +649,7 @@ namespace com.solradex.emcheck.android.induction
         {
             if (requestCode == 123)
             {
-                if (grantResults[0] == Permission.Granted)
+                if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
                 {
                     this.RunOnUiThread(() => { startBarcodeScanner(); });
                     return;
