@@ -546,6 +546,7 @@ namespace com.solradex.emcheck.android.induction
                                     await EmCheckApplication.DisplayAlertMsgUI(this, string.Format("Please go to position {0} and clear the tag there.", expectedLocationOfRemovedTag.Pld));
                                     tagOffEditText.Text = string.Empty;
                                     releaseReaderAndClose();
+                                    return;
                                 }
 
                                 Dictionary<string, List<string>> toFromAssemblyLocPair = new Dictionary<string, List<string>>();
