@@ -151,6 +151,21 @@ namespace RfidAeroCheck.Tests
             }
         }
 
+        // two aircraft tags in range: the scan asks to restart, and OK scans again
+        [Fact]
+        public void TwoAircraftTagsInRangeAreScannedAgainOnOK()
+        {
+            using (AppSession app = new AppSession())
+            {
+                app.LoginAndDownload("G-RFAA");
+                app.Run("click maintenance_scan");
+                app.PutInField(AircraftTag("G-RFAA") + "\n" + AircraftTag("G-RFAB") + "\n");
+                Assert.Contains("Error: 2 tags in range", app.Run("click scanButton"));
+                app.PutInField(AircraftTag("G-RFAA") + "\n");
+                Assert.Contains("aircraftRegEditText  EditText  \"G-RFAA\"", app.Run("dialog OK"));
+            }
+        }
+
         // an aircraft tag as the field file gives it: its EPC (header 3B, the company's aircraft tag filter 12, CAGE, no part number,
         // the registration as serial) and its user memory (a single-record TOC with the "OIN" TEI)
         static string AircraftTag(string reg)

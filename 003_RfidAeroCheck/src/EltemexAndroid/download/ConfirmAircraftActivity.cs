@@ -549,6 +549,8 @@ namespace com.solradex.emcheck.android.download
                         }
                         else
                         {
+                            RunOnUiThread(() =>
+                            {
                             var builder = new AlertDialog.Builder(this).Create();
                             StringBuilder sb = new StringBuilder(string.Format("Error: {0} tags in range", scannedEpcsAndTagids.Count));
                             sb.Append("\r\n\r\n");
@@ -558,6 +560,7 @@ namespace com.solradex.emcheck.android.download
                             {
                                 scannedEpcsAndTagids.Clear();
                                 mCurrentPowerLevel = minPower;
+                                new Thread(() => { scanForRfidTags(); }).Start();
                             });
                             builder.SetButton2("Cancel", (s, ev) =>
                             {
@@ -565,6 +568,7 @@ namespace com.solradex.emcheck.android.download
                                 result = 2;
                             });
                             builder.Show();
+                            });
                             return;
                         }
                     }
