@@ -92,8 +92,8 @@ namespace com.solradex.emcheck.android.map
                     return;
                 }
 
-                double latitude = Double.Parse(latLong[0].ToString());
-                double longitude = Double.Parse(latLong[1].ToString());
+                double latitude = Double.Parse(latLong[0].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                double longitude = Double.Parse(latLong[1].ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                 Location = new LatLng(latitude, longitude);
 
