@@ -612,7 +612,7 @@ namespace com.solradex.emcheck.android.devices
                         }
                     }
 
-                    tagResult = DataRead;
+                    tagResult = retry ? String.Empty : DataRead;
 
                 }
 
@@ -628,6 +628,11 @@ namespace com.solradex.emcheck.android.devices
                     }
                 }
                 // READ USER MEMORY FROM NORDIC TAG.
+
+                if (string.IsNullOrEmpty(tagResult))
+                {
+                    return false;
+                }
 
                 if (!halfWord && tagResult.Length > 2)
                 {
