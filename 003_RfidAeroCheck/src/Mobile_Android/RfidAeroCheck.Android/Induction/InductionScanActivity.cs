@@ -654,7 +654,7 @@ namespace com.solradex.emcheck.android.induction
                         }
                         catch
                         {
-                            returnDate = DateTime.Today;
+                            return false;
                         }
                         break;
                     }
