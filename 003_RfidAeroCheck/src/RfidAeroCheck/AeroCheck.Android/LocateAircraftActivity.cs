@@ -520,7 +520,7 @@ namespace com.solradex.emcheck.android.locateaircraft
 
             this.mCurrentPowerLevel = this.maxPower;
 
-            if ("SLED".Equals(AppManager.Instance.Settings.SelectedReaderType))
+            if ("SLED".Equals(AppManager.Instance.Settings.SelectedReaderType) || "NordicEXA51".Equals(AppManager.Instance.Settings.SelectedReaderType))
             {
                 new Thread(() => {
                     this.scanForRfidTags();
@@ -592,6 +592,7 @@ namespace com.solradex.emcheck.android.locateaircraft
                     }
                     else
                     {
+                        RunOnUiThread(() => {
                         AlertDialog dialog = new AlertDialog.Builder(this).Create();
                         StringBuilder sBuilder = new StringBuilder(String.Format("Error: {0} tags in range", scannedEpcsAndTagids.Count));
                         sBuilder.Append("\r\n\r\n");
@@ -599,14 +600,19 @@ namespace com.solradex.emcheck.android.locateaircraft
 
                         dialog.SetMessage(sBuilder.ToString());
                         dialog.SetButton("OK", (s, ev) => {
+                            this.ShowProgress(true, "Searching for tags...");
                             this.scannedEpcsAndTagids.Clear();
                             this.mCurrentPowerLevel = this.minPower;
+                            new Thread(() => {
+                                this.scanForRfidTags();
+                            }).Start();
                         });
                         dialog.SetButton2("Cancel", (s, ev) => {
                             ShowProgress(false, "");
                             result = 2;
                         });
                         dialog.Show();
+                        });
 
                         return;
                     }
