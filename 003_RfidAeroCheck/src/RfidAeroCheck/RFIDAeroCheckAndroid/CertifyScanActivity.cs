@@ -227,6 +227,11 @@ namespace com.solradex.emcheck.android.showscans
             if (EltemexUtil.updateSelectedScanSignStatus(true, userId, ref errMsg) == false)
             {
                 RunOnUiThread(() => { EmCheckApplication.DisplayAlertMsg(this, string.Format("Error update scan status: {0}", errMsg)); });
+                RunOnUiThread(() =>
+                {
+                    SetStates(true);
+                });
+                return;
             }
             else
             {
@@ -273,6 +278,8 @@ namespace com.solradex.emcheck.android.showscans
                         if (EltemexUtil.updateSelectedScanSignStatus(true, userIdEditText.Text.Trim().ToUpper(), extrapin, ref inErrMsg) == false)
                         {
                             RunOnUiThread(() => { EmCheckApplication.DisplayAlertMsg(this, string.Format("Error update scan status: {0}", inErrMsg)); });
+                            SetStates(true);
+                            break;
                         }
                         RunOnUiThread(() =>
                         {
