@@ -221,7 +221,11 @@ namespace com.solradex.emcheck.android.download
                     }
                     else
                     {
-                        DownloadScanControlEltemex();
+                        DownloadScanControlEltemex().ContinueWith(t => RunOnUiThread(() =>
+                        {
+                            SetStates(true);
+                            ShowMessage(t.Exception.GetBaseException().Message, true);
+                        }), TaskContinuationOptions.OnlyOnFaulted);
                     }
                 }).Start();
             };
@@ -1227,6 +1231,8 @@ namespace com.solradex.emcheck.android.download
                     }
                     else
                     {
+                        RunOnUiThread(() =>
+                        {
                         AlertDialog alertDialogMessage = new AlertDialog.Builder(this).Create();
                         StringBuilder message = new StringBuilder(string.Format("Error: {0} tags in range", this.scannedEpcsAndTagids.Count));
                         message.Append("\r\n\r\n");
@@ -1234,8 +1240,14 @@ namespace com.solradex.emcheck.android.download
                         alertDialogMessage.SetMessage(message.ToString());
                         alertDialogMessage.SetButton("OK", (s, ev) =>
                         {
+                            ShowProgress(true, "Searching for tags...");
                             this.scannedEpcsAndTagids.Clear();
                             this.mCurrentPowerLevel = minPower;
+
+                            new Thread(() =>
+                            {
+                                scanForRfidTags();
+                            }).Start();
                         });
                         alertDialogMessage.SetButton2("Cancel", (s, ev) =>
                         {
@@ -1243,6 +1255,7 @@ namespace com.solradex.emcheck.android.download
                             result = 2;
                         });
                         alertDialogMessage.Show();
+                        });
                         return;
                     }
                 }
