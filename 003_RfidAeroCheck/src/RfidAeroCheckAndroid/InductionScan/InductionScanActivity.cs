@@ -45,7 +45,11 @@ namespace com.solradex.emcheck.android.induction
                 {
                     if (thisSubComponent.SubComponentId == prevSubComponent.SubComponentId)
                     {
-                        subComponentOccurrence++;
+                        subComponentOccurrence = 2;
+                        for (int j = subComponentIndex - 2; subComponents.TryGetValue(j, out PartSubComponentDetail earlierSubComponent) && earlierSubComponent.SubComponentId == thisSubComponent.SubComponentId; j--)
+                        {
+                            subComponentOccurrence++;
+                        }
                     }
                     else
                     {
@@ -296,7 +300,7 @@ namespace com.solradex.emcheck.android.induction
                                 {
                                     int limitLife = 0;
                                     int limitFrequency = 0;
-                                    EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, currentLimitId, ref limitLife, ref limitFrequency);
+                                    EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, kvp.Key, ref limitLife, ref limitFrequency);
 
                                     dtLimit = EltemexUtilShared.getDateFromString(limitDate, ref isLimitEntered);
                                     DateTime dt = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, limitLife, limitFrequency, pld.DateFormat, false);
