@@ -40,7 +40,7 @@ namespace EmCheck
                 {
                     data = webClient.DownloadData(downloadUrl);
 
-                    using (System.IO.FileStream fs = new System.IO.FileStream(diskFilePath, System.IO.FileMode.OpenOrCreate))
+                    using (System.IO.FileStream fs = new System.IO.FileStream(diskFilePath, System.IO.FileMode.Create))
                     {                        
                         fs.Write(data, 0, data.Length);
 
