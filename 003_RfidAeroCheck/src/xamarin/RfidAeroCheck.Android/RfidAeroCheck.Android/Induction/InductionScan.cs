@@ -49,6 +49,7 @@ namespace com.solradex.emcheck.android.induction
                 }
                 else if (serEditText.IsFocused && AppManager.Instance.Settings.SelectedEltemexAinEnabled)
                 {
+                    serEditText.Text = scanString;
                     if (serEditText.Text.IndexOf("AIN ") > -1)
                     {
                         string ainExtracted = string.Empty;
