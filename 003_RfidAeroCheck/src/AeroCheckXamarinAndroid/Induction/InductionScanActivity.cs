@@ -197,6 +197,7 @@ namespace com.solradex.emcheck.android.induction
                                     }
                                     else if (inductionScanActivity.serEditText.IsFocused && AeroCheckSharedLib.AppManager.Instance.Settings.SelectedEltemexAinEnabled)
                                     {
+                                        inductionScanActivity.serEditText.Text = data.Substring(3);
                                         if (inductionScanActivity.serEditText.Text.IndexOf("AIN ") > -1)
                                         {
                                             string value = String.Empty;
