@@ -1056,7 +1056,7 @@ namespace com.solradex.emcheck.android.download
         {
             if (requestCode == 123)
             {
-                if (grantResults[0] == Permission.Granted)
+                if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
                 {
                     RunOnUiThread(() => startBarcodeScanner());
                 }
