@@ -1281,7 +1281,7 @@ namespace com.solradex.emcheck.android
 								.GetPositionAsync(TimeSpan.FromSeconds(5), null, true);
 				if (position != null)
 				{
-					EltemexUtil.CurrentLocation = position.Latitude.ToString() + "," + position.Longitude.ToString();
+					EltemexUtil.CurrentLocation = position.Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + position.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 			}
 			catch (Exception ex)
