@@ -364,7 +364,7 @@ namespace com.solradex.emcheck.android.induction
                             {
                                 int lLife = 0;
                                 int mLife = 0;
-                                EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, currentLimitId, ref lLife, ref mLife);
+                                EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, entry.Key, ref lLife, ref mLife);
                                 DateTime dtn = EltemexUtilShared.getDateFromString(readLimit, ref isLimitEntered);
                                 dtLimit = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, lLife, mLife, plDetail.DateFormat, false);
                                 populateDateControls(DisplayedDateType.LIMIT, plDetail.DateFormat, dtn.ToString("yyyy-MM-dd"), ref dtLimit);
