@@ -34,7 +34,7 @@ namespace RfidAeroCheck.Tests
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("AEROCHECK_DATA_DIR", Home);
             Environment.SetEnvironmentVariable("AEROCHECK_RFID_FIELD", Path.Combine(Home, "field.txt"));
-            Host = HostShell.Start(typeof(com.solradex.emcheck.android.splash.ProgramActivity).Assembly, Path.Combine(RepoRoot, "003_RfidAeroCheck"));
+            Host = HostShell.Start(typeof(com.solradex.emcheck.android.splash.ProgramActivity).Assembly, Path.Combine(RepoRoot, "RfidAeroCheck"));
             Screen = Host.Screen();
         }
 
