@@ -4,11 +4,11 @@ namespace AeroCheckSharedLib.Data
 {
     public class EquipmentPosition
     {
-        private string pid;
-        private int pidSequence;
+        private string pld;
+        private int pldSequence;
         private string eltemexSubType;
         private string eltemexType;
-        private string pidEltemexSubTypeSummaryKey;
+        private string pldEltemexSubTypeSummaryKey;
 
         public EquipmentPosition()
         {            
@@ -16,17 +16,17 @@ namespace AeroCheckSharedLib.Data
 
         public EquipmentPosition(string pld, int pldSequence, string eltemexType, string eltemexSubType)
         {
-            this.pid = string.IsNullOrEmpty(pld) ? string.Empty : pld;
-            this.pidSequence = pldSequence;
+            this.pld = string.IsNullOrEmpty(pld) ? string.Empty : pld;
+            this.pldSequence = pldSequence;
             this.eltemexType = string.IsNullOrEmpty(eltemexType) ? string.Empty : eltemexType;
             this.eltemexSubType = string.IsNullOrEmpty(eltemexSubType) ? string.Empty : eltemexSubType;
-            pidEltemexSubTypeSummaryKey = this.pid + "|" + this.eltemexType + "|" + this.eltemexSubType;
+            pldEltemexSubTypeSummaryKey = this.pld + "|" + this.eltemexType + "|" + this.eltemexSubType;
         }
 
         public override int GetHashCode()
         {
-            return this.pid.GetHashCode() +
-                this.pidSequence.GetHashCode() +
+            return this.pld.GetHashCode() +
+                this.pldSequence.GetHashCode() +
                 this.eltemexType.GetHashCode() +
                 this.eltemexSubType.GetHashCode();
         }
@@ -40,8 +40,8 @@ namespace AeroCheckSharedLib.Data
 
             EquipmentPosition compare = (EquipmentPosition) obj;
 
-            return (this.pid.Equals(compare.pid) && 
-                this.pidSequence == compare.pidSequence &&
+            return (this.pld.Equals(compare.pld) && 
+                this.pldSequence == compare.pldSequence &&
                 this.eltemexType.Equals(compare.eltemexType) && this.eltemexSubType.Equals(compare.eltemexSubType));
         }
 
@@ -49,11 +49,11 @@ namespace AeroCheckSharedLib.Data
         {
             get
             {
-                return pid;
+                return pld;
             }
             set
             {
-                pid = value;
+                pld = value;
             }
         }
 
@@ -61,11 +61,11 @@ namespace AeroCheckSharedLib.Data
         {
             get
             {
-                return pidSequence;
+                return pldSequence;
             }
             set
             {
-                pidSequence = value;
+                pldSequence = value;
             }
         }
 
@@ -97,7 +97,7 @@ namespace AeroCheckSharedLib.Data
         {
             get
             {
-                return pidEltemexSubTypeSummaryKey;
+                return pldEltemexSubTypeSummaryKey;
             }
         }
     }

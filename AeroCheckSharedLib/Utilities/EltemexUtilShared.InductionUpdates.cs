@@ -9,21 +9,21 @@ namespace AeroCheckSharedLib.Utilities
 	{
 		public static void clearTag (string tagEPCToClear, string tagIDToClear, ref bool redisplayGuiCell, ref string thePosGuiXYKey, ref bool recalculateDisplayedList)
 		{
-			var equipmentName = string.Empty;
+			var positionKey = string.Empty;
 			var isValid = false;
 
 			if (!string.IsNullOrEmpty (tagEPCToClear) && AppManager.Instance.DataProvider.AsTagEpc.ContainsKey (tagEPCToClear)) {
-				equipmentName = AppManager.Instance.DataProvider.AsTagEpc [tagEPCToClear];
+				positionKey = AppManager.Instance.DataProvider.AsTagEpc [tagEPCToClear];
 
 				AppManager.Instance.DataProvider.AsTagEpc.Remove (tagEPCToClear);
 				isValid = true;
 				AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Remove (tagEPCToClear);
-				AppManager.Instance.DataProvider.LhtEpc.Add (tagEPCToClear, equipmentName);
+				AppManager.Instance.DataProvider.LhtEpc.Add (tagEPCToClear, positionKey);
 				AppManager.Instance.DataProvider.TagsToScan += 1;
 			} else if(!string.IsNullOrEmpty (tagIDToClear) && AppManager.Instance.DataProvider.AsTag.ContainsKey (tagIDToClear)) {
 
 				var values = AppManager.Instance.DataProvider.AsTag[tagIDToClear].Split('$');
-				equipmentName = values[0];
+				positionKey = values[0];
 
 				var epcScannedTags = values[1].Split('^');
 			
@@ -40,20 +40,20 @@ namespace AeroCheckSharedLib.Utilities
 
 				}
 
-				AppManager.Instance.DataProvider.Lht.Add(tagIDToClear, equipmentName);
+				AppManager.Instance.DataProvider.Lht.Add(tagIDToClear, positionKey);
 				AppManager.Instance.DataProvider.TagsToScan += 1;
 			}
 
 			if (isValid) {
 				if (AppManager.Instance.DataProvider.Aircraft.GuiEnabled) {
-					var locationToUpdateCount = equipmentName.Split ('|');
-					var locationEltemexType = locationToUpdateCount [0];
-					var locationEltemexSubType = locationToUpdateCount [1];
-					var locationPldSequence = locationToUpdateCount [2];
+					var positionKeyParts = positionKey.Split ('|');
+					var locationPld = positionKeyParts [0];
+					var locationEltemexType = positionKeyParts [1];
+					var locationEltemexSubType = positionKeyParts [2];
 
 					EquipmentPositionAttributes locationToUpdate = null;
 
-					if (AppManager.Instance.DataProvider.PositionAttributes.TryGetValue (new EquipmentPosition (locationEltemexType, 1, locationEltemexSubType, locationPldSequence), out locationToUpdate)) {
+					if (AppManager.Instance.DataProvider.PositionAttributes.TryGetValue (new EquipmentPosition (locationPld, 1, locationEltemexType, locationEltemexSubType), out locationToUpdate)) {
 						thePosGuiXYKey = locationToUpdate.GuiXYKey;
 					}
 
@@ -62,7 +62,7 @@ namespace AeroCheckSharedLib.Utilities
 						EquipmentTag tag;
 
 						if (!string.IsNullOrEmpty (tagIDToClear)) {
-							tag = new EquipmentTag (locationEltemexSubType, locationPldSequence, tagIDToClear);
+							tag = new EquipmentTag (locationEltemexType, locationEltemexSubType, tagIDToClear);
 						} else if (!AppManager.Instance.DataProvider.STagForHex.TryGetValue (tagEPCToClear, out tag)) {
 							AppManager.Instance.DataProvider.TagForHex.TryGetValue (tagEPCToClear, out tag);
 						}
@@ -71,20 +71,14 @@ namespace AeroCheckSharedLib.Utilities
 						redisplayGuiCell = true;
 					}
 				} else {
-					AppManager.Instance.DataProvider.PldSummaryCounts [equipmentName].incrementExpectedCount ();
+					AppManager.Instance.DataProvider.PldSummaryCounts [positionKey].incrementExpectedCount ();
 					recalculateDisplayedList = true;
 				}
 			}
 		}
 
 		public static string getDictionaryLength(Dictionary<string,List<string>> updateScanFormEntry){
-			double result = 0;
-			try{
-				result = double.Parse(updateScanFormEntry.Count.ToString());
-			}
-			catch{
-			}
-			return result.ToString("00");
+			return updateScanFormEntry.Count.ToString("00");
 		}
 
 		public static void updateScan (EquipmentPosition thisPosition, EltemexReadTag eltemexReadTag, string expectedTag, string expectedEPC, bool isSwapPerformed, string tidMatchingScannedEpc, EquipmentPosition expectedLocationOfInstalledTag,EquipmentPosition expectedLocationOfInstalledPartNotTag, bool isTagMatch, bool calledFromExceptionScan, ref Dictionary<string, List<string>> updateScanFormEntry)
@@ -254,8 +248,7 @@ namespace AeroCheckSharedLib.Utilities
 					AppManager.Instance.DataProvider.PositionAttributes.TryGetValue (expectedLocationOfInstalledTag, out locationPositionAttributes);
 
 					if (!locationPositionAttributes.IsNonScanControl) {
-						var oldPositionKey = expectedLocationOfInstalledTag.PldEltemexSubTypeSummaryKey;
-						updateScanFormEntry.Add ("UpdateUnscanned" + getDictionaryLength(updateScanFormEntry), new List<string> { oldPositionKey, 
+						updateScanFormEntry.Add ("UpdateUnscanned" + getDictionaryLength(updateScanFormEntry), new List<string> { expectedLocationOfInstalledTag.PldEltemexSubTypeSummaryKey, 
 							eltemexReadTag.Epc, eltemexReadTag.Tag, 
 							expectedEPC, expectedTag
 						});

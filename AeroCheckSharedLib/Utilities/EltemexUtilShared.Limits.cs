@@ -108,23 +108,23 @@ namespace AeroCheckSharedLib.Utilities
                 if (partDetail != null)
                 {
                     LimitDetail limitDetail;
-                    DateTime expDate;
+                    DateTime dmfDate;
                     var isDateEntered = false;
                     foreach (var partLimitDetail in partDetail.PartLimits)
                     {
                         if (limits.TryGetValue(partLimitDetail.Value.LimitId, out limitDetail))
                         {
-                            expDate = getDateFromString(dmf, ref isDateEntered);
+                            dmfDate = getDateFromString(dmf, ref isDateEntered);
                             getDateFromString(exp, ref isDateEntered);
                             var limitDate = getDateFromString(limitDetail.LimitDate, ref isDateEntered);
-                            var descRequ = partLimitDetail.Value.Description;
+                            var limitDescription = partLimitDetail.Value.Description;
 
                             //Check required
                             if (partLimitDetail.Value.RequiredLimit)
                             {
                                 if (limitDetail.LimitDate.Length == 0 || limitDate == DtBlankDate)
                                 {
-                                    errMsg = descRequ + " is required.";
+                                    errMsg = limitDescription + " is required.";
                                     return false;
                                 }
                             }
@@ -142,32 +142,32 @@ namespace AeroCheckSharedLib.Utilities
                                     if (!staticLifeLimitDate.Equals(DtBlankDate) &&
                                         staticLifeLimitDate > DateTime.Today)
                                     {
-                                        errMsg = descRequ + " should be less than today's date.";
+                                        errMsg = limitDescription + " should be less than today's date.";
                                         return false;
                                     }
 
                                     //Check if static date is < date of manufacture
-                                    if (!staticLifeLimitDate.Equals(DtBlankDate) && expDate != DtBlankDate &&
-                                        staticLifeLimitDate < expDate)
+                                    if (!staticLifeLimitDate.Equals(DtBlankDate) && dmfDate != DtBlankDate &&
+                                        staticLifeLimitDate < dmfDate)
                                     {
-                                        errMsg = descRequ + " should be greater than date of manufacture.";
+                                        errMsg = limitDescription + " should be greater than date of manufacture.";
                                         return false;
                                     }
                                     if (!staticLifeLimitDate.Equals(DtBlankDate))
                                     {
                                         if (partLimitDetailLife > 0 && partLimitDetailMonth > 0)
                                         {
-                                            descRequ += string.Format("  plus the interval of {0} years and {1} months",
+                                            limitDescription += string.Format("  plus the interval of {0} years and {1} months",
                                                 partLimitDetailLife, partLimitDetailMonth);
                                         }
                                         else if (partLimitDetailMonth > 0)
                                         {
-                                            descRequ += string.Format("  plus the interval of {0} months",
+                                            limitDescription += string.Format("  plus the interval of {0} months",
                                                 partLimitDetailMonth);
                                         }
                                         else if (partLimitDetailLife > 0)
                                         {
-                                            descRequ += string.Format("  plus the interval of {0} years",
+                                            limitDescription += string.Format("  plus the interval of {0} years",
                                                 partLimitDetailLife);
                                         }
                                     }
@@ -175,7 +175,7 @@ namespace AeroCheckSharedLib.Utilities
                                 // Check if equipment limit date is < today
                                 if (!limitDate.Equals(DtBlankDate) && limitDate < DateTime.Today)
                                 {
-                                    errMsg = descRequ +
+                                    errMsg = limitDescription +
                                              " should be greater than today's date.";
                                     return false;
                                 }
@@ -185,7 +185,7 @@ namespace AeroCheckSharedLib.Utilities
                                     if (!limitDate.Equals(DtBlankDate) && limitDate <
                                         AppManager.Instance.DataProvider.CheckDate)
                                     {
-                                        errMsg = descRequ + " is before the next check date.";
+                                        errMsg = limitDescription + " is before the next check date.";
                                     }
                                 }
                             }

@@ -16,45 +16,45 @@ namespace AeroCheckSharedLib.Utilities
 
             for (int i = 0; i < AppManager.Instance.Settings.CurrentFiles.Count; i++)
             {
-                bool isLine1CertificationRequired = AppManager.Instance.Settings.CurrentFiles[i].RequireSecondSetOfEyes;
+                bool wasCertificationRequired = AppManager.Instance.Settings.CurrentFiles[i].RequireSecondSetOfEyes;
 
                 string certStatus = AppManager.Instance.Settings.CurrentFiles[i].Status;
 
-                bool isLine2CertificationRequired = isLine1CertificationRequired;
+                bool isCertificationRequired = wasCertificationRequired;
 
-                string LinE2certStatus = string.Empty;
+                string newCertStatus = string.Empty;
 
                 if (!certStatus.Equals("Signed"))
                 {
 
                     if (AppManager.Instance.DataProvider.CompanyConfig.ScanCertificationRequired)
                     {
-                        isLine2CertificationRequired = isLine1CertificationRequired;
-                        LinE2certStatus = "REQUIRED";
+                        isCertificationRequired = wasCertificationRequired;
+                        newCertStatus = "REQUIRED";
                     }
 
-                    else if ((isLine1CertificationRequired && AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled))
+                    else if ((wasCertificationRequired && AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled))
                     {
-                        isLine2CertificationRequired = true;
-                        LinE2certStatus = "REQUIRED";
+                        isCertificationRequired = true;
+                        newCertStatus = "REQUIRED";
                     }
 
-                    else if (!isLine1CertificationRequired && AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled)
+                    else if (!wasCertificationRequired && AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled)
                     {
-                        isLine2CertificationRequired = false;
-                        LinE2certStatus = "Not Required";
+                        isCertificationRequired = false;
+                        newCertStatus = "Not Required";
                     }
 
-                    else if (isLine1CertificationRequired && !AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled)
+                    else if (wasCertificationRequired && !AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled)
                     {
-                        isLine2CertificationRequired = false;
-                        LinE2certStatus = "Not Required";
+                        isCertificationRequired = false;
+                        newCertStatus = "Not Required";
                     }
 
                     else if (!AppManager.Instance.DataProvider.CompanyConfig.ScanCertificationRequired && !AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled)
                     {
-                        isLine2CertificationRequired = false;
-                        LinE2certStatus = "Not Required";
+                        isCertificationRequired = false;
+                        newCertStatus = "Not Required";
                     }
                 }
                 else
@@ -62,10 +62,10 @@ namespace AeroCheckSharedLib.Utilities
                     continue;
                 }
 
-                if (isLine1CertificationRequired != isLine2CertificationRequired || certStatus != LinE2certStatus)
+                if (wasCertificationRequired != isCertificationRequired || certStatus != newCertStatus)
                 {
-                    AppManager.Instance.Settings.CurrentFiles[i].RequireSecondSetOfEyes = isLine2CertificationRequired;
-                    AppManager.Instance.Settings.CurrentFiles[i].Status = LinE2certStatus;
+                    AppManager.Instance.Settings.CurrentFiles[i].RequireSecondSetOfEyes = isCertificationRequired;
+                    AppManager.Instance.Settings.CurrentFiles[i].Status = newCertStatus;
                     needToFlush = true;
                 }
             }
@@ -394,12 +394,12 @@ namespace AeroCheckSharedLib.Utilities
                 
                 if (selTagAttributes != null && isDate(selTagAttributes.Exp))
                 {
-                    EquipmentTagAttributes originattributes = null;
+                    EquipmentTagAttributes originalAttributes = null;
                     cannedExpiredDescription = String.Empty;
-                    if (AppManager.Instance.DataProvider.TagAttributes.TryGetValue(selTag, out originattributes))
+                    if (AppManager.Instance.DataProvider.TagAttributes.TryGetValue(selTag, out originalAttributes))
                     {
-                        cannedExpiredDescription = " (" + originattributes.ExpiringSubComponentDescription + ", " +
-                            originattributes.ApplicableLimitDescription + ")";
+                        cannedExpiredDescription = " (" + originalAttributes.ExpiringSubComponentDescription + ", " +
+                            originalAttributes.ApplicableLimitDescription + ")";
                         if (cannedExpiredDescription.Trim().Length == 4)
                         {
                             cannedExpiredDescription = String.Empty;
@@ -420,9 +420,9 @@ namespace AeroCheckSharedLib.Utilities
                         }
                         expiredExpiringFlag = true;
                     }
-                    else if (originattributes != null && isDate(originattributes.AdjustedExp))
+                    else if (originalAttributes != null && isDate(originalAttributes.AdjustedExp))
                     {
-                        DateTime adjustedExpDate = Convert.ToDateTime(originattributes.AdjustedExp);
+                        DateTime adjustedExpDate = Convert.ToDateTime(originalAttributes.AdjustedExp);
                         if (adjustedExpDate <= AppManager.Instance.DataProvider.CheckDate 
                             && !selTagAttributes.Pno.Equals(AppManager.Instance.DataProvider.CompanyConfig.OtherPno))
                         {
@@ -439,7 +439,7 @@ namespace AeroCheckSharedLib.Utilities
                         }
                     }
 
-                    originattributes = null;
+                    originalAttributes = null;
                 }
 
                 if (statusText.Equals("Unscanned") && !AppManager.Instance.Settings.SelectedEltemexManualCheck)

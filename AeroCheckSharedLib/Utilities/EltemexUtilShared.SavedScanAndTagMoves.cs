@@ -350,15 +350,15 @@ namespace AeroCheckSharedLib.Utilities
                         string epc = splitValues[1];
                         //get the position only to build the equipment tag
                         string[] splitPosition = splitValues[0].Split('|');
-                        string pno = splitPosition[1];
-                        string ser = splitPosition[2];
+                        string eltemexType = splitPosition[1];
+                        string eltemexSubType = splitPosition[2];
                         if (AppManager.Instance.Settings.DebugLevel != 0)
                         {
                             log += "\r\nRead tag <" + id + ">";
                         }
                         bool isInScannedList = false;
 
-                        EquipmentTag equipmentTag = new EquipmentTag(pno, ser, id);
+                        EquipmentTag equipmentTag = new EquipmentTag(eltemexType, eltemexSubType, id);
                         EquipmentPosition oldEquipmentPosition = null;
                         if (AppManager.Instance.DataProvider.PositionForTag.TryGetValue(equipmentTag, out oldEquipmentPosition))
                         {
@@ -538,22 +538,22 @@ namespace AeroCheckSharedLib.Utilities
                 //  match of tag id not epc
                 //  find the tag id
                 string thePosEpc = string.Empty;
-                foreach (KeyValuePair<string, string> aircraftTags in AppManager.Instance.DataProvider.AsTagEpc)
+                foreach (KeyValuePair<string, string> scannedEpc in AppManager.Instance.DataProvider.AsTagEpc)
                 {
-                    string tmpEpc = string.Empty;
-                    string tmpHexSer = string.Empty;
-                    string tmpHexCageCode = string.Empty;
-                    if (RfidUtils.extractTagData(aircraftTags.Key, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode, out tmpHexCageCode, out tmpHexSer, out tmpEpc))
+                    string tmpTagId = string.Empty;
+                    string tmpPartNo = string.Empty;
+                    string tmpCageCode = string.Empty;
+                    if (RfidUtils.extractTagData(scannedEpc.Key, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode, out tmpCageCode, out tmpPartNo, out tmpTagId))
                     {
-                        if (tmpEpc.Equals(tagId))
+                        if (tmpTagId.Equals(tagId))
                         {
                             if (string.IsNullOrEmpty(thePosEpc))
                             {
-                                thePosEpc = aircraftTags.Key;
+                                thePosEpc = scannedEpc.Key;
                             }
                             else
                             {
-                                thePosEpc = thePosEpc + "^" + aircraftTags.Key;
+                                thePosEpc = thePosEpc + "^" + scannedEpc.Key;
                             }
                         }
                     }
@@ -739,22 +739,22 @@ namespace AeroCheckSharedLib.Utilities
             {
                 //  did not match based on the TagId.  Try based on the tag id contained in the EPC
                 string newTagEpcKey = string.Empty;
-                foreach (KeyValuePair<string, string> lhsKeyValue in AppManager.Instance.DataProvider.LhtEpc)
+                foreach (KeyValuePair<string, string> epcToScan in AppManager.Instance.DataProvider.LhtEpc)
                 {
                     string tmpTagId = string.Empty;
-                    string tmpHexSer = string.Empty;
-                    string tmpHexCageCode = string.Empty;
-                    if (RfidUtils.extractTagData(lhsKeyValue.Key, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode, out tmpHexCageCode, out tmpHexSer, out tmpTagId))
+                    string tmpPartNo = string.Empty;
+                    string tmpCageCode = string.Empty;
+                    if (RfidUtils.extractTagData(epcToScan.Key, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode, out tmpCageCode, out tmpPartNo, out tmpTagId))
                     {
                         if (tmpTagId.Equals(newTagID))
                         {
                             if (string.IsNullOrEmpty(newTagEpcKey))
                             {
-                                newTagEpcKey = lhsKeyValue.Key;
+                                newTagEpcKey = epcToScan.Key;
                             }
                             else
                             {
-                                newTagEpcKey = newTagEpcKey + "^" + lhsKeyValue.Key;
+                                newTagEpcKey = newTagEpcKey + "^" + epcToScan.Key;
                             }
                         }
                     }

@@ -103,69 +103,69 @@ namespace AeroCheckSharedLib.Utilities
             }
         }
 
-        public static bool processTag(string newTagID, string newTagFound, string newExp, bool drawGUI, ref List<string> tagsList, ref string positionKey)
+        public static bool processTag(string newTagEpc, string newTagId, string newExp, bool drawGUI, ref List<string> tagsList, ref string positionKey)
         {
             bool tagFound = false;
-            string aissLineValue;
+            string expectedPositionKey;
             bool bothTagParts = false;
-            bool tagIdFound = false;
+            bool epcFound = false;
 
             // if tag is already detected, for MULTI SCANFORMS, for performance reason just return finalI
-            if (AppManager.Instance.DataProvider.AsTag.ContainsKey(newTagFound))
+            if (AppManager.Instance.DataProvider.AsTag.ContainsKey(newTagId))
             {
                 bothTagParts = true;
-                string[] tagIds = AppManager.Instance.DataProvider.AsTag[newTagFound].Split('$')[1].Split('^');
-                for (int i = 0; i < tagIds.Length; i++)
+                string[] foundEpcs = AppManager.Instance.DataProvider.AsTag[newTagId].Split('$')[1].Split('^');
+                for (int i = 0; i < foundEpcs.Length; i++)
                 {
-                    if (tagIds[i].Equals(newTagID))
+                    if (foundEpcs[i].Equals(newTagEpc))
                     {
-                        tagIdFound = true;
+                        epcFound = true;
                         break;
                     }
                 }
             }
 
             // for performance reasons just return if we already scanned this tag candidate
-            if (!AppManager.Instance.DataProvider.AsTagEpc.ContainsKey(newTagID))
+            if (!AppManager.Instance.DataProvider.AsTagEpc.ContainsKey(newTagEpc))
             {
-                if ((string.IsNullOrEmpty(newTagFound)) || ((bothTagParts == false) || (tagIdFound == false)))
+                if ((string.IsNullOrEmpty(newTagId)) || ((bothTagParts == false) || (epcFound == false)))
                 {
-                    aissLineValue = null;
+                    expectedPositionKey = null;
                     SerOrEPC keyType = SerOrEPC.Ser;
-                    AppManager.Instance.DataProvider.LhtEpc.TryGetValue(newTagID, out aissLineValue);
+                    AppManager.Instance.DataProvider.LhtEpc.TryGetValue(newTagEpc, out expectedPositionKey);
 
-                    if (!string.IsNullOrEmpty(aissLineValue))
+                    if (!string.IsNullOrEmpty(expectedPositionKey))
                     {
                         keyType = SerOrEPC.Epc;
                     }
                     else
                     {
-                        AppManager.Instance.DataProvider.Lht.TryGetValue(newTagFound, out aissLineValue);
-                        if (!string.IsNullOrEmpty(aissLineValue))
+                        AppManager.Instance.DataProvider.Lht.TryGetValue(newTagId, out expectedPositionKey);
+                        if (!string.IsNullOrEmpty(expectedPositionKey))
                         {
                             keyType = SerOrEPC.Ser;
                         }
                     }
 
-                    if (keyType.Equals(SerOrEPC.Ser) == true && bothTagParts == true && tagIdFound == false)
+                    if (keyType.Equals(SerOrEPC.Ser) == true && bothTagParts == true && epcFound == false)
                     {
-                        AppManager.Instance.DataProvider.AsTag[newTagFound] = AppManager.Instance.DataProvider.AsTag[newTagFound] + "^" + newTagID;
-                        AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(newTagID, newTagFound);
+                        AppManager.Instance.DataProvider.AsTag[newTagId] = AppManager.Instance.DataProvider.AsTag[newTagId] + "^" + newTagEpc;
+                        AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(newTagEpc, newTagId);
                         tagFound = true;
                     }
-                    else if (!string.IsNullOrEmpty(aissLineValue))
+                    else if (!string.IsNullOrEmpty(expectedPositionKey))
                     {
-                        SummaryCount summ = null;
+                        SummaryCount summaryCount = null;
                         positionKey = string.Empty;
                         string eltemexType = string.Empty;
                         string eltemexSubType = string.Empty;
 
                         if (AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
                         {
-                            string[] dataSplit2 = aissLineValue.Split('|');
-                            string pld = dataSplit2[0];
-                            eltemexType = dataSplit2[1];
-                            eltemexSubType = dataSplit2[2];
+                            string[] positionKeyParts = expectedPositionKey.Split('|');
+                            string pld = positionKeyParts[0];
+                            eltemexType = positionKeyParts[1];
+                            eltemexSubType = positionKeyParts[2];
 
                             EquipmentPositionAttributes positionAttributes = null;
                             if (AppManager.Instance.DataProvider.PositionAttributes.TryGetValue(new EquipmentPosition(pld, 1, eltemexType, eltemexSubType), out positionAttributes))
@@ -175,18 +175,18 @@ namespace AeroCheckSharedLib.Utilities
                         }
                         else
                         {
-                            positionKey = aissLineValue;
+                            positionKey = expectedPositionKey;
                         }
 
-                        if (AppManager.Instance.DataProvider.PldSummaryCounts.TryGetValue(positionKey, out summ) && summ.ExpectedCount > 0)
+                        if (AppManager.Instance.DataProvider.PldSummaryCounts.TryGetValue(positionKey, out summaryCount) && summaryCount.ExpectedCount > 0)
                         {
-                            if (summ.ExpectedCount == 1)
+                            if (summaryCount.ExpectedCount == 1)
                             {
                                 if (AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
                                 {
-                                    summ.decrementExpectedCount();
+                                    summaryCount.decrementExpectedCount();
 
-                                    EquipmentTag tag = new EquipmentTag(eltemexType, eltemexSubType, newTagFound);
+                                    EquipmentTag tag = new EquipmentTag(eltemexType, eltemexSubType, newTagId);
                                     string exp;
                                     if (!string.IsNullOrEmpty(newExp))
                                     {
@@ -196,7 +196,7 @@ namespace AeroCheckSharedLib.Utilities
                                     {
                                         exp = getTagExp(tag);
                                     }
-                                    summ.addTag(tag, exp);
+                                    summaryCount.addTag(tag, exp);
 
                                     if (!drawGUI)
                                     {
@@ -207,7 +207,7 @@ namespace AeroCheckSharedLib.Utilities
                                 {
                                     EquipmentPositionAttributes positionAttributes = null;
                                     if (AppManager.Instance.DataProvider.Aircraft.DisplayAreaNames && AppManager.Instance.DataProvider.PositionAttributes.TryGetValue(
-                                                                   new EquipmentPosition(summ.Pld, 1, summ.EltemexType, summ.EltemexSubType), out positionAttributes))
+                                                                   new EquipmentPosition(summaryCount.Pld, 1, summaryCount.EltemexType, summaryCount.EltemexSubType), out positionAttributes))
                                     {
                                         if (--AppManager.Instance.DataProvider.AreaCounts[positionAttributes.AreaName] == 0)
                                         {
@@ -215,61 +215,61 @@ namespace AeroCheckSharedLib.Utilities
                                         }
                                     }
 
-                                    tagsList.Remove(summ.DisplayField);
-                                    summ.decrementExpectedCount();
+                                    tagsList.Remove(summaryCount.DisplayField);
+                                    summaryCount.decrementExpectedCount();
                                 }
                             }
                             else
                             {
                                 if (!AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
                                 {
-                                    string test1 = new StringBuilder("(").Append(summ.ExpectedCount.ToString()).Append(") ").Append(summ.DisplayField).ToString();
-                                    string replacement = summ.ExpectedCount.Equals(2) ? summ.DisplayField :
-                                                    new StringBuilder("(").Append((summ.ExpectedCount - 1).ToString()).Append(") ").Append(summ.DisplayField).ToString();
+                                    string currentListEntry = new StringBuilder("(").Append(summaryCount.ExpectedCount.ToString()).Append(") ").Append(summaryCount.DisplayField).ToString();
+                                    string replacement = summaryCount.ExpectedCount.Equals(2) ? summaryCount.DisplayField :
+                                                    new StringBuilder("(").Append((summaryCount.ExpectedCount - 1).ToString()).Append(") ").Append(summaryCount.DisplayField).ToString();
 
-                                    int index = tagsList.IndexOf(test1);
+                                    int index = tagsList.IndexOf(currentListEntry);
                                     tagsList[index] = replacement;
                                 }
                                 else
                                 {
-                                    EquipmentTag tag = new EquipmentTag(eltemexType, eltemexSubType, newTagFound);
-                                    summ.addTag(tag, getTagExp(tag));
+                                    EquipmentTag tag = new EquipmentTag(eltemexType, eltemexSubType, newTagId);
+                                    summaryCount.addTag(tag, getTagExp(tag));
                                 }
-                                summ.decrementExpectedCount();
+                                summaryCount.decrementExpectedCount();
                             }
 
                             if (keyType.Equals(SerOrEPC.Epc))
                             {
-                                AppManager.Instance.DataProvider.LhtEpc.Remove(newTagID);
+                                AppManager.Instance.DataProvider.LhtEpc.Remove(newTagEpc);
                             }
                             else
                             {
-                                AppManager.Instance.DataProvider.Lht.Remove(newTagFound);
+                                AppManager.Instance.DataProvider.Lht.Remove(newTagId);
                             }
 
                             AppManager.Instance.DataProvider.IsTagAdded = true;
                             AppManager.Instance.DataProvider.TagsToScan--;
                         }
 
-                        if (!string.IsNullOrEmpty(newTagID))
+                        if (!string.IsNullOrEmpty(newTagEpc))
                         {
-                            AppManager.Instance.DataProvider.ScannedTagIDsAndValues[newTagID] = newTagFound;
+                            AppManager.Instance.DataProvider.ScannedTagIDsAndValues[newTagEpc] = newTagId;
                         }
 
                         if (keyType.Equals(SerOrEPC.Epc))
                         {
-                            AppManager.Instance.DataProvider.AsTagEpc.Add(newTagID, aissLineValue);
+                            AppManager.Instance.DataProvider.AsTagEpc.Add(newTagEpc, expectedPositionKey);
                         }
                         else
                         {
-                            AppManager.Instance.DataProvider.AsTag.Add(newTagFound, aissLineValue + "$" + newTagID);
+                            AppManager.Instance.DataProvider.AsTag.Add(newTagId, expectedPositionKey + "$" + newTagEpc);
                         }
 
                         tagFound = true;
                     }
-                    else if (!string.IsNullOrEmpty(newTagID))
+                    else if (!string.IsNullOrEmpty(newTagEpc))
                     {
-                        AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(newTagID, newTagFound);
+                        AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(newTagEpc, newTagId);
                     }
                 }
             }
@@ -277,70 +277,70 @@ namespace AeroCheckSharedLib.Utilities
             return tagFound;
         }
 
-        public static bool processTag(string newTagID, string newTagFound, string newExp, bool drawGUI, ref List<string> tagsList, ref string positionKey, ref List<string>tags, 
+        public static bool processTag(string newTagEpc, string newTagId, string newExp, bool drawGUI, ref List<string> tagsList, ref string positionKey, ref List<string>tags, 
             ref int changedIndex, ref string changedValue)
         {
             bool tagFound = false;
-            string aissLineValue;
+            string expectedPositionKey;
             bool bothTagParts = false;
-            bool tagIdFound = false;
+            bool epcFound = false;
 
             // if tag is already detected, for MULTI SCANFORMS, for performance reason just return finalI
-            if (AppManager.Instance.DataProvider.AsTag.ContainsKey(newTagFound))
+            if (AppManager.Instance.DataProvider.AsTag.ContainsKey(newTagId))
             {
                 bothTagParts = true;
-                string[] tagIds = AppManager.Instance.DataProvider.AsTag[newTagFound].Split('$')[1].Split('^');
-                for (int i = 0; i < tagIds.Length; i++)
+                string[] foundEpcs = AppManager.Instance.DataProvider.AsTag[newTagId].Split('$')[1].Split('^');
+                for (int i = 0; i < foundEpcs.Length; i++)
                 {
-                    if (tagIds[i].Equals(newTagID))
+                    if (foundEpcs[i].Equals(newTagEpc))
                     {
-                        tagIdFound = true;
+                        epcFound = true;
                         break;
                     }
                 }
             }
 
             // for performance reasons just return if we already scanned this tag candidate
-            if (!AppManager.Instance.DataProvider.AsTagEpc.ContainsKey(newTagID))
+            if (!AppManager.Instance.DataProvider.AsTagEpc.ContainsKey(newTagEpc))
             {
-                if ((string.IsNullOrEmpty(newTagFound)) || ((bothTagParts == false) || (tagIdFound == false)))
+                if ((string.IsNullOrEmpty(newTagId)) || ((bothTagParts == false) || (epcFound == false)))
                 {
-                    aissLineValue = null;
+                    expectedPositionKey = null;
                     SerOrEPC keyType = SerOrEPC.Ser;
-                    AppManager.Instance.DataProvider.LhtEpc.TryGetValue(newTagID, out aissLineValue);
+                    AppManager.Instance.DataProvider.LhtEpc.TryGetValue(newTagEpc, out expectedPositionKey);
 
-                    if (!string.IsNullOrEmpty(aissLineValue))
+                    if (!string.IsNullOrEmpty(expectedPositionKey))
                     {
                         keyType = SerOrEPC.Epc;
                     }
                     else
                     {
-                        AppManager.Instance.DataProvider.Lht.TryGetValue(newTagFound, out aissLineValue);
-                        if (!string.IsNullOrEmpty(aissLineValue))
+                        AppManager.Instance.DataProvider.Lht.TryGetValue(newTagId, out expectedPositionKey);
+                        if (!string.IsNullOrEmpty(expectedPositionKey))
                         {
                             keyType = SerOrEPC.Ser;
                         }
                     }
 
-                    if (keyType.Equals(SerOrEPC.Ser) == true && bothTagParts == true && tagIdFound == false)
+                    if (keyType.Equals(SerOrEPC.Ser) == true && bothTagParts == true && epcFound == false)
                     {
-                        AppManager.Instance.DataProvider.AsTag[newTagFound] = AppManager.Instance.DataProvider.AsTag[newTagFound] + "^" + newTagID;
-                        AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(newTagID, newTagFound);
+                        AppManager.Instance.DataProvider.AsTag[newTagId] = AppManager.Instance.DataProvider.AsTag[newTagId] + "^" + newTagEpc;
+                        AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(newTagEpc, newTagId);
                         tagFound = true;
                     }
-                    else if (!string.IsNullOrEmpty(aissLineValue))
+                    else if (!string.IsNullOrEmpty(expectedPositionKey))
                     {
-                        SummaryCount summ = null;
+                        SummaryCount summaryCount = null;
                         positionKey = string.Empty;
                         string eltemexType = string.Empty;
                         string eltemexSubType = string.Empty;
 
                         if (AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
                         {
-                            string[] dataSplit2 = aissLineValue.Split('|');
-                            string pld = dataSplit2[0];
-                            eltemexType = dataSplit2[1];
-                            eltemexSubType = dataSplit2[2];
+                            string[] positionKeyParts = expectedPositionKey.Split('|');
+                            string pld = positionKeyParts[0];
+                            eltemexType = positionKeyParts[1];
+                            eltemexSubType = positionKeyParts[2];
 
                             EquipmentPositionAttributes positionAttributes = null;
                             if (AppManager.Instance.DataProvider.PositionAttributes.TryGetValue(new EquipmentPosition(pld, 1, eltemexType, eltemexSubType), out positionAttributes))
@@ -350,18 +350,18 @@ namespace AeroCheckSharedLib.Utilities
                         }
                         else
                         {
-                            positionKey = aissLineValue;
+                            positionKey = expectedPositionKey;
                         }
 
-                        if (AppManager.Instance.DataProvider.PldSummaryCounts.TryGetValue(positionKey, out summ) && summ.ExpectedCount > 0)
+                        if (AppManager.Instance.DataProvider.PldSummaryCounts.TryGetValue(positionKey, out summaryCount) && summaryCount.ExpectedCount > 0)
                         {
-                            if (summ.ExpectedCount == 1)
+                            if (summaryCount.ExpectedCount == 1)
                             {
                                 if (AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
                                 {
-                                    summ.decrementExpectedCount();
+                                    summaryCount.decrementExpectedCount();
 
-                                    EquipmentTag tag = new EquipmentTag(eltemexType, eltemexSubType, newTagFound);
+                                    EquipmentTag tag = new EquipmentTag(eltemexType, eltemexSubType, newTagId);
                                     string exp;
                                     if (!string.IsNullOrEmpty(newExp))
                                     {
@@ -371,7 +371,7 @@ namespace AeroCheckSharedLib.Utilities
                                     {
                                         exp = getTagExp(tag);
                                     }
-                                    summ.addTag(tag, exp);
+                                    summaryCount.addTag(tag, exp);
 
                                     if (!drawGUI)
                                     {
@@ -382,7 +382,7 @@ namespace AeroCheckSharedLib.Utilities
                                 {
                                     EquipmentPositionAttributes positionAttributes = null;
                                     if (AppManager.Instance.DataProvider.Aircraft.DisplayAreaNames && AppManager.Instance.DataProvider.PositionAttributes.TryGetValue(
-                                                                   new EquipmentPosition(summ.Pld, 1, summ.EltemexType, summ.EltemexSubType), out positionAttributes))
+                                                                   new EquipmentPosition(summaryCount.Pld, 1, summaryCount.EltemexType, summaryCount.EltemexSubType), out positionAttributes))
                                     {
                                         if (--AppManager.Instance.DataProvider.AreaCounts[positionAttributes.AreaName] == 0)
                                         {
@@ -391,64 +391,64 @@ namespace AeroCheckSharedLib.Utilities
                                         }
                                     }
 
-                                    tagsList.Remove(summ.DisplayField);
-                                    tags.Add(summ.DisplayField);
-                                    summ.decrementExpectedCount();
+                                    tagsList.Remove(summaryCount.DisplayField);
+                                    tags.Add(summaryCount.DisplayField);
+                                    summaryCount.decrementExpectedCount();
                                 }
                             }
                             else
                             {
                                 if (!AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
                                 {
-                                    string test1 = new StringBuilder("(").Append(summ.ExpectedCount.ToString()).Append(") ").Append(summ.DisplayField).ToString();
-                                    string replacement = summ.ExpectedCount.Equals(2) ? summ.DisplayField :
-                                                    new StringBuilder("(").Append((summ.ExpectedCount - 1).ToString()).Append(") ").Append(summ.DisplayField).ToString();
+                                    string currentListEntry = new StringBuilder("(").Append(summaryCount.ExpectedCount.ToString()).Append(") ").Append(summaryCount.DisplayField).ToString();
+                                    string replacement = summaryCount.ExpectedCount.Equals(2) ? summaryCount.DisplayField :
+                                                    new StringBuilder("(").Append((summaryCount.ExpectedCount - 1).ToString()).Append(") ").Append(summaryCount.DisplayField).ToString();
 
-                                    int index = tagsList.IndexOf(test1);
+                                    int index = tagsList.IndexOf(currentListEntry);
                                     tagsList[index] = replacement;
                                     changedIndex = index;
                                     changedValue = replacement;
                                 }
                                 else
                                 {
-                                    EquipmentTag tag = new EquipmentTag(eltemexType, eltemexSubType, newTagFound);
-                                    summ.addTag(tag, getTagExp(tag));
+                                    EquipmentTag tag = new EquipmentTag(eltemexType, eltemexSubType, newTagId);
+                                    summaryCount.addTag(tag, getTagExp(tag));
                                 }
-                                summ.decrementExpectedCount();
+                                summaryCount.decrementExpectedCount();
                             }
 
                             if (keyType.Equals(SerOrEPC.Epc))
                             {
-                                AppManager.Instance.DataProvider.LhtEpc.Remove(newTagID);
+                                AppManager.Instance.DataProvider.LhtEpc.Remove(newTagEpc);
                             }
                             else
                             {
-                                AppManager.Instance.DataProvider.Lht.Remove(newTagFound);
+                                AppManager.Instance.DataProvider.Lht.Remove(newTagId);
                             }
 
                             AppManager.Instance.DataProvider.IsTagAdded = true;
                             AppManager.Instance.DataProvider.TagsToScan--;
                         }
 
-                        if (!string.IsNullOrEmpty(newTagID))
+                        if (!string.IsNullOrEmpty(newTagEpc))
                         {
-                            AppManager.Instance.DataProvider.ScannedTagIDsAndValues[newTagID] = newTagFound;
+                            AppManager.Instance.DataProvider.ScannedTagIDsAndValues[newTagEpc] = newTagId;
                         }
 
                         if (keyType.Equals(SerOrEPC.Epc))
                         {
-                            AppManager.Instance.DataProvider.AsTagEpc.Add(newTagID, aissLineValue);
+                            AppManager.Instance.DataProvider.AsTagEpc.Add(newTagEpc, expectedPositionKey);
                         }
                         else
                         {
-                            AppManager.Instance.DataProvider.AsTag.Add(newTagFound, aissLineValue + "$" + newTagID);
+                            AppManager.Instance.DataProvider.AsTag.Add(newTagId, expectedPositionKey + "$" + newTagEpc);
                         }
 
                         tagFound = true;
                     }
-                    else if (!string.IsNullOrEmpty(newTagID))
+                    else if (!string.IsNullOrEmpty(newTagEpc))
                     {
-                        AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(newTagID, newTagFound);
+                        AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(newTagEpc, newTagId);
                     }
                 }
             }
@@ -471,7 +471,7 @@ namespace AeroCheckSharedLib.Utilities
             AppManager.Instance.DataProvider.RfidScanPerformed = false;
         }
 
-        public static bool extractTeiValueFromTeiString(string teiString, string requiredTei, out string ainValue)
+        public static bool extractTeiValueFromTeiString(string teiString, string requiredTei, out string teiValue)
         {
             char[] seperators = { '*', '/' };
             string[] simpleTeiSplit = teiString.Split(seperators);
@@ -479,8 +479,7 @@ namespace AeroCheckSharedLib.Utilities
             List<string> teis = new List<string>();
 
             // either all the TEIS are seperated by '*', or all by '/', or optionally entire string is just a simple AIN TEI
-            int arrayLength = simpleTeiSplit.Length;
-            if (arrayLength.Equals(1))
+            if (simpleTeiSplit.Length == 1)
             {
                 List<int> teiRowStartIndexList = new List<int>();
 
@@ -513,7 +512,7 @@ namespace AeroCheckSharedLib.Utilities
             }
 
             bool teiValueFound = false;
-            ainValue = string.Empty;
+            teiValue = string.Empty;
 
             if (teis.Count > 0)
             {
@@ -523,7 +522,7 @@ namespace AeroCheckSharedLib.Utilities
                     {
                         if ((teis[indx].ToUpper()).Substring(0, 4).Equals(requiredTei + " "))
                         {
-                            ainValue = teis[indx].Substring(4).ToUpper();
+                            teiValue = teis[indx].Substring(4).ToUpper();
                             teiValueFound = true;
                         }
                     }
@@ -786,8 +785,7 @@ namespace AeroCheckSharedLib.Utilities
                 }
             }
 
-            DateTime dtBlank = DtBlankDate;
-            DateTime manufacture = DtBlankDate;
+            DateTime dmfDate = DtBlankDate;
 
             if (desc.Equals("DMF"))
             {
@@ -817,11 +815,11 @@ namespace AeroCheckSharedLib.Utilities
             }
             else
             {
-                bool value = false;
-                manufacture = getDateFromString(dmf, ref value);
-                getDateFromString(exp, ref value);
+                bool isDateEntered = false;
+                dmfDate = getDateFromString(dmf, ref isDateEntered);
+                getDateFromString(exp, ref isDateEntered);
 
-                if (thisDate != dtBlank)
+                if (thisDate != DtBlankDate)
                 {
                     if (pastDates)
                     {
@@ -830,9 +828,9 @@ namespace AeroCheckSharedLib.Utilities
                             errMsg = validationDescription + " should be less than today's date.";
                             return false;
                         }
-                        if (manufacture != DtBlankDate)
+                        if (dmfDate != DtBlankDate)
                         {
-                            if (thisDate < manufacture)
+                            if (thisDate < dmfDate)
                             {
                                 errMsg = validationDescription + " should be greater than date of manufacture.";
                                 return false;

@@ -102,7 +102,6 @@ namespace AeroCheckSharedLib.Utilities
             AppManager.Instance.DataProvider.ScannedTags.Clear();
             clearScannedTagAttributes();
 
-            // HER-983
             AppManager.Instance.Settings.ManualCheckCount = 0;
 
             foreach (KeyValuePair<string, Counts> kvp in AppManager.Instance.DataProvider.PldEltemexSubTypeSummary)
@@ -180,8 +179,7 @@ namespace AeroCheckSharedLib.Utilities
                 teiAndOrPnrStrings[i] = teiAndOrPnrStrings[i].Trim();
             }
 
-            int tagLengthTest = teiAndOrPnrStrings.Length;
-            if (tagLengthTest.Equals(1))
+            if (teiAndOrPnrStrings.Length == 1)
             {
                 // 3.  also the file loading now supports "PRT SN123"
                 // So we also need to look out for "DMF "
@@ -434,9 +432,9 @@ namespace AeroCheckSharedLib.Utilities
                         // dtpDateEntryText value is mm/dd/yy
                         // Convert to scheduler.Settings.DateTimeFormat e.g. YYYY-MM-DD
                         string[] dtParts = dtpDateEntryText.Split(new char[] { '/', '-' });
-                        int year = dtParts[2].Length;
+                        int yearLength = dtParts[2].Length;
                         string dtStr;
-                        if (year == 4 && dtFormat.IndexOf("yyyy") == -1)
+                        if (yearLength == 4 && dtFormat.IndexOf("yyyy") == -1)
                         {
                             dtStr = dtParts[0] + "/" + dtParts[1] + "/" + dtParts[2].Substring(2, 2);
                         }
@@ -445,14 +443,13 @@ namespace AeroCheckSharedLib.Utilities
                             dtStr = dtpDateEntryText;
                         }
 
-                        IFormatProvider culture = CultureInfo.CurrentCulture;
-                        dtDateEntered = DateTime.ParseExact(dtStr, dtFormat, culture);
+                        dtDateEntered = DateTime.ParseExact(dtStr, dtFormat, CultureInfo.CurrentCulture);
                         isDateEntered = true;
                     }
                 }
                 else if (dateEntryType == "E")
                 {
-                    string[] mff = tbDateEntryText.Split('/');
+                    string[] dateParts = tbDateEntryText.Split('/');
                     string tbDateStr = tbDateEntryText;
                     if (tbDateStr.Length > 0)
                     {
@@ -463,36 +460,35 @@ namespace AeroCheckSharedLib.Utilities
                         isDateEntered = false;
                     }
 
-                    if (mff.Length > 2)
+                    if (dateParts.Length > 2)
                     {
                         //make sure day and month  are 2 digits
-                        if (mff[0].Length == 1)
+                        if (dateParts[0].Length == 1)
                         {
                             if ((dtFormat.ToLower().IndexOf("dd") != -1 &&
                                  (dtFormat.ToLower().IndexOf("d") < dtFormat.ToLower().IndexOf("m"))) ||
                                 (dtFormat.ToLower().IndexOf("mm") != -1 &&
                                  (dtFormat.ToLower().IndexOf("m") < dtFormat.ToLower().IndexOf("d"))))
                             {
-                                mff[0] = "0" + mff[0];
+                                dateParts[0] = "0" + dateParts[0];
                             }
                         }
 
-                        if (mff[1].Length == 1)
+                        if (dateParts[1].Length == 1)
                         {
                             if ((dtFormat.ToLower().IndexOf("dd") != -1 &&
                                  (dtFormat.ToLower().IndexOf("m") < dtFormat.ToLower().IndexOf("d"))) ||
                                 (dtFormat.ToLower().IndexOf("mm") != -1 &&
                                  (dtFormat.ToLower().IndexOf("d") < dtFormat.ToLower().IndexOf("m"))))
                             {
-                                mff[1] = "0" + mff[1];
+                                dateParts[1] = "0" + dateParts[1];
                             }
                         }
 
-                        tbDateStr = mff[0] + "/" + mff[1] + "/" + mff[2];
+                        tbDateStr = dateParts[0] + "/" + dateParts[1] + "/" + dateParts[2];
                     }
 
-                    IFormatProvider culture = CultureInfo.CurrentCulture;
-                    dtDateEntered = DateTime.ParseExact(tbDateStr, dtFormat, culture);
+                    dtDateEntered = DateTime.ParseExact(tbDateStr, dtFormat, CultureInfo.CurrentCulture);
                 }
                 else if (dateEntryType == "S")
                 {
@@ -803,8 +799,8 @@ namespace AeroCheckSharedLib.Utilities
 
                 foreach (KeyValuePair<string, string> kvp in AppManager.Instance.DataProvider.DradaviaEpc)
                 {
-                    string manufacturerId, header, milSerialString;
-                    if (RfidUtils.extractTagData(kvp.Key, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode, out manufacturerId, out header, out milSerialString))
+                    string manufacturerId, partNo, milSerialString;
+                    if (RfidUtils.extractTagData(kvp.Key, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode, out manufacturerId, out partNo, out milSerialString))
                     {
                         if (milSerialString.Equals(previouslyScannedTag.Tag))
                         {
@@ -941,12 +937,12 @@ namespace AeroCheckSharedLib.Utilities
                    getData(scannedTag.Dmf) + "|" + // pos 3
                    getData(scannedTag.Exp) + "|" + // pos 4
                    getData(scannedPosition.Pld) + "||" + // pos 5
-                   getData(scannedTag.TagOff) + "||" + // pos 6
-                   getData(scannedTag.EltemexSubType) + "|" + // pos 7
-                   getData(scannedPosition.PldSequence.ToString()) + "|" + // pos 8
-                   getData(scannedTag.Epc) + "|" + // pos 9
-                   (scannedTag.TagDamaged ? "Y" : "") + "|" + // pos 10
-                   getData(scannedTag.EltemexType) + "||" + // pos 11
+                   getData(scannedTag.TagOff) + "||" + // pos 7
+                   getData(scannedTag.EltemexSubType) + "|" + // pos 9
+                   getData(scannedPosition.PldSequence.ToString()) + "|" + // pos 10
+                   getData(scannedTag.Epc) + "|" + // pos 11
+                   (scannedTag.TagDamaged ? "Y" : "") + "|" + // pos 12
+                   getData(scannedTag.EltemexType) + "||" + // pos 13
                    (scannedTag.SwapConfirmed ? "Y" : "") + "|" +
                    (scannedTag.ScanItemManuallyChecked ? "Y" : "") + "|" +
                    getData(scannedTag.Ain) + "|" +

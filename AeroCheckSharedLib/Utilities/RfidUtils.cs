@@ -8,7 +8,7 @@ namespace AeroCheckSharedLib.Utilities
 	{
         public static bool extractTagData(String tagID, bool tagIdContainsCageCode, out String cageCodeFound, out String partNoFound, out String tagFound)
         {
-            Int64 MIN_IDENTIFIER = Int64.Parse("3FFFFFFFFF", System.Globalization.NumberStyles.HexNumber);
+            Int64 identifierMask = Int64.Parse("3FFFFFFFFF", System.Globalization.NumberStyles.HexNumber);
 
             tagFound = String.Empty;
 
@@ -88,7 +88,7 @@ namespace AeroCheckSharedLib.Utilities
                 try
                 {
                     Int64 identifierRead = Int64.Parse(tagID.Substring(tagID.Length - 10), System.Globalization.NumberStyles.HexNumber);
-                    identifierRead &= MIN_IDENTIFIER;
+                    identifierRead &= identifierMask;
                     tagFound = identifierRead.ToString();
                 }
                 catch (Exception)
@@ -240,8 +240,7 @@ namespace AeroCheckSharedLib.Utilities
                     charAscii += 64;
                 }
 
-                String addString = new String((char)charAscii, 1);
-                finalString += addString;
+                finalString += (char)charAscii;
             }
 
             return finalString;
@@ -304,8 +303,7 @@ namespace AeroCheckSharedLib.Utilities
                 if (arryBool[i + 6]) charAscii += 2;
                 if (arryBool[i + 7]) charAscii += 1;
 
-                String addString = new String((char)charAscii, 1);
-                finalString += addString;
+                finalString += (char)charAscii;
             }
 
             return finalString;
@@ -319,7 +317,7 @@ namespace AeroCheckSharedLib.Utilities
                 StringBuilder hexString = new StringBuilder();
                 for (int i = 3; i < myString.Length; i++)
                 {
-                    int intValue = (int)myString[i];
+                    int intValue = myString[i];
                     hexString.Append(String.Format("{0:X2}", intValue));
                 }
 
@@ -391,7 +389,7 @@ namespace AeroCheckSharedLib.Utilities
                 }
                 else if (encodingMode.Equals('C'))
                 {
-                    int intValue = (int)myString[i];
+                    int intValue = myString[i];
 
                     for (int x = 0; x < 8; x++)
                     {
@@ -491,7 +489,7 @@ namespace AeroCheckSharedLib.Utilities
                 }
                 else if (encodingMode.Equals('C'))
                 {
-                    int intValue = (int)myString[i];
+                    int intValue = myString[i];
 
                     for (int x = 0; x < 6; x++)
                     {
