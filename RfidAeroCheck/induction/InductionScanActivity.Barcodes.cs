@@ -30,7 +30,7 @@ namespace com.solradex.emcheck.android.induction
             partsList = new List<Part>();
             List<Part> partList = null;
 
-            if (!AppManager.Instance.DataProvider.PartsList.TryGetValue(eltemexType + "" + "" + "|" + eltemexSubType, out partList))
+            if (!AppManager.Instance.DataProvider.PartsList.TryGetValue(eltemexType + "|" + eltemexSubType, out partList))
             {
                 partList = new List<Part>();
             }
@@ -132,7 +132,7 @@ namespace com.solradex.emcheck.android.induction
 
         protected override Dialog OnCreateDialog(int id)
         {
-            if (id == 1)
+            if (id == Constants.DateDialogID)
             {
                 return new DatePickerDialog(this, DmfExpSetListener, mCal.Get(CalendarField.Year), mCal.Get(CalendarField.Month),
                         mCal.Get(CalendarField.Date));
@@ -145,7 +145,7 @@ namespace com.solradex.emcheck.android.induction
 
         protected override void OnPrepareDialog(int id, Dialog dialog)
         {
-            if (id == 1)
+            if (id == Constants.DateDialogID)
             {
                 ((DatePickerDialog)dialog).UpdateDate(mCal.Get(CalendarField.Year), mCal.Get(CalendarField.Month),
                     mCal.Get(CalendarField.Date));
@@ -178,11 +178,11 @@ namespace com.solradex.emcheck.android.induction
         private bool setTagOffFromTeiString(string teiString, List<string> requiredTeis)
         {
             List<string> teis;
-            bool badSerial;
+            bool pnrSpecified;
             string pnoString;
-            bool dkm;
+            bool expectedTagDetailsRead;
 
-            EltemexUtilShared.extractTEIs(teiString, requiredTeis, out teis, out badSerial, out pnoString, out dkm);
+            EltemexUtilShared.extractTEIs(teiString, requiredTeis, out teis, out pnrSpecified, out pnoString, out expectedTagDetailsRead);
 
             for (int i = 0; i < teis.Count; i++)
             {
@@ -211,11 +211,11 @@ namespace com.solradex.emcheck.android.induction
             Bid = string.Empty;
 
             List<string> teis;
-            bool badSerial;
+            bool pnrSpecified;
             string pnoString;
-            bool dkm;
+            bool expectedTagDetailsRead;
 
-            EltemexUtilShared.extractTEIs(teiString, requiredTeis, out teis, out badSerial, out pnoString, out dkm);
+            EltemexUtilShared.extractTEIs(teiString, requiredTeis, out teis, out pnrSpecified, out pnoString, out expectedTagDetailsRead);
 
             bool incomplete = false;
 
@@ -492,7 +492,7 @@ namespace com.solradex.emcheck.android.induction
                 return;
             }
 
-            String cageCode = string.Empty; ;
+            String cageCode = string.Empty;
             String serialNum = string.Empty;
             String epcEltemexType = string.Empty;
             try
@@ -610,13 +610,13 @@ namespace com.solradex.emcheck.android.induction
                 return;
             }
 
-            if ((int)Android.OS.Build.VERSION.SdkInt < 23)
+            if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 startBarcodeScanner();
             }
             else
             {
-                if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.Camera) == (int)Permission.Granted)
+                if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.Camera) == Permission.Granted)
                 {
                     startBarcodeScanner();
                 }
@@ -739,7 +739,7 @@ namespace com.solradex.emcheck.android.induction
                 int minPowerInt = minPower;
                 try
                 {
-                    minPowerInt = minPower + Convert.ToInt32((maxPower - minPower) * AppManager.Instance.Settings.InitReaderPowerPercent / 100);
+                    minPowerInt = minPower + (maxPower - minPower) * AppManager.Instance.Settings.InitReaderPowerPercent / 100;
                     mCurrentPowerLevel = minPowerInt;
                 }
                 catch (Exception)

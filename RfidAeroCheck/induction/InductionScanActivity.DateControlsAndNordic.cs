@@ -32,7 +32,7 @@ namespace com.solradex.emcheck.android.induction
         private string pno = string.Empty;
         private string tid = string.Empty;
         private string epc = string.Empty;
-        private string aType = string.Empty;
+        private string areaType = string.Empty;
         private string pld = string.Empty;
         private string tidMatchingScannedEpc = string.Empty;
 
@@ -148,7 +148,7 @@ namespace com.solradex.emcheck.android.induction
         {
             dateSpinnersLinearLayout.Visibility = ViewStates.Gone;
 
-            string dayValue = string.Empty;
+            string yearValue = string.Empty;
 
             switch (dateFormat)
             {
@@ -208,7 +208,7 @@ namespace com.solradex.emcheck.android.induction
                     yearSpinner.Visibility = ViewStates.Visible;
                     dateSpinnersLinearLayout.Visibility = ViewStates.Visible;
 
-                    dayValue = yearsList[yearSpinner.SelectedItemPosition];
+                    yearValue = yearsList[yearSpinner.SelectedItemPosition];
                     if (resetDates)
                     {
                         resetDayAdapter(!required);
@@ -216,11 +216,11 @@ namespace com.solradex.emcheck.android.induction
                         resetYearAdapter(pastDates, !required);
                     }
 
-                    if (!string.IsNullOrEmpty(dayValue))
+                    if (!string.IsNullOrEmpty(yearValue))
                     {
                         for (int i = 1; i < yearsList.Count; i++)
                         {
-                            if (yearsList[i].Equals(dayValue))
+                            if (yearsList[i].Equals(yearValue))
                             {
                                 yearSpinner.SetSelection(i);
                                 break;
@@ -233,7 +233,7 @@ namespace com.solradex.emcheck.android.induction
                     yearSpinner.Visibility = ViewStates.Visible;
                     dateSpinnersLinearLayout.Visibility = ViewStates.Visible;
 
-                    dayValue = yearsList[yearSpinner.SelectedItemPosition];
+                    yearValue = yearsList[yearSpinner.SelectedItemPosition];
 
                     if (resetDates)
                     {
@@ -241,11 +241,11 @@ namespace com.solradex.emcheck.android.induction
                         resetYearAdapter(pastDates, !required);
                     }
 
-                    if (!string.IsNullOrEmpty(dayValue))
+                    if (!string.IsNullOrEmpty(yearValue))
                     {
                         for (int i = 1; i < yearsList.Count; i++)
                         {
-                            if (yearsList[i].Equals(dayValue))
+                            if (yearsList[i].Equals(yearValue))
                             {
                                 yearSpinner.SetSelection(i);
                                 break;
@@ -257,18 +257,18 @@ namespace com.solradex.emcheck.android.induction
                     monthSpinner.Visibility = ViewStates.Visible;
                     yearSpinner.Visibility = ViewStates.Visible;
                     dateSpinnersLinearLayout.Visibility = ViewStates.Visible;
-                    dayValue = yearsList[yearSpinner.SelectedItemPosition];
+                    yearValue = yearsList[yearSpinner.SelectedItemPosition];
 
                     if (resetDates)
                     {
                         resetMonthAdapter(!required);
                         resetYearAdapter(pastDates, !required);
                     }
-                    if (!string.IsNullOrEmpty(dayValue))
+                    if (!string.IsNullOrEmpty(yearValue))
                     {
                         for (int i = 1; i < yearsList.Count; i++)
                         {
-                            if (yearsList[i].Equals(dayValue))
+                            if (yearsList[i].Equals(yearValue))
                             {
                                 yearSpinner.SetSelection(i);
                                 break;
@@ -531,17 +531,17 @@ namespace com.solradex.emcheck.android.induction
             mSingleTagFoundCount = 0;
             string tagIdStr = string.Empty;
             DateTime start = DateTime.Now;
-            int mCurrentPowerLevel = EmCheckApplication.NordicMinPowerLevel;
+            int powerLevel = EmCheckApplication.NordicMinPowerLevel;
             bool tagFound = false;
 
-            while (mSingleTagDoTask && mCurrentPowerLevel >= 0)
+            while (mSingleTagDoTask && powerLevel >= 0)
             {
                 try
                 {
                     try
                     {
-                        EmCheckApplication.mNurApi.SetupTxLevel = mCurrentPowerLevel;
-                        EmCheckApplication.LogDebug("Power: " + mCurrentPowerLevel.ToString());
+                        EmCheckApplication.mNurApi.SetupTxLevel = powerLevel;
+                        EmCheckApplication.LogDebug("Power: " + powerLevel.ToString());
                     }
                     catch (Exception e)
                     {
@@ -549,17 +549,17 @@ namespace com.solradex.emcheck.android.induction
                     }
 
                     EmCheckApplication.mNurApi.ClearIdBuffer();
-                    NurRespInventory tags = EmCheckApplication.mNurApi.Inventory(2, 4, 0);
+                    NurRespInventory inventoryResponse = EmCheckApplication.mNurApi.Inventory(2, 4, 0);
 
                     mSingleTagRoundCount++;
 
-                    if (tags.NumTagsFound > 1)
+                    if (inventoryResponse.NumTagsFound > 1)
                     {
                         mSingleTagFoundCount = 0;
 
                         ShowProgress(false, "");
 
-                        if (await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this, string.Format("Error: {0} tags in range", tags.NumTagsFound),
+                        if (await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this, string.Format("Error: {0} tags in range", inventoryResponse.NumTagsFound),
                             null, MsgBoxButtons.OKCancel, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1) == ViewResult.OK)
                         {
                             RunOnUiThread(() =>
@@ -584,7 +584,7 @@ namespace com.solradex.emcheck.android.induction
                             return;
                         }
                     }
-                    else if (tags.NumTagsFound == 1)
+                    else if (inventoryResponse.NumTagsFound == 1)
                     {
                         NurTag tag = EmCheckApplication.mNurApi.FetchTagAt(true, 0);
                         tagIdStr = tag.EpcString;
@@ -623,11 +623,11 @@ namespace com.solradex.emcheck.android.induction
                         EmCheck.EltemexUtil.playBeep();
                         mSingleTagDoTask = false;
                     }
-                    mCurrentPowerLevel--;
+                    powerLevel--;
                 }
                 catch (Exception ex)
                 {
-                    mCurrentPowerLevel--;
+                    powerLevel--;
                 }
             }
 
@@ -657,15 +657,15 @@ namespace com.solradex.emcheck.android.induction
             }
         }
 
-        private void HandleIOEvent(NurEventIOChange evnt)
+        private void HandleIOEvent(NurEventIOChange ioEvent)
         {
             try
             {
                 // Trigger pressed
-                if (evnt.Source == 100)
+                if (ioEvent.Source == 100)
                 {
                     // Key down
-                    if (evnt.Direction == 1)
+                    if (ioEvent.Direction == 1)
                     {
                         if (mScanning)
                         {
@@ -678,7 +678,7 @@ namespace com.solradex.emcheck.android.induction
                         }
                     }
                     // Key released
-                    else if (evnt.Direction == 0)
+                    else if (ioEvent.Direction == 0)
                     {
                         if (mScanning)
                         {
@@ -776,10 +776,10 @@ namespace com.solradex.emcheck.android.induction
                 {
                     if (scanString.IndexOf("AIN ") > -1)
                     {
-                        string sValue = string.Empty;
-                        if (EltemexUtilShared.extractTeiValueFromTeiString(scanString, "AIN", out sValue))
+                        string ainValue = string.Empty;
+                        if (EltemexUtilShared.extractTeiValueFromTeiString(scanString, "AIN", out ainValue))
                         {
-                            serEditText.Text = sValue;
+                            serEditText.Text = ainValue;
                         }
                         else
                         {
@@ -794,16 +794,16 @@ namespace com.solradex.emcheck.android.induction
             }
         }
         
-        void kr(object sender, EventArgs e)
+        void bNext_Click(object sender, EventArgs e)
         { try { action = ActionMode.Next; validateTag(); } catch { } }
 
-        void ks(object sender, EventArgs e)
+        void bSave_Click(object sender, EventArgs e)
         { try { action = ActionMode.Save; validateTag(); } catch { } }
 
-        void kt(object sender, EventArgs e)
+        void bBack_Click(object sender, EventArgs e)
         { try { action = ActionMode.Back; performPreBackAction(); } catch { } }
 
-        void ku(object sender, EventArgs e)
+        void bPrev_Click(object sender, EventArgs e)
         { try { action = ActionMode.Prev; validateTag(); } catch { } }
 
         void checkedDateChange(object sender, Android.Widget.CompoundButton.CheckedChangeEventArgs e)
@@ -825,7 +825,7 @@ namespace com.solradex.emcheck.android.induction
             }
         }
 
-        void kw(object sender, Android.Widget.CompoundButton.CheckedChangeEventArgs e)
+        void scanItemManuallyCheckBox_CheckedChange(object sender, Android.Widget.CompoundButton.CheckedChangeEventArgs e)
         {
             if (e.IsChecked)
             {
@@ -844,14 +844,14 @@ namespace com.solradex.emcheck.android.induction
                 this.bTriggerMode.Enabled = true;
             }
         }
-        void kx(object sender, EventArgs e)
+        void calDateButton_Click(object sender, EventArgs e)
         {
             mCal = Java.Util.Calendar.Instance;
             datePickerClicked = true;
-            ShowDialog(1);
+            ShowDialog(Constants.DateDialogID);
         }
 
-        void ky(object sender, EventArgs e)
+        void bScan_Click(object sender, EventArgs e)
         {
             if (EmCheckApplication.IsConnected() && !AppManager.Instance.Settings.SelectedEltemexManualCheck)
             {
@@ -863,17 +863,17 @@ namespace com.solradex.emcheck.android.induction
             }
         }
 
-        void kz(object sender, EventArgs e)
+        void bClear_Click(object sender, EventArgs e)
         {
             performClear();
         }
 
-        void la(object sender, EventArgs e)
+        void bLoc_Click(object sender, EventArgs e)
         {
             performLoc();
         }
 
-        void lb(object sender, View.FocusChangeEventArgs e)
+        void tagOffEditText_FocusChange(object sender, View.FocusChangeEventArgs e)
         {
             if (!e.HasFocus)
             {
@@ -885,7 +885,7 @@ namespace com.solradex.emcheck.android.induction
             }
         }
 
-        void lc(object sender, View.FocusChangeEventArgs e)
+        void tidEditText_FocusChange(object sender, View.FocusChangeEventArgs e)
         {
             if (!e.HasFocus)
             {

@@ -81,7 +81,7 @@ namespace com.solradex.emcheck.android.induction
             eltemexType = reportTag.EltemexType;
             eltemexSubType = reportTag.EltemexSubType;
             pldSequence = reportTag.PldSequence.ToString();
-            aType = reportTag.AreaType;
+            areaType = reportTag.AreaType;
             sortOrder = reportTag.SortOrder;
             displayField = reportTag.DisplayField;
             scannedTag = reportTag.ScannedTag;
@@ -121,11 +121,11 @@ namespace com.solradex.emcheck.android.induction
                 EltemexUtilShared.findPldSequence(pld, eltemexType, eltemexSubType, ref pldSequence, ref sortOrder);
             }
 
-            Counts hasMultiple = null;
+            Counts subTypeCounts = null;
             thisAssemblyLocation = new EquipmentPosition(pld, int.Parse(pldSequence), eltemexType, eltemexSubType);
-            if (AppManager.Instance.DataProvider.PldEltemexSubTypeSummary.TryGetValue(thisAssemblyLocation.PldEltemexSubTypeSummaryKey, out hasMultiple))
+            if (AppManager.Instance.DataProvider.PldEltemexSubTypeSummary.TryGetValue(thisAssemblyLocation.PldEltemexSubTypeSummaryKey, out subTypeCounts))
             {
-                if (hasMultiple.ExpectedCounter > 1)
+                if (subTypeCounts.ExpectedCounter > 1)
                 {
                     configureLocButton(true);
                 }
@@ -194,7 +194,7 @@ namespace com.solradex.emcheck.android.induction
             }
             resetDayAdapter(AppManager.Instance.Settings.SelectedEltemexDateEntryOptional || EltemexUtilShared.DMFAndEXPEnabled);
             resetMonthAdapter(AppManager.Instance.Settings.SelectedEltemexDateEntryOptional || EltemexUtilShared.DMFAndEXPEnabled);
-            resetYearAdapter((displayedDateType.Equals(DisplayedDateType.DMF)) ? true : false, AppManager.Instance.Settings.SelectedEltemexDateEntryOptional || EltemexUtilShared.DMFAndEXPEnabled);
+            resetYearAdapter(displayedDateType.Equals(DisplayedDateType.DMF), AppManager.Instance.Settings.SelectedEltemexDateEntryOptional || EltemexUtilShared.DMFAndEXPEnabled);
 
             damagedCheckBox.Checked = false;
             scanItemManuallyCheckBox.Checked = false;
@@ -270,7 +270,7 @@ namespace com.solradex.emcheck.android.induction
 
             initialiseNavigationButtons(false);
             setMenuItems(false);
-            tagOffLostFocusProcessed = tagOffEditText.Visibility == ViewStates.Visible ? false : true;
+            tagOffLostFocusProcessed = tagOffEditText.Visibility != ViewStates.Visible;
             tagOffValueProcessed = string.Empty;
 
             lblSubComponent.Visibility = ViewStates.Gone;
@@ -362,12 +362,12 @@ namespace com.solradex.emcheck.android.induction
                             //see if it is a life limit
                             if (plDetail.NextOrLast.Equals("L"))
                             {
-                                int lLife = 0;
-                                int mLife = 0;
-                                EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, entry.Key, ref lLife, ref mLife);
-                                DateTime dtn = EltemexUtilShared.getDateFromString(readLimit, ref isLimitEntered);
-                                dtLimit = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, lLife, mLife, plDetail.DateFormat, false);
-                                populateDateControls(DisplayedDateType.LIMIT, plDetail.DateFormat, dtn.ToString("yyyy-MM-dd"), ref dtLimit);
+                                int lifeYears = 0;
+                                int lifeMonths = 0;
+                                EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, entry.Key, ref lifeYears, ref lifeMonths);
+                                DateTime readLimitDate = EltemexUtilShared.getDateFromString(readLimit, ref isLimitEntered);
+                                dtLimit = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, lifeYears, lifeMonths, plDetail.DateFormat, false);
+                                populateDateControls(DisplayedDateType.LIMIT, plDetail.DateFormat, readLimitDate.ToString("yyyy-MM-dd"), ref dtLimit);
                             }
                             else
                             {
@@ -396,8 +396,8 @@ namespace com.solradex.emcheck.android.induction
             }
 
             //Is not an emsecure equipment type
-            string pNo = pnoSpinner.Visibility == ViewStates.Visible ? partsList[pnoSpinner.SelectedItemPosition].IdKey : string.Empty;
-            if (pnoSpinner.Visibility != ViewStates.Visible || (!string.IsNullOrEmpty(pNo) && !pNo.Equals("---") && !pNo.Equals("-100")))
+            string selectedPno = pnoSpinner.Visibility == ViewStates.Visible ? partsList[pnoSpinner.SelectedItemPosition].IdKey : string.Empty;
+            if (pnoSpinner.Visibility != ViewStates.Visible || (!string.IsNullOrEmpty(selectedPno) && !selectedPno.Equals("---") && !selectedPno.Equals("-100")))
             {
                 return false;
             }
@@ -422,7 +422,7 @@ namespace com.solradex.emcheck.android.induction
                 return false;
             }
 
-            if (isSubComponent && pnoSpinner.Visibility == ViewStates.Visible && pNo.Equals(string.Empty))
+            if (isSubComponent && pnoSpinner.Visibility == ViewStates.Visible && selectedPno.Equals(string.Empty))
             {
                 return false;
             }
@@ -434,8 +434,8 @@ namespace com.solradex.emcheck.android.induction
         {
             setDateControlsVisibility(false);
 
-            string pNo = pnoSpinner.Visibility == ViewStates.Visible ? partsList[pnoSpinner.SelectedItemPosition].IdKey : string.Empty;
-            limitCount = (!string.IsNullOrEmpty(pNo)) ? EltemexUtilShared.getPartLimitsCount(eltemexType, eltemexSubType, pNo) : 0;
+            string selectedPno = pnoSpinner.Visibility == ViewStates.Visible ? partsList[pnoSpinner.SelectedItemPosition].IdKey : string.Empty;
+            limitCount = (!string.IsNullOrEmpty(selectedPno)) ? EltemexUtilShared.getPartLimitsCount(eltemexType, eltemexSubType, selectedPno) : 0;
 
             if (datesCount == 0 || datesCount == 2)
             {
@@ -448,20 +448,20 @@ namespace com.solradex.emcheck.android.induction
                 }
             }
 
-            if (!string.IsNullOrEmpty(pNo) && (limitCount == 0))
+            if (!string.IsNullOrEmpty(selectedPno) && (limitCount == 0))
             {
                 btnDates.Visibility = ViewStates.Gone;
                 return;
             }
 
             //hide if it's just limits
-            if (!string.IsNullOrEmpty(pNo) && datesCount == 0 && limitCount == 1)
+            if (!string.IsNullOrEmpty(selectedPno) && datesCount == 0 && limitCount == 1)
             {
                 btnDates.Visibility = ViewStates.Gone;
                 return;
             }
 
-            if (!string.IsNullOrEmpty(pNo))
+            if (!string.IsNullOrEmpty(selectedPno))
             {
                 dmfExpDateLinearLayout.Visibility = ViewStates.Visible;
                 btnDates.Visibility = ViewStates.Visible;
@@ -471,8 +471,8 @@ namespace com.solradex.emcheck.android.induction
 
         private void initialiseLimits()
         {
-            string pNo = pnoSpinner.Visibility == ViewStates.Visible ? partsList[pnoSpinner.SelectedItemPosition].IdKey : string.Empty;
-            limitCount = (!string.IsNullOrEmpty(pNo)) ? EltemexUtilShared.getPartLimitsCount(eltemexType, eltemexSubType, pNo) : 0;
+            string selectedPno = pnoSpinner.Visibility == ViewStates.Visible ? partsList[pnoSpinner.SelectedItemPosition].IdKey : string.Empty;
+            limitCount = (!string.IsNullOrEmpty(selectedPno)) ? EltemexUtilShared.getPartLimitsCount(eltemexType, eltemexSubType, selectedPno) : 0;
 
             if (limitCount > 0)
             {

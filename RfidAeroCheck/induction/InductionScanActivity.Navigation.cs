@@ -55,7 +55,7 @@ namespace com.solradex.emcheck.android.induction
                     EltemexReadTag eTagRead = null;
                     EquipmentPosition pos = new EquipmentPosition(pld, pldSeq, eltemexType, sub.IdKey);
 
-                    if (AppManager.Instance.DataProvider.ScannedTags.TryGetValue((EquipmentPosition)pos, out eTagRead))
+                    if (AppManager.Instance.DataProvider.ScannedTags.TryGetValue(pos, out eTagRead))
                     {
                         EquipmentPositionAttributes value = null;
                         string displayAttribute = string.Empty;
@@ -220,11 +220,11 @@ namespace com.solradex.emcheck.android.induction
 
                             if (limit.NextOrLast.Equals("L"))
                             {
-                                int limitLife = 0;
-                                int specialLimitLife = 0;
+                                int lifeYears = 0;
+                                int lifeMonths = 0;
 
-                                EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, currentLimitId, ref limitLife, ref specialLimitLife);
-                                DateTime nextLimitDate = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, limitLife, specialLimitLife, limit.DateFormat, true);
+                                EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, currentLimitId, ref lifeYears, ref lifeMonths);
+                                DateTime nextLimitDate = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, lifeYears, lifeMonths, limit.DateFormat, true);
                                 subComponentDetail.Limits.Add(currentLimitId, new LimitDetail(currentLimitId, nextLimitDate.ToString("yyyy-MM-dd")));
                             }
                             else
@@ -822,11 +822,11 @@ namespace com.solradex.emcheck.android.induction
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("", null);
-                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.AddEventsListener(EmCheckApplication.sledRfidEventHandler);
                     EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(true);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(true);
-                    seh.Dispose();
+                    sledEventHandler.Dispose();
                 }
                 catch
                 {

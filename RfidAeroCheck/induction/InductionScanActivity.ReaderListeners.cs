@@ -11,6 +11,7 @@ namespace com.solradex.emcheck.android.induction
 	
 	using AeroCheckSharedLib.Data;
     using AeroCheckSharedLib.Utilities;
+    using com.solradex.emcheck.android.devices;
 
     #region activity InductionScanActivity
     // Base activity containing logic for scanning a RFID tag and retrieving data for it based on a corresponding TEI value.
@@ -57,7 +58,7 @@ namespace com.solradex.emcheck.android.induction
 			}
 		}
         
-		private void tagOffEditText_FocusChange(object sender, View.FocusChangeEventArgs e) 
+		private void serEditText_FocusChange(object sender, View.FocusChangeEventArgs e) 
         {
             if (e.HasFocus)
             {
@@ -65,7 +66,7 @@ namespace com.solradex.emcheck.android.induction
             }
         }
 
-        private void triggerModeButton_Click(object sender, EventArgs e)
+        private void bTriggerMode_Click(object sender, EventArgs e)
         {
             this.rfidMode = !this.rfidMode;
 
@@ -171,7 +172,7 @@ namespace com.solradex.emcheck.android.induction
                 {
                     switch (msg.What)
                     {
-                        case 2:
+                        case ModelMessage.MESSAGE_READ_NOTIFICATION:
                             data = (string)msg.Obj;
                             if (!String.IsNullOrEmpty(data))
                             {
@@ -277,7 +278,7 @@ namespace com.solradex.emcheck.android.induction
                             }
                             break;
 
-                        case 3:
+                        case ModelMessage.MESSAGE_READ_RESULT:
                             data = (string)msg.Obj;
                             if (!String.IsNullOrEmpty(data))
                             {
@@ -290,7 +291,7 @@ namespace com.solradex.emcheck.android.induction
                             break;
 
                         // ignore
-                        case 1:
+                        case ModelMessage.MESSAGE_LOCATE_RESULT:
                             break;
                     }
                 }

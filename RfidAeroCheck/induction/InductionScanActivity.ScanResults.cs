@@ -121,8 +121,8 @@ namespace com.solradex.emcheck.android.induction
             {
                 tidText = tagOffEditText.Text.Trim();
             }
-            string tidScanned = null;
-            string tidEmpty = null;
+            string scannedCageCode = null;
+            string scannedEltemexType = null;
             removeUnmatchedTags();
             if (scannedEpcsAndTagids.Count > 1)
             {
@@ -153,8 +153,8 @@ namespace com.solradex.emcheck.android.induction
                 foreach (KeyValuePair<string, string> entry in scannedEpcsAndTagids)
                 {
                     firstScannedEpc = entry.Key;
-                    tidScanned = entry.Value.Split('|')[0];
-                    tidEmpty = entry.Value.Split('|')[1];
+                    scannedCageCode = entry.Value.Split('|')[0];
+                    scannedEltemexType = entry.Value.Split('|')[1];
                     firstScannedTagId = entry.Value.Split('|')[2];
                     break;
                 }
@@ -167,8 +167,8 @@ namespace com.solradex.emcheck.android.induction
                     if (entry.Value.Split('|')[2].Equals(tidText))
                     {
                         firstScannedEpc = entry.Key;
-                        tidScanned = entry.Value.Split('|')[0];
-                        tidEmpty = entry.Value.Split('|')[1];
+                        scannedCageCode = entry.Value.Split('|')[0];
+                        scannedEltemexType = entry.Value.Split('|')[1];
                         firstScannedTagId = entry.Value.Split('|')[2];
                         break;
                     }
@@ -199,8 +199,8 @@ namespace com.solradex.emcheck.android.induction
                 EmCheckApplication.DisplayAlertMsg(this, "No tag found.");
                 return;
             }
-            if (tidScanned != null &&
-                "7A344".Equals(tidScanned) && string.IsNullOrEmpty(tidEmpty) && firstScannedTagId.Length > 3 && firstScannedTagId.Substring(0, 3).Equals("DAN"))
+            if (scannedCageCode != null &&
+                "7A344".Equals(scannedCageCode) && string.IsNullOrEmpty(scannedEltemexType) && firstScannedTagId.Length > 3 && firstScannedTagId.Substring(0, 3).Equals("DAN"))
             {
                 System.Text.StringBuilder usrMemTagString = new System.Text.StringBuilder();
                 usrMemTagString.Append(1);
@@ -210,7 +210,7 @@ namespace com.solradex.emcheck.android.induction
                 usrMemTagString.Append(0);
                 usrMemTagString.Append("¬");
                 usrMemTagString.Append("SPL ");
-                usrMemTagString.Append(tidScanned);
+                usrMemTagString.Append(scannedCageCode);
                 usrMemTagString.Append("*");
                 usrMemTagString.Append("UCN ");
                 usrMemTagString.Append(firstScannedTagId);
@@ -232,7 +232,7 @@ namespace com.solradex.emcheck.android.induction
                 }
                 if ("NordicEXA51".Equals(AppManager.Instance.Settings.SelectedReaderType) && EmCheckApplication.mNurApi != null)
                 {
-                    EmCheckApplication.SetNordicPower(0);
+                    EmCheckApplication.SetNordicPower(EmCheckApplication.NordicMaxPowerLevel);
                     mModel.setNurTag(nurTags[firstScannedEpc]);
                 }
                 mModel.read(firstScannedEpc);

@@ -288,27 +288,27 @@ namespace com.solradex.emcheck.android.induction
                         {
                             foreach (KeyValuePair<int, LimitDetail> kvp in subComponentDetail.Limits)
                             {
-                                PartLimitDetail pld = EltemexUtilShared.getPartLimitDetail(eltemexType, eltemexSubType, pno, kvp.Key);
-                                if (pld == null)
+                                PartLimitDetail partLimitDetail = EltemexUtilShared.getPartLimitDetail(eltemexType, eltemexSubType, pno, kvp.Key);
+                                if (partLimitDetail == null)
                                 {
                                     break;
                                 }
 
                                 string limitDate = kvp.Value.LimitDate;
                                 displayedDateType = DisplayedDateType.LIMIT;
-                                if (pld.NextOrLast.Equals("L"))
+                                if (partLimitDetail.NextOrLast.Equals("L"))
                                 {
-                                    int limitLife = 0;
-                                    int limitFrequency = 0;
-                                    EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, kvp.Key, ref limitLife, ref limitFrequency);
+                                    int lifeYears = 0;
+                                    int lifeMonths = 0;
+                                    EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, kvp.Key, ref lifeYears, ref lifeMonths);
 
                                     dtLimit = EltemexUtilShared.getDateFromString(limitDate, ref isLimitEntered);
-                                    DateTime dt = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, limitLife, limitFrequency, pld.DateFormat, false);
-                                    populateDateControls(DisplayedDateType.LIMIT, pld.DateFormat, limitDate, ref dt);
+                                    DateTime dt = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, lifeYears, lifeMonths, partLimitDetail.DateFormat, false);
+                                    populateDateControls(DisplayedDateType.LIMIT, partLimitDetail.DateFormat, limitDate, ref dt);
                                 }
                                 else
                                 {
-                                    populateDateControls(DisplayedDateType.LIMIT, pld.DateFormat, limitDate, ref dtLimit);
+                                    populateDateControls(DisplayedDateType.LIMIT, partLimitDetail.DateFormat, limitDate, ref dtLimit);
                                 }
                                 break;
                             }
@@ -446,10 +446,10 @@ namespace com.solradex.emcheck.android.induction
 
                     if (datesCount==0 && limitCount == 1)
                     {
-                        PartLimitDetail pld = EltemexUtilShared.getPartLimitDetail(eltemexType, eltemexSubType, pno, currentLimitId);
-                        if (pld != null)
+                        PartLimitDetail partLimitDetail = EltemexUtilShared.getPartLimitDetail(eltemexType, eltemexSubType, pno, currentLimitId);
+                        if (partLimitDetail != null)
                         {
-                            EltemexUtilShared.parseDateTimes(dtpDateEntry.ToString("d", myDTFI), enteredDateEditText.Text, daysList[daySpinner.SelectedItemPosition], monthsList[monthSpinner.SelectedItemPosition], yearsList[yearSpinner.SelectedItemPosition], myDTFI.ShortDatePattern, unknownDateCheckBox.Checked, dtBlankDate, pld.DateFormat, ref dtLimit, ref isLimitEntered);
+                            EltemexUtilShared.parseDateTimes(dtpDateEntry.ToString("d", myDTFI), enteredDateEditText.Text, daysList[daySpinner.SelectedItemPosition], monthsList[monthSpinner.SelectedItemPosition], yearsList[yearSpinner.SelectedItemPosition], myDTFI.ShortDatePattern, unknownDateCheckBox.Checked, dtBlankDate, partLimitDetail.DateFormat, ref dtLimit, ref isLimitEntered);
                             if (isLimitEntered)
                             {
                                 if (subComponentDetail.Limits == null)
@@ -461,13 +461,13 @@ namespace com.solradex.emcheck.android.induction
                                     subComponentDetail.Limits.Clear();
                                 }
 
-                                if (pld.NextOrLast.Equals("L"))
+                                if (partLimitDetail.NextOrLast.Equals("L"))
                                 {
-                                    int limitLife = 0;
-                                    int limitFrequency = 0;
-                                    EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, currentLimitId, ref limitLife, ref limitFrequency);
+                                    int lifeYears = 0;
+                                    int lifeMonths = 0;
+                                    EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, currentLimitId, ref lifeYears, ref lifeMonths);
 
-                                    DateTime dt = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, limitLife, limitFrequency, pld.DateFormat, true);
+                                    DateTime dt = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, lifeYears, lifeMonths, partLimitDetail.DateFormat, true);
                                     subComponentDetail.Limits.Add(currentLimitId, new LimitDetail(currentLimitId, dt.ToString("yyyy-MM-dd")));
                                 }
                                 else
@@ -525,10 +525,10 @@ namespace com.solradex.emcheck.android.induction
 
                 if (datesCount == 0 && limitCount == 1)
                 {
-                    PartLimitDetail pld = EltemexUtilShared.getPartLimitDetail(eltemexType, eltemexSubType, pno, currentLimitId);
-                    if (pld != null)
+                    PartLimitDetail partLimitDetail = EltemexUtilShared.getPartLimitDetail(eltemexType, eltemexSubType, pno, currentLimitId);
+                    if (partLimitDetail != null)
                     {
-                        EltemexUtilShared.parseDateTimes(dtpDateEntry.ToString("d", myDTFI), enteredDateEditText.Text, daysList[daySpinner.SelectedItemPosition], monthsList[monthSpinner.SelectedItemPosition], yearsList[yearSpinner.SelectedItemPosition], myDTFI.ShortDatePattern, unknownDateCheckBox.Checked, dtBlankDate, pld.DateFormat, ref dtLimit, ref isLimitEntered);
+                        EltemexUtilShared.parseDateTimes(dtpDateEntry.ToString("d", myDTFI), enteredDateEditText.Text, daysList[daySpinner.SelectedItemPosition], monthsList[monthSpinner.SelectedItemPosition], yearsList[yearSpinner.SelectedItemPosition], myDTFI.ShortDatePattern, unknownDateCheckBox.Checked, dtBlankDate, partLimitDetail.DateFormat, ref dtLimit, ref isLimitEntered);
                         if (isLimitEntered)
                         {
                             if (EmCheckApplication.ReadTag.Limits == null)
@@ -540,13 +540,13 @@ namespace com.solradex.emcheck.android.induction
                                 EmCheckApplication.ReadTag.Limits.Clear();
                             }                                
 
-                            if (pld.NextOrLast.Equals("L"))
+                            if (partLimitDetail.NextOrLast.Equals("L"))
                             {
-                                int limitLife = 0;
-                                int limitFrequency = 0;
-                                EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, currentLimitId, ref limitLife, ref limitFrequency);
+                                int lifeYears = 0;
+                                int lifeMonths = 0;
+                                EltemexUtilShared.getLimitLife(eltemexType, eltemexSubType, pno, currentLimitId, ref lifeYears, ref lifeMonths);
 
-                                DateTime dt = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, limitLife, limitFrequency, pld.DateFormat, true);
+                                DateTime dt = EltemexUtilShared.calculateLimitDateFromLife(dtLimit, lifeYears, lifeMonths, partLimitDetail.DateFormat, true);
                                 EmCheckApplication.ReadTag.Limits.Add(currentLimitId, new LimitDetail(currentLimitId, dt.ToString("yyyy-MM-dd")));
                             }
                             else

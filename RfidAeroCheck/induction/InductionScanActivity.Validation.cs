@@ -28,10 +28,10 @@ namespace com.solradex.emcheck.android.induction
                 return false;
             }
 
-            bool isScan = false;
+            bool isPrevAction = false;
             if (action.Equals(ActionMode.Prev))
             {
-                isScan = true;
+                isPrevAction = true;
             }
 
             String selectedPno = string.Empty;
@@ -54,7 +54,7 @@ namespace com.solradex.emcheck.android.induction
                 && (callingForm.Equals(CallingForm.Induction) || callingForm.Equals(CallingForm.LRU))
                 && EltemexUtilShared.isPartSerialAlreadyScanned(selectedPno, serEditText.Text.Trim(), pld, eltemexType, eltemexSubType, pldSequence, ref position))
             {
-                if (isScan)
+                if (isPrevAction)
                 {
                     return false;
                 }
@@ -67,17 +67,17 @@ namespace com.solradex.emcheck.android.induction
 
             if (!isSubComponent)
             {
-                string epcLocal = string.Empty;
-                string manPartLocal = string.Empty;
-                string dmfHexLocal = string.Empty;
+                string tagIdLocal = string.Empty;
+                string partNoLocal = string.Empty;
+                string cageCodeLocal = string.Empty;
 
                 isTagMatch = false;
                 RfidUtils.extractTagData(epc, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode,
-                    out dmfHexLocal, out manPartLocal, out epcLocal);
+                    out cageCodeLocal, out partNoLocal, out tagIdLocal);
 
-                if (!string.IsNullOrEmpty(epc) && !epcLocal.ToUpper().Equals(tidEditText.Text.Trim().ToUpper()))
+                if (!string.IsNullOrEmpty(epc) && !tagIdLocal.ToUpper().Equals(tidEditText.Text.Trim().ToUpper()))
                 {
-                    if (isScan)
+                    if (isPrevAction)
                     {
                         return false;
                     }
@@ -95,7 +95,7 @@ namespace com.solradex.emcheck.android.induction
 
                 if (AppManager.Instance.Settings.SelectedEltemexUseCageCodeOnScan && string.IsNullOrEmpty(this.epc) && !string.IsNullOrEmpty(this.tidEditText.Text.Trim()))
                 {
-                    if (isScan)
+                    if (isPrevAction)
                     {
                         return false;
                     }
@@ -110,7 +110,7 @@ namespace com.solradex.emcheck.android.induction
                 if (tagOffEditText.Visibility == ViewStates.Visible && !String.IsNullOrEmpty(tagOffEditText.Text.Trim())
                     && tagOffEditText.Text.Trim().Length > 30)
                 {
-                    if (isScan)
+                    if (isPrevAction)
                     {
                         return false;
                     }
@@ -124,7 +124,7 @@ namespace com.solradex.emcheck.android.induction
                 if (tagOffEditText.Visibility == ViewStates.Visible && !String.IsNullOrEmpty(tagOffEditText.Text.Trim())
                     && tagOffEditText.Text.Trim().ToUpper().Equals(tidEditText.Text.Trim().ToUpper()))
                 {
-                    if (isScan)
+                    if (isPrevAction)
                     {
                         return false;
                     }
@@ -144,7 +144,7 @@ namespace com.solradex.emcheck.android.induction
             if (pnoSpinner.Visibility == ViewStates.Visible
                 && (string.IsNullOrEmpty(selectedPno) || selectedPno.Equals("---") || selectedPno.Equals("-100")))
             {
-                if (isScan)
+                if (isPrevAction)
                 {
                     return false;
                 }
@@ -159,7 +159,7 @@ namespace com.solradex.emcheck.android.induction
                 if ((tidEditText.Text == null || "".Equals(tidEditText.Text.Trim())) &&
                     (AppManager.Instance.Settings.SelectedEltemexScanAndManualCheck && !scanItemManuallyCheckBox.Checked))
                 {
-                    if (isScan)
+                    if (isPrevAction)
                     {
                         return false;
                     }
@@ -172,7 +172,7 @@ namespace com.solradex.emcheck.android.induction
                 else if ((tidEditText.Text == null || "".Equals(tidEditText.Text.Trim())) &&
                     !AppManager.Instance.Settings.SelectedEltemexScanAndManualCheck)
                 {
-                    if (isScan)
+                    if (isPrevAction)
                     {
                         return false;
                     }
@@ -185,7 +185,7 @@ namespace com.solradex.emcheck.android.induction
                 //Tag #  cannot be >30 length
                 else if (tidEditText.Text.Trim().Length > 30)
                 {
-                    if (isScan)
+                    if (isPrevAction)
                     {
                         return false;
                     }
@@ -209,7 +209,7 @@ namespace com.solradex.emcheck.android.induction
                 || ((monthSpinner.SelectedItemPosition == 0 || yearSpinner.SelectedItemPosition == 0) && daySpinner.SelectedItemPosition > 0)
                 ))))
             {
-                if (isScan)
+                if (isPrevAction)
                 {
                     return false;
                 }
@@ -232,7 +232,7 @@ namespace com.solradex.emcheck.android.induction
             if (AppManager.Instance.Settings.SelectedEltemexRequestSerialNo &&
                 (serEditText.Text == null || "".Equals(serEditText.Text.Trim())))
             {
-                if (isScan)
+                if (isPrevAction)
                 {
                     return false;
                 }
@@ -245,7 +245,7 @@ namespace com.solradex.emcheck.android.induction
             else if (AppManager.Instance.Settings.SelectedEltemexRequestSerialNo && serEditText.Text.Trim().Length > 30)
             //Serial # cannot be >30 length
             {
-                if (isScan)
+                if (isPrevAction)
                 {
                     return false;
                 }
@@ -260,7 +260,7 @@ namespace com.solradex.emcheck.android.induction
             if (AppManager.Instance.Settings.SelectedEltemexAinEnabled
                 && serEditText.Text.Trim().Length > 10)
             {
-                if (isScan)
+                if (isPrevAction)
                 {
                     return false;
                 }
@@ -274,7 +274,7 @@ namespace com.solradex.emcheck.android.induction
             if (AppManager.Instance.Settings.SelectedEltemexAinEnabled
                 && string.IsNullOrEmpty(serEditText.Text.Trim()))
             {
-                if (isScan)
+                if (isPrevAction)
                 {
                     return false;
                 }
@@ -290,7 +290,7 @@ namespace com.solradex.emcheck.android.induction
                 && !string.IsNullOrEmpty(AppManager.Instance.DataProvider.Aircraft.Ain)
                 && !serEditText.Text.Trim().ToUpper().Equals(AppManager.Instance.DataProvider.Aircraft.Ain))
             {
-                if (isScan)
+                if (isPrevAction)
                 {
                     return false;
                 }
@@ -328,7 +328,7 @@ namespace com.solradex.emcheck.android.induction
 
                     if (tagDifferentEqType)
                     {
-                        if (isScan)
+                        if (isPrevAction)
                         {
                             return false;
                         }
@@ -399,7 +399,7 @@ namespace com.solradex.emcheck.android.induction
                             (expectedLocationOfInstalledTagOrPart.PldSequence == int.Parse(pldSequence) ||
                             callingForm.Equals(CallingForm.Induction)))
                         {
-                            if (isScan)
+                            if (isPrevAction)
                             {
                                 return false;
                             }
@@ -413,18 +413,18 @@ namespace com.solradex.emcheck.android.induction
                         {
                             if (!callingForm.Equals(CallingForm.Induction))
                             {
-                                String tiStr = string.Empty;
-                                String pmStr = string.Empty;
+                                String itemKind = string.Empty;
+                                String itemValue = string.Empty;
 
                                 if (expectedLocationOfInstalledTagOrPart.Equals(oldTagPositionLocal))
                                 {
-                                    tiStr = "tag";
-                                    pmStr = tidEditText.Text;
+                                    itemKind = "tag";
+                                    itemValue = tidEditText.Text;
                                 }
                                 else
                                 {
-                                    tiStr = "part/serial";
-                                    pmStr = pno + "/" + serEditText.Text;
+                                    itemKind = "part/serial";
+                                    itemValue = pno + "/" + serEditText.Text;
                                 }
 
                                 String confirmMessageAppend = string.Empty;
@@ -433,14 +433,14 @@ namespace com.solradex.emcheck.android.induction
                                     confirmMessageAppend = string.Format(" Expected part/serial {0}/{1} will be removed from position {2}.", pno, serEditText.Text, oldPartPositionLocal.Pld);
                                 }
 
-                                if (isScan)
+                                if (isPrevAction)
                                 {
                                     return false;
                                 }
                                 ViewResult res = await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this,
                                     String.Format("Item with {0} {1} expected in position {2}. Confirm move?{3}",
-                                    tiStr,
-                                    pmStr,
+                                    itemKind,
+                                    itemValue,
                                     expectedLocationOfInstalledTagOrPart.Pld,
                                     confirmMessageAppend)
                                     , null, MsgBoxButtons.YesNo, MsgBoxIcon.Question);
@@ -536,7 +536,7 @@ namespace com.solradex.emcheck.android.induction
                                 || dtLimit.Year > DateTime.Today.Year
                                 || dtLimit.Year.Equals(DateTime.Today.Year) && dtLimit.Month > DateTime.Today.Month))
                             {
-                                if (isScan)
+                                if (isPrevAction)
                                 {
                                     return false;
                                 }
@@ -547,7 +547,7 @@ namespace com.solradex.emcheck.android.induction
                             }
                             else if (pLimit.RequiredLimit && isLimitEntered == false)
                             {
-                                if (isScan)
+                                if (isPrevAction)
                                 {
                                     return false;
                                 }
@@ -564,7 +564,7 @@ namespace com.solradex.emcheck.android.induction
                         || (dtDmf.Year > DateTime.Today.Year)
                         || (dtDmf.Year.Equals(DateTime.Today.Year) && dtDmf.Month > DateTime.Today.Month))
                     {
-                        if (isScan)
+                        if (isPrevAction)
                         {
                             return false;
                         }
@@ -582,7 +582,7 @@ namespace com.solradex.emcheck.android.induction
                             {
                                 if (!isDmfEntered && !isExpEntered)
                                 {
-                                    if (isScan)
+                                    if (isPrevAction)
                                     {
                                         return false;
                                     }
@@ -594,7 +594,7 @@ namespace com.solradex.emcheck.android.induction
                                 }
                                 else if (isExpEntered == false)
                                 {
-                                    if (isScan)
+                                    if (isPrevAction)
                                     {
                                         return false;
                                     }
@@ -606,7 +606,7 @@ namespace com.solradex.emcheck.android.induction
                                 }
                                 else if (isDmfEntered == false)
                                 {
-                                    if (isScan)
+                                    if (isPrevAction)
                                     {
                                         return false;
                                     }
@@ -620,7 +620,7 @@ namespace com.solradex.emcheck.android.induction
                             // Expiry Entry Only
                             else if (AppManager.Instance.Settings.SelectedEltemexAllowExpEntry && isExpEntered == false)
                             {
-                                if (isScan)
+                                if (isPrevAction)
                                 {
                                     return false;
                                 }
@@ -632,7 +632,7 @@ namespace com.solradex.emcheck.android.induction
                             }
                             else if (AppManager.Instance.Settings.SelectedEltemexAllowDmfEntry && isDmfEntered == false)
                             {
-                                if (isScan)
+                                if (isPrevAction)
                                 {
                                     return false;
                                 }
@@ -672,7 +672,7 @@ namespace com.solradex.emcheck.android.induction
                             {
                                 if (dtExpLocal < DateTime.Today && !dtExpLocal.Equals(dtBlankDate))
                                 {
-                                    if (isScan)
+                                    if (isPrevAction)
                                     {
                                         return false;
                                     }
@@ -685,7 +685,7 @@ namespace com.solradex.emcheck.android.induction
                                 else if (dtExpLocal > dtExpAsPerLifeLocal && isExpEntered &&
                                     !dtExpLocal.Equals(dtBlankDate))
                                 {
-                                    if (isScan)
+                                    if (isPrevAction)
                                     {
                                         return false;
                                     }
@@ -701,7 +701,7 @@ namespace com.solradex.emcheck.android.induction
                                         AppManager.Instance.DataProvider.Aircraft.LastHandheldAction.Equals("NonRfidCheck")))) &&
                                     dtExpLocal < AppManager.Instance.DataProvider.CheckDate && !dtExpLocal.Equals(dtBlankDate))
                                 {
-                                    if (isScan)
+                                    if (isPrevAction)
                                     {
                                         return false;
                                     }
@@ -726,7 +726,7 @@ namespace com.solradex.emcheck.android.induction
                         {
                             if (limitsValid)
                             {
-                                if (isScan)
+                                if (isPrevAction)
                                 {
                                     return false;
                                 }
@@ -764,7 +764,7 @@ namespace com.solradex.emcheck.android.induction
                         {
                             if (!subComponentsValidated())
                             {
-                                if (isScan)
+                                if (isPrevAction)
                                 {
                                     return false;
                                 }
@@ -785,7 +785,7 @@ namespace com.solradex.emcheck.android.induction
                 {
                     if (displayedDateType.Equals(DisplayedDateType.DMF))
                     {
-                        if (isScan)
+                        if (isPrevAction)
                         {
                             return false;
                         }
@@ -795,7 +795,7 @@ namespace com.solradex.emcheck.android.induction
                     }
                     else if (displayedDateType.Equals(DisplayedDateType.EXP))
                     {
-                        if (isScan)
+                        if (isPrevAction)
                         {
                             return false;
                         }

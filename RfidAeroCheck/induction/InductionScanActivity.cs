@@ -155,7 +155,7 @@ namespace com.solradex.emcheck.android.induction
 
         private bool isTagMatch;
         private bool initialised;
-        private SLEDRfidEventHandler seh;
+        private SLEDRfidEventHandler sledEventHandler;
 
         private bool matchingCageTagRead;
         private bool bIsReading;
@@ -527,12 +527,12 @@ namespace com.solradex.emcheck.android.induction
 
             else if (AppManager.Instance.Settings.SelectedReaderType.Equals(Constants.SledScanner))
             {
-                seh = new SLEDRfidEventHandler(this);
+                sledEventHandler = new SLEDRfidEventHandler(this);
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext(ConstantsShared.InductionScanContextTagValue, this);
                     EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(EmCheckApplication.sledRfidEventHandler);
-                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(false);
                 }
                 catch
