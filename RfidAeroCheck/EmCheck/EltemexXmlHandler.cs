@@ -58,11 +58,11 @@ namespace EmCheck
 				AppManager.Instance.DataProvider.Aircraft.GuiEnabled = "Y".Equals (getAttributeValue (scanControlValue.Attributes, "guiEnabled"));
 				if (AppManager.Instance.DataProvider.Aircraft.GuiEnabled) {
 					AppManager.Instance.DataProvider.Aircraft.GuiImageFileName = EltemexUtilShared.buildGuiImageFileName (AppManager.Instance.DataProvider.Aircraft.Reg, AppManager.Instance.DataProvider.Aircraft.ScanControlId, getAttributeValue (scanControlValue.Attributes, "guiImageFormat"));
-					int shWidth = 1;
+					int guiImageWidth = 1;
 					if (!String.IsNullOrEmpty (getAttributeValue (scanControlValue.Attributes, "guiImageWidth"))) {
-						shWidth = Int32.Parse (getAttributeValue (scanControlValue.Attributes, "guiImageWidth"));
+						guiImageWidth = Int32.Parse (getAttributeValue (scanControlValue.Attributes, "guiImageWidth"));
 					}
-					AppManager.Instance.DataProvider.Aircraft.GuiScalingFactor = Math.Round ((screenBoundWidth - 22) / (double)shWidth, 2);
+					AppManager.Instance.DataProvider.Aircraft.GuiScalingFactor = Math.Round ((screenBoundWidth - 22) / (double)guiImageWidth, 2);
 				}
 				AppManager.Instance.DataProvider.PositionForTag.Clear ();
 				EltemexUtilShared.NonScanControlItems = 0;
@@ -220,8 +220,8 @@ namespace EmCheck
 												}
 												errorMsg = string.Format ("Loading expected part/serial {0}/{1} in {2} but already expected in {3}.", pno, ser, positionOfTag, positionOfDuplTag);
 												string msg = string.Format ("{0}  Clear both locations and continue?", errorMsg);
-												var valiDuplParts = await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly (act, msg, null, MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1);
-												if (valiDuplParts == ViewResult.Yes) {
+												var clearDuplicatePart = await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly (act, msg, null, MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1);
+												if (clearDuplicatePart == ViewResult.Yes) {
 													AppManager.Instance.DataProvider.ClearedDuplicates.Add (position, tempPos);
 													clearPositions = true;
 												}
@@ -282,8 +282,8 @@ namespace EmCheck
 										}
 										errorMsg = string.Format ("Loading expected tag {0} in {1} but already expected in {2}.", tag, positionOfTag, positionOfDuplTag);
 										string msg = string.Format ("{0}  Clear both locations and continue?", errorMsg);
-										var valiDuplTags = await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly (act, msg, null, MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1);
-										if (valiDuplTags == ViewResult.Yes) {
+										var clearDuplicateTag = await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly (act, msg, null, MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button1);
+										if (clearDuplicateTag == ViewResult.Yes) {
 											AppManager.Instance.DataProvider.ClearedDuplicates.Add (position, tempPosition);
 											clearPositions = true;
 										}
@@ -331,11 +331,11 @@ namespace EmCheck
 
 		public static void writeXml (string xmlUploadFile, Dictionary<EquipmentPosition, EltemexReadTag> scannedTags, ref string errorMsg)
 		{
-			Version scVersion = new Version (AppManager.Instance.DataProvider.CompanyConfig.ServerVersion);
+			Version serverVersion = new Version (AppManager.Instance.DataProvider.CompanyConfig.ServerVersion);
 			Version version620 = new Version ("6.2.0");
-			Boolean isGreaterThan620 = scVersion.CompareTo (version620) >= 0;
+			Boolean isGreaterThan620 = serverVersion.CompareTo (version620) >= 0;
 			Version version650 = new Version ("6.5.0");
-			Boolean isGreaterThan650 = scVersion.CompareTo (version650) >= 0;
+			Boolean isGreaterThan650 = serverVersion.CompareTo (version650) >= 0;
 			XmlDocument xmlDoc = new XmlDocument ();
 
 			XmlElement scControlNode;
@@ -347,52 +347,52 @@ namespace EmCheck
 			xmlDoc.AppendChild (scControlNode);
 
 			if (!String.IsNullOrEmpty (AppManager.Instance.DataProvider.Aircraft.TraceId)) {
-				createXmlElement (xmlDoc, scControlNode, "traceId", AppManager.Instance.DataProvider.Aircraft.TraceId);
+				createXmlAttribute (xmlDoc, scControlNode, "traceId", AppManager.Instance.DataProvider.Aircraft.TraceId);
 			}
-			createXmlElement (xmlDoc, scControlNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement (xmlDoc, scControlNode, "reg", AppManager.Instance.DataProvider.Aircraft.Reg);
-			createXmlElement (xmlDoc, scControlNode, "mechanic", AppManager.Instance.DataProvider.Aircraft.Mechanic);
-			createXmlElement (xmlDoc, scControlNode, "checkDateTime", AppManager.Instance.DataProvider.Aircraft.CheckDateTime);
-			createXmlElement (xmlDoc, scControlNode, "scanControlId", AppManager.Instance.DataProvider.Aircraft.ScanControlId);
-			createXmlElement (xmlDoc, scControlNode, "operation", AppManager.Instance.DataProvider.Aircraft.Operation);
-			createXmlElement (xmlDoc, scControlNode, "serverDateTime", AppManager.Instance.DataProvider.Aircraft.ServerDateTime);
+			createXmlAttribute (xmlDoc, scControlNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			createXmlAttribute (xmlDoc, scControlNode, "reg", AppManager.Instance.DataProvider.Aircraft.Reg);
+			createXmlAttribute (xmlDoc, scControlNode, "mechanic", AppManager.Instance.DataProvider.Aircraft.Mechanic);
+			createXmlAttribute (xmlDoc, scControlNode, "checkDateTime", AppManager.Instance.DataProvider.Aircraft.CheckDateTime);
+			createXmlAttribute (xmlDoc, scControlNode, "scanControlId", AppManager.Instance.DataProvider.Aircraft.ScanControlId);
+			createXmlAttribute (xmlDoc, scControlNode, "operation", AppManager.Instance.DataProvider.Aircraft.Operation);
+			createXmlAttribute (xmlDoc, scControlNode, "serverDateTime", AppManager.Instance.DataProvider.Aircraft.ServerDateTime);
 			if (AppManager.Instance.DataProvider.Aircraft.LastHandheldAction.Trim ().Length == 0) {
 				AppManager.Instance.DataProvider.Aircraft.LastHandheldAction = "NonRfidCheck";
 			}
-			createXmlElement (xmlDoc, scControlNode, "lastHandheldAction", AppManager.Instance.DataProvider.Aircraft.LastHandheldAction);
+			createXmlAttribute (xmlDoc, scControlNode, "lastHandheldAction", AppManager.Instance.DataProvider.Aircraft.LastHandheldAction);
 			if (!string.IsNullOrEmpty (AppManager.Instance.DataProvider.Aircraft.ScanCertificationUser)) {
-				createXmlElement (xmlDoc, scControlNode, "scanCertificationUser", AppManager.Instance.DataProvider.Aircraft.ScanCertificationUser);
+				createXmlAttribute (xmlDoc, scControlNode, "scanCertificationUser", AppManager.Instance.DataProvider.Aircraft.ScanCertificationUser);
 			}
 			if (isGreaterThan650) {
 				if (!string.IsNullOrEmpty (AppManager.Instance.DataProvider.Aircraft.ScanCertificationPin)) {
-					createXmlElement (xmlDoc, scControlNode, "scanCertificationPin", AppManager.Instance.DataProvider.Aircraft.ScanCertificationPin);
+					createXmlAttribute (xmlDoc, scControlNode, "scanCertificationPin", AppManager.Instance.DataProvider.Aircraft.ScanCertificationPin);
 				} else {
-					createXmlElement (xmlDoc, scControlNode, "scanCertificationPin", string.Empty);
+					createXmlAttribute (xmlDoc, scControlNode, "scanCertificationPin", string.Empty);
 				}
-				createXmlElement (xmlDoc, scControlNode, "totalEquipment", AppManager.Instance.Settings.SelectedScanControlTotalEquipment.ToString ());
+				createXmlAttribute (xmlDoc, scControlNode, "totalEquipment", AppManager.Instance.Settings.SelectedScanControlTotalEquipment.ToString ());
 			}
-			createXmlElement (xmlDoc, scControlNode, "deviceType", AppManager.Instance.Settings.DeviceType);
-			createXmlElement (xmlDoc, scControlNode, "deviceUid", AppManager.Instance.Settings.DeviceUid);
-			createXmlElement (xmlDoc, scControlNode, "deviceName", HttpUtility.UrlPathEncode (AppManager.Instance.Settings.DeviceName));
-			createXmlElement (xmlDoc, scControlNode, "deviceOsVersion", AppManager.Instance.Settings.DeviceOsVersion);
-			createXmlElement (xmlDoc, scControlNode, "deviceStation", HttpUtility.UrlPathEncode (AppManager.Instance.Settings.DeviceStation));
+			createXmlAttribute (xmlDoc, scControlNode, "deviceType", AppManager.Instance.Settings.DeviceType);
+			createXmlAttribute (xmlDoc, scControlNode, "deviceUid", AppManager.Instance.Settings.DeviceUid);
+			createXmlAttribute (xmlDoc, scControlNode, "deviceName", HttpUtility.UrlPathEncode (AppManager.Instance.Settings.DeviceName));
+			createXmlAttribute (xmlDoc, scControlNode, "deviceOsVersion", AppManager.Instance.Settings.DeviceOsVersion);
+			createXmlAttribute (xmlDoc, scControlNode, "deviceStation", HttpUtility.UrlPathEncode (AppManager.Instance.Settings.DeviceStation));
 			if (isGreaterThan620) {
-				createXmlElement (xmlDoc, scControlNode, "deviceAppVersion", "6.5.2");
+				createXmlAttribute (xmlDoc, scControlNode, "deviceAppVersion", "6.5.2");
 			}
-			createXmlElement (xmlDoc, scControlNode, "ain", AppManager.Instance.DataProvider.Aircraft.Ain);
+			createXmlAttribute (xmlDoc, scControlNode, "ain", AppManager.Instance.DataProvider.Aircraft.Ain);
 			if (AppManager.Instance.DataProvider.CompanyConfig.MissingTagsWarnPercentage >= 0) {
 				if (!isGreaterThan620) {
-					createXmlElement (xmlDoc, scControlNode, "missingTagsWarnPercent", AppManager.Instance.DataProvider.CompanyConfig.MissingTagsWarnPercentage.ToString ());
+					createXmlAttribute (xmlDoc, scControlNode, "missingTagsWarnPercent", AppManager.Instance.DataProvider.CompanyConfig.MissingTagsWarnPercentage.ToString ());
 				}
 				if (AppManager.Instance.DataProvider.Aircraft.MissingTagsConfirmed) {
-					createXmlElement (xmlDoc, scControlNode, "missingTagsConfirmed", "Y");
-					createXmlElement (xmlDoc, scControlNode, "missingTagsPercent", AppManager.Instance.DataProvider.Aircraft.MissingTagsPercentage);
-					createXmlElement (xmlDoc, scControlNode, "missingTagsPassword", AppManager.Instance.DataProvider.Aircraft.MissingTagsPassword);
+					createXmlAttribute (xmlDoc, scControlNode, "missingTagsConfirmed", "Y");
+					createXmlAttribute (xmlDoc, scControlNode, "missingTagsPercent", AppManager.Instance.DataProvider.Aircraft.MissingTagsPercentage);
+					createXmlAttribute (xmlDoc, scControlNode, "missingTagsPassword", AppManager.Instance.DataProvider.Aircraft.MissingTagsPassword);
 				}
 			}
-			string formKey = EltemexUtilShared.buildUserFeedbackKey (AppManager.Instance.DataProvider.Aircraft.Reg, AppManager.Instance.DataProvider.Aircraft.ScanControlId);
-			if (AppManager.Instance.DataProvider.UserFeedbacks.ContainsKey (formKey)) {
-				createXmlElement (xmlDoc, scControlNode, "userFeedbackText", HttpUtility.UrlPathEncode (AppManager.Instance.DataProvider.UserFeedbacks [formKey].ToString ()));
+			string userFeedbackKey = EltemexUtilShared.buildUserFeedbackKey (AppManager.Instance.DataProvider.Aircraft.Reg, AppManager.Instance.DataProvider.Aircraft.ScanControlId);
+			if (AppManager.Instance.DataProvider.UserFeedbacks.ContainsKey (userFeedbackKey)) {
+				createXmlAttribute (xmlDoc, scControlNode, "userFeedbackText", HttpUtility.UrlPathEncode (AppManager.Instance.DataProvider.UserFeedbacks [userFeedbackKey].ToString ()));
 			}
 
 			Boolean uploadDefaultValues = true;
@@ -408,7 +408,7 @@ namespace EmCheck
 						currAreaType = currPos.AreaType;
 						areaNode = xmlDoc.CreateElement ("area", uploadNamespace);
 						scControlNode.AppendChild (areaNode);
-						createXmlElement (xmlDoc, areaNode, "type", currAreaType);
+						createXmlAttribute (xmlDoc, areaNode, "type", currAreaType);
 					}
 
 					EltemexReadTag t = null;
@@ -416,45 +416,45 @@ namespace EmCheck
 						Boolean samePartAndSn = (t.TagDamaged && t.ScanItemManuallyChecked);
 						XmlElement rfidNode = xmlDoc.CreateElement ("rfid", uploadNamespace);
 						areaNode.AppendChild (rfidNode);
-						createXmlElement (xmlDoc, rfidNode, "pld", n.Pld);
+						createXmlAttribute (xmlDoc, rfidNode, "pld", n.Pld);
 						if (uploadDefaultValues || !t.Action.Equals ("S")) {
-							createXmlElement (xmlDoc, rfidNode, "pno", t.Pno);
-							createXmlElement (xmlDoc, rfidNode, "ser", t.Ser);
+							createXmlAttribute (xmlDoc, rfidNode, "pno", t.Pno);
+							createXmlAttribute (xmlDoc, rfidNode, "ser", t.Ser);
 							if (t.Exp.Equals ("1901-01-01")) {
-								createXmlElement (xmlDoc, rfidNode, "exp", "");
+								createXmlAttribute (xmlDoc, rfidNode, "exp", "");
 							} else {
-								createXmlElement (xmlDoc, rfidNode, "exp", t.Exp);
+								createXmlAttribute (xmlDoc, rfidNode, "exp", t.Exp);
 							}
 							if (t.Dmf.Equals ("1901-01-01")) {
-								createXmlElement (xmlDoc, rfidNode, "dmf", "");
+								createXmlAttribute (xmlDoc, rfidNode, "dmf", "");
 							} else {
-								createXmlElement (xmlDoc, rfidNode, "dmf", t.Dmf);
+								createXmlAttribute (xmlDoc, rfidNode, "dmf", t.Dmf);
 							}
-							createXmlElement (xmlDoc, rfidNode, "tagOff", t.TagOff);
+							createXmlAttribute (xmlDoc, rfidNode, "tagOff", t.TagOff);
 							if (t.TagDamaged) {
-								createXmlElement (xmlDoc, rfidNode, "replacedDamagedTag", "Y");
+								createXmlAttribute (xmlDoc, rfidNode, "replacedDamagedTag", "Y");
 							}
 							if (t.SwapConfirmed) {
-								createXmlElement (xmlDoc, rfidNode, "swapConfirmed", "Y");
+								createXmlAttribute (xmlDoc, rfidNode, "swapConfirmed", "Y");
 							}
 							if (t.ScanItemManuallyChecked) {
-								createXmlElement (xmlDoc, rfidNode, "secureLocManuallyChecked", "Y");
+								createXmlAttribute (xmlDoc, rfidNode, "secureLocManuallyChecked", "Y");
 							}
 						}
-						createXmlElement (xmlDoc, rfidNode, "eltemexType", t.EltemexType);
-						createXmlElement (xmlDoc, rfidNode, "eltemexSubType", t.EltemexSubType);
-						createXmlElement (xmlDoc, rfidNode, "seq", n.PldSequence.ToString ());
-						createXmlElement (xmlDoc, rfidNode, "ain", t.Ain);
-						createXmlElement (xmlDoc, rfidNode, "bid", t.Bid);
-						int numGuids = t.Epc.IndexOf ('^');
-						if (numGuids > -1 | samePartAndSn) {
-							createXmlElement (xmlDoc, rfidNode, "epcHex", string.Empty);
+						createXmlAttribute (xmlDoc, rfidNode, "eltemexType", t.EltemexType);
+						createXmlAttribute (xmlDoc, rfidNode, "eltemexSubType", t.EltemexSubType);
+						createXmlAttribute (xmlDoc, rfidNode, "seq", n.PldSequence.ToString ());
+						createXmlAttribute (xmlDoc, rfidNode, "ain", t.Ain);
+						createXmlAttribute (xmlDoc, rfidNode, "bid", t.Bid);
+						int multipleTagsIndex = t.Epc.IndexOf ('^');
+						if (multipleTagsIndex > -1 | samePartAndSn) {
+							createXmlAttribute (xmlDoc, rfidNode, "epcHex", string.Empty);
 						} else {
-							createXmlElement (xmlDoc, rfidNode, "epcHex", t.Epc);
+							createXmlAttribute (xmlDoc, rfidNode, "epcHex", t.Epc);
 						}
 						if (isGreaterThan620) {
-							createXmlElement (xmlDoc, rfidNode, "action", t.Action);
-							createXmlElement (xmlDoc, rfidNode, "tagId", t.Tag);
+							createXmlAttribute (xmlDoc, rfidNode, "action", t.Action);
+							createXmlAttribute (xmlDoc, rfidNode, "tagId", t.Tag);
 						} else {
 							if (samePartAndSn || t.ScanItemManuallyChecked) {
 								rfidNode.InnerXml = string.Empty;
@@ -469,11 +469,11 @@ namespace EmCheck
 								foreach (KeyValuePair<int, LimitDetail> limitDetail in t.Limits) {
 									XmlElement limitNode = xmlDoc.CreateElement ("limit", uploadNamespace);
 									limitsNode.AppendChild (limitNode);
-									createXmlElement (xmlDoc, limitNode, "limitTypeId", limitDetail.Value.LimitId.ToString ());
+									createXmlAttribute (xmlDoc, limitNode, "limitTypeId", limitDetail.Value.LimitId.ToString ());
 									if (limitDetail.Value.LimitDate.Equals ("1901-01-01")) {
-										createXmlElement (xmlDoc, limitNode, "limitDate", "");
+										createXmlAttribute (xmlDoc, limitNode, "limitDate", "");
 									} else {
-										createXmlElement (xmlDoc, limitNode, "limitDate", limitDetail.Value.LimitDate);
+										createXmlAttribute (xmlDoc, limitNode, "limitDate", limitDetail.Value.LimitDate);
 									}
 								}
 							}
@@ -483,19 +483,19 @@ namespace EmCheck
 								foreach (KeyValuePair<int, SubComponentDetails> subComponentsDetail in t.SubComponents) {
 									XmlElement subComponentNode = xmlDoc.CreateElement ("subComponent", uploadNamespace);
 									subComponentsNode.AppendChild (subComponentNode);
-									createXmlElement (xmlDoc, subComponentNode, "partBomId", subComponentsDetail.Value.SubComponentId.ToString ());
-									createXmlElement (xmlDoc, subComponentNode, "occurrence", subComponentsDetail.Value.Occurrence.ToString ());
-									createXmlElement (xmlDoc, subComponentNode, "pno", subComponentsDetail.Value.Pno);
-									createXmlElement (xmlDoc, subComponentNode, "ser", subComponentsDetail.Value.Ser);
+									createXmlAttribute (xmlDoc, subComponentNode, "partBomId", subComponentsDetail.Value.SubComponentId.ToString ());
+									createXmlAttribute (xmlDoc, subComponentNode, "occurrence", subComponentsDetail.Value.Occurrence.ToString ());
+									createXmlAttribute (xmlDoc, subComponentNode, "pno", subComponentsDetail.Value.Pno);
+									createXmlAttribute (xmlDoc, subComponentNode, "ser", subComponentsDetail.Value.Ser);
 									if (subComponentsDetail.Value.Dmf.Equals ("1901-01-01")) {
-										createXmlElement (xmlDoc, subComponentNode, "dmf", "");
+										createXmlAttribute (xmlDoc, subComponentNode, "dmf", "");
 									} else {
-										createXmlElement (xmlDoc, subComponentNode, "dmf", subComponentsDetail.Value.Dmf);
+										createXmlAttribute (xmlDoc, subComponentNode, "dmf", subComponentsDetail.Value.Dmf);
 									}
 									if (subComponentsDetail.Value.Exp.Equals ("1901-01-01")) {
-										createXmlElement (xmlDoc, subComponentNode, "exp", "");
+										createXmlAttribute (xmlDoc, subComponentNode, "exp", "");
 									} else {
-										createXmlElement (xmlDoc, subComponentNode, "exp", subComponentsDetail.Value.Exp);
+										createXmlAttribute (xmlDoc, subComponentNode, "exp", subComponentsDetail.Value.Exp);
 									}
 									if (subComponentsDetail.Value.Limits != null && subComponentsDetail.Value.Limits.Count > 0) {
 										XmlElement limitsNode = xmlDoc.CreateElement ("limits", uploadNamespace);
@@ -503,11 +503,11 @@ namespace EmCheck
 										foreach (KeyValuePair<int, LimitDetail> limitDetail in subComponentsDetail.Value.Limits) {
 											XmlElement limitNode = xmlDoc.CreateElement ("limit", uploadNamespace);
 											limitsNode.AppendChild (limitNode);
-											createXmlElement (xmlDoc, limitNode, "limitTypeId", limitDetail.Value.LimitId.ToString ());
+											createXmlAttribute (xmlDoc, limitNode, "limitTypeId", limitDetail.Value.LimitId.ToString ());
 											if (limitDetail.Value.LimitDate.Equals ("1901-01-01")) {
-												createXmlElement (xmlDoc, limitNode, "limitDate", "");
+												createXmlAttribute (xmlDoc, limitNode, "limitDate", "");
 											} else {
-												createXmlElement (xmlDoc, limitNode, "limitDate", limitDetail.Value.LimitDate);
+												createXmlAttribute (xmlDoc, limitNode, "limitDate", limitDetail.Value.LimitDate);
 											}
 										}
 									}
@@ -521,13 +521,13 @@ namespace EmCheck
 							if (AppManager.Instance.DataProvider.PositionAttributes.TryGetValue (n, out ee)) {
 								XmlElement rfidNode = xmlDoc.CreateElement ("rfid", uploadNamespace);
 								areaNode.AppendChild (rfidNode);
-								createXmlElement (xmlDoc, rfidNode, "pld", n.Pld);
-								createXmlElement (xmlDoc, rfidNode, "eltemexType", n.EltemexType);
-								createXmlElement (xmlDoc, rfidNode, "eltemexSubType", n.EltemexSubType);
-								createXmlElement (xmlDoc, rfidNode, "seq", n.PldSequence.ToString ());
-								createXmlElement (xmlDoc, rfidNode, "epcHex", ee.OriginalTagWithEpc.TagEpc);
-								createXmlElement (xmlDoc, rfidNode, "action", "N");
-								createXmlElement (xmlDoc, rfidNode, "tagId", ee.OriginalTagWithEpc.TagId);
+								createXmlAttribute (xmlDoc, rfidNode, "pld", n.Pld);
+								createXmlAttribute (xmlDoc, rfidNode, "eltemexType", n.EltemexType);
+								createXmlAttribute (xmlDoc, rfidNode, "eltemexSubType", n.EltemexSubType);
+								createXmlAttribute (xmlDoc, rfidNode, "seq", n.PldSequence.ToString ());
+								createXmlAttribute (xmlDoc, rfidNode, "epcHex", ee.OriginalTagWithEpc.TagEpc);
+								createXmlAttribute (xmlDoc, rfidNode, "action", "N");
+								createXmlAttribute (xmlDoc, rfidNode, "tagId", ee.OriginalTagWithEpc.TagId);
 							}
 						}
 					}

@@ -57,21 +57,21 @@ namespace EmCheck
                 foreach (FileDescription fileDesc in AppManager.Instance.Settings.CurrentFiles)
                 {
                     XmlElement item = doc.CreateElement("file");
-                    createXmlElement(doc, item, "idKey", fileDesc.IdKey.ToString());
-                    createXmlElement(doc, item, "aircraftReg", fileDesc.AircraftReg);
-                    createXmlElement(doc, item, "scanControlId", fileDesc.ScanControlId);
-                    createXmlElement(doc, item, "scanControlDesc", fileDesc.ScanControlDesc);
-                    createXmlElement(doc, item, "operation", fileDesc.Operation);
-                    createXmlElement(doc, item, "serverDateTime", fileDesc.ServerDateTime);
-                    createXmlElement(doc, item, "checkDateTime", fileDesc.CheckDateTime);
-                    createXmlElement(doc, item, "fileName", fileDesc.FileName);
-                    createXmlElement(doc, item, "displayValue", fileDesc.DisplayValue);
-                    createXmlElement(doc, item, "scanCertified", fileDesc.ScanCertified ? "Y" : "N");
-                    createXmlElement(doc, item, "requireSecondSetOfEyes", fileDesc.RequireSecondSetOfEyes ? "Y" : "N");
-                    createXmlElement(doc, item, "status", fileDesc.Status);
-                    createXmlElement(doc, item, "totalTags", fileDesc.TotalTags.ToString());
-                    createXmlElement(doc, item, "processedTags", fileDesc.ProcessedTags.ToString());
-                    createXmlElement(doc, item, "replacedTags", fileDesc.ReplacedTags.ToString());
+                    createXmlAttribute(doc, item, "idKey", fileDesc.IdKey.ToString());
+                    createXmlAttribute(doc, item, "aircraftReg", fileDesc.AircraftReg);
+                    createXmlAttribute(doc, item, "scanControlId", fileDesc.ScanControlId);
+                    createXmlAttribute(doc, item, "scanControlDesc", fileDesc.ScanControlDesc);
+                    createXmlAttribute(doc, item, "operation", fileDesc.Operation);
+                    createXmlAttribute(doc, item, "serverDateTime", fileDesc.ServerDateTime);
+                    createXmlAttribute(doc, item, "checkDateTime", fileDesc.CheckDateTime);
+                    createXmlAttribute(doc, item, "fileName", fileDesc.FileName);
+                    createXmlAttribute(doc, item, "displayValue", fileDesc.DisplayValue);
+                    createXmlAttribute(doc, item, "scanCertified", fileDesc.ScanCertified ? "Y" : "N");
+                    createXmlAttribute(doc, item, "requireSecondSetOfEyes", fileDesc.RequireSecondSetOfEyes ? "Y" : "N");
+                    createXmlAttribute(doc, item, "status", fileDesc.Status);
+                    createXmlAttribute(doc, item, "totalTags", fileDesc.TotalTags.ToString());
+                    createXmlAttribute(doc, item, "processedTags", fileDesc.ProcessedTags.ToString());
+                    createXmlAttribute(doc, item, "replacedTags", fileDesc.ReplacedTags.ToString());
                     root.AppendChild(item);
                 }
                 doc.Save(xmlFile);
@@ -107,7 +107,7 @@ namespace EmCheck
                 foreach (KeyValuePair<string, string> feedback in AppManager.Instance.DataProvider.UserFeedbacks)
                 {
                     XmlElement item = doc.CreateElement("userFeedback");
-                    createXmlElement(doc, item, "key", feedback.Key);
+                    createXmlAttribute(doc, item, "key", feedback.Key);
                     item.InnerText = feedback.Value;
                     root.AppendChild(item);
                 }

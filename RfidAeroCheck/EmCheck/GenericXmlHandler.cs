@@ -13,10 +13,10 @@ namespace EmCheck {
         public GenericXmlHandler() {
         }
 
-        public static void createXmlElement(XmlDocument xdoc, XmlElement oRoot, String key, String value) {
+        public static void createXmlAttribute(XmlDocument xdoc, XmlElement element, String key, String value) {
             XmlAttribute newAttr = xdoc.CreateAttribute(key);
             newAttr.InnerText = value;
-            oRoot.SetAttributeNode(newAttr);
+            element.SetAttributeNode(newAttr);
         }
 
         public static String getAttributeValue(XmlAttributeCollection data, String key) {
@@ -420,8 +420,8 @@ namespace EmCheck {
             AppManager.Instance.DataProvider.CompanyConfig.EmsecureEltemex = getAttributeValue(data.Attributes, "eltemex");
             AppManager.Instance.DataProvider.CompanyConfig.EmsecurePno = getAttributeValue(data.Attributes, "pno");
 
-            string HhMsg = getAttributeValue(data.Attributes, "HhWarningMessage");
-            AppManager.Instance.DataProvider.CompanyConfig.HhWarningMessage = HhMsg == null ? String.Empty : HhMsg.Trim();
+            string hhWarningMessage = getAttributeValue(data.Attributes, "HhWarningMessage");
+            AppManager.Instance.DataProvider.CompanyConfig.HhWarningMessage = hhWarningMessage == null ? String.Empty : hhWarningMessage.Trim();
 
             string AllowOtherPno = getAttributeValue(data.Attributes, "allowOtherPno").ToUpper();
             AppManager.Instance.DataProvider.CompanyConfig.AllowOtherPno = AllowOtherPno.Equals("Y");

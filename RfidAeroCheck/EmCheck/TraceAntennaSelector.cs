@@ -97,7 +97,7 @@ namespace EmCheck
 		private const int ANT_CIRCULAR = 2;
 		private const int ANT_PROXIMITY = 3;	
 
-		private int mCurrentAnt = 0;
+		private int mCurrentAnt = ANT_UNKNOWN;
 		NurApi mApi;
 
 		private int mBackupSelectedAntenna;
@@ -127,7 +127,7 @@ namespace EmCheck
 
 			EmCheckApplication.mNurApi = api;
 
-			mCurrentAnt = 0;
+			mCurrentAnt = ANT_UNKNOWN;
 			mSignalAvg.clear();
 			mBackupAntennaMask = EmCheckApplication.mNurApi.SetupAntennaMask;
 			mBackupSelectedAntenna = EmCheckApplication.mNurApi.SetupSelectedAntenna;

@@ -268,7 +268,7 @@ namespace com.solradex.emcheck.android.devices
         {
             int bytesToRead = 1;
             ulong umAddress = dataRecordAddress;
-            bool blnSuccess = ReadFromTag(bytesToRead, (float)umAddress, ref strDataRecSizeInHex);
+            bool blnSuccess = ReadFromTag(bytesToRead, umAddress, ref strDataRecSizeInHex);
             if (!blnSuccess)
             {
                 throw new System.Exception("Error reading Data Record Size");
@@ -277,7 +277,7 @@ namespace com.solradex.emcheck.android.devices
             bytesToRead = System.Convert.ToInt32(strDataRecSizeInHex, 16) - 1;
             umAddress += 1;
 
-            blnSuccess = ReadFromTag(bytesToRead, (float)umAddress, ref strUmDataInHex);
+            blnSuccess = ReadFromTag(bytesToRead, umAddress, ref strUmDataInHex);
             if (!blnSuccess)
             {
                 throw new System.Exception("Error reading Data Record");
@@ -330,8 +330,8 @@ namespace com.solradex.emcheck.android.devices
                 }
 
                 string totalUserMemoryTocTagStr = string.Empty;
-                string y2 = tagStr.Substring(0, 2);
-                if (y2.ToUpper().Equals("1D"))
+                string firstByte = tagStr.Substring(0, 2);
+                if (firstByte.ToUpper().Equals("1D"))
                 {
                     totalUserMemoryTocTagStr = tagStr.Substring(2, 12);
                     userMemory = new UserMemory("0", selectedEpcData, string.Empty);
@@ -356,12 +356,12 @@ namespace com.solradex.emcheck.android.devices
                 // READ USER MEMORY DATA RECORDS DEPENDING ON USER MEMORY TYPE.
                 if (userMemory.TagStructureType.Equals(TagStructureType.IS_AIR_FRANCE))
                 {
-                    int y2i = System.Int32.Parse(
+                    int fieldLength = System.Int32.Parse(
                         totalUserMemoryTocTagStr.Substring(totalUserMemoryTocTagStr.Length - 2, 2));
                     ulong leftMost4CharHexAddressOfAirFranceData = 7;
                     do
                     {
-                        int bytesToRead = y2i + 2; // ADD 2 BYTES PADDING.
+                        int bytesToRead = fieldLength + 2; // ADD 2 BYTES PADDING.
                         blnSuccess = ReadFromTag(bytesToRead / 2, (float)leftMost4CharHexAddressOfAirFranceData / 2f, ref tagStr);
                         if (!blnSuccess)
                         {
@@ -370,8 +370,8 @@ namespace com.solradex.emcheck.android.devices
                         // ADD AS WE GO ALONG.
                         totalUserMemoryTocTagStr += tagStr;
                         leftMost4CharHexAddressOfAirFranceData += Convert.ToUInt64(bytesToRead);
-                        y2i = System.Int32.Parse(totalUserMemoryTocTagStr.Substring(totalUserMemoryTocTagStr.Length - 2, 2));
-                    } while (y2i > 0);
+                        fieldLength = System.Int32.Parse(totalUserMemoryTocTagStr.Substring(totalUserMemoryTocTagStr.Length - 2, 2));
+                    } while (fieldLength > 0);
 
                     totalUserMemoryTocTagStr = totalUserMemoryTocTagStr.Substring(0, totalUserMemoryTocTagStr.Length - 4); // REMOVE PADDING (2 BYTES)
                     userMemory.populateAirFranceRecordData(totalUserMemoryTocTagStr);
@@ -522,13 +522,13 @@ namespace com.solradex.emcheck.android.devices
       /// <returns></returns>
         public Boolean ReadFromTag(int bytesToRead, float byteOffset, ref string tagString)
         {
-            bool halfWord = true; // ASSUME NOT HALF WORD CASE
+            bool wordAligned = true; // ASSUME NOT HALF WORD CASE
             if (bytesToRead < 1)
             {
                 tagString = string.Empty;
                 return true;
             }
-            bool blnRead = false; 
+            bool lastChunk = false; 
             int bytesCollected = 0;
             int bytesToReadInLoop = 0;
             tagString = string.Empty;
@@ -539,7 +539,7 @@ namespace com.solradex.emcheck.android.devices
                 if ((bytesToRead - bytesCollected) <= 32)
                 {
                     bytesToReadInLoop = bytesToRead - bytesCollected;
-                    blnRead = true;
+                    lastChunk = true;
                 }
                 else
                 {
@@ -551,14 +551,14 @@ namespace com.solradex.emcheck.android.devices
                 int bytesReadCount = -1;
                 if (byteOffset + bytesCollected != (int)(byteOffset + bytesCollected)) // HALF WORD CASE. NOT DIVIDING BY 2 FOR SLED READER.
                 {
-                    halfWord = false;
+                    wordAligned = false;
 
                     byteOffsetToRead = (int)(byteOffset + bytesCollected - 0.5f);
                     bytesReadCount = bytesToReadInLoop + 1;
                 }
                 else
                 {
-                    halfWord = true;
+                    wordAligned = true;
 
                     byteOffsetToRead = (int)byteOffset + bytesCollected;
                     bytesReadCount = bytesToReadInLoop;
@@ -634,16 +634,16 @@ namespace com.solradex.emcheck.android.devices
                     return false;
                 }
 
-                if (!halfWord && tagResult.Length > 2)
+                if (!wordAligned && tagResult.Length > 2)
                 {
                     tagResult = tagResult.Substring(2, tagResult.Length - 4);
                 }
 
                 tagString += tagResult;
 
-                if (!blnRead)
+                if (!lastChunk)
                     bytesCollected += bytesToReadInLoop;
-            } while (!blnRead);
+            } while (!lastChunk);
             // END LOOP FOR SINGLE RECORDS MORE THAN APPROX. 2K BITS.
 
             return true;
@@ -695,9 +695,9 @@ namespace com.solradex.emcheck.android.devices
             sendMessageNotification(MessageLocation.Yellow, DataRead);
         }
         
-        public void setNurTag(NurTag tag0)
+        public void setNurTag(NurTag nurTag)
         {
-            tag = tag0;
+            tag = nurTag;
         }
     }
 }
