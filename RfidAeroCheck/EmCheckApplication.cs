@@ -94,7 +94,7 @@ namespace com.solradex.emcheck.android
 		public static EltemexReadTag ReadTag;
 
 		public static NurApi mNurApi;
-		public static INurApiAutoConnectTransport hAcTr;
+		public static INurApiAutoConnectTransport mAutoConnectTransport;
 		public static bool mIsAccessorySupported;
 		public static bool mIsConnected;
 
@@ -383,9 +383,9 @@ namespace com.solradex.emcheck.android
 			}
 			if ("NordicEXA51".Equals(AppManager.Instance.Settings.SelectedReaderType))
 			{
-				if (hAcTr != null)
+				if (mAutoConnectTransport != null)
 				{
-					hAcTr.Dispose();
+					mAutoConnectTransport.Dispose();
 				}
 				if (mNurApi != null)
 				{
@@ -424,7 +424,7 @@ namespace com.solradex.emcheck.android
 			}
 		}
 
-		public void CreateReader(Context con)
+		public void CreateReader(Context context)
 		{
 			DestroyReader();
 			if ("CYNENIA".Equals(AppManager.Instance.Settings.SelectedReaderType) && commander == null)
@@ -439,7 +439,7 @@ namespace com.solradex.emcheck.android
 				}
 				if (InternalZebraReaderDetected())
 				{
-					mReaders = new Readers(con, ENUM_TRANSPORT.ServiceSerial);
+					mReaders = new Readers(context, ENUM_TRANSPORT.ServiceSerial);
 					mAvailableReaders = mReaders.AvailableRFIDReaderList;
 					mConnectedReader = mAvailableReaders[0].RFIDReader;
 					mReaderDevice = mAvailableReaders[0];
@@ -774,19 +774,19 @@ namespace com.solradex.emcheck.android
 		public bool processTag(string newTagID, string newTagFound, string newExp, Bitmap img)
 		{
 			bool foundValidTag = false;
-			string outputMessage = string.Empty;
+			string positionKey = string.Empty;
 			List<string> canceledPositionKeys = new List<string>();
-			int displayRecordCount = -1;
-			string dropRecordDisplayField = string.Empty;
+			int changedIndex = -1;
+			string changedValue = string.Empty;
 
 			foundValidTag = EltemexUtilShared.processTag(newTagID, newTagFound, newExp,
-				img != null, ref lbRfidItems, ref outputMessage, ref canceledPositionKeys, ref displayRecordCount, ref dropRecordDisplayField);
+				img != null, ref lbRfidItems, ref positionKey, ref canceledPositionKeys, ref changedIndex, ref changedValue);
 
 			//Now handle the GUI aspects
 			if (!AppManager.Instance.DataProvider.Aircraft.GuiEnabled)
 			{
 				//TextBox or ListBox windows
-				if (displayRecordCount > -1)
+				if (changedIndex > -1)
 				{
 					//Refresh the lbRfidItems ArrayList (just in case we true to display it, but
 					//mark the tag on a positioin gui!
@@ -808,9 +808,9 @@ namespace com.solradex.emcheck.android
 			else
 			{
 				//GUI window
-				if (outputMessage.Trim().Length > 0)
+				if (positionKey.Trim().Length > 0)
 				{
-					drawGuiLocation(outputMessage.Trim(), true);
+					drawGuiLocation(positionKey.Trim(), true);
 				}
 			}
 			canceledPositionKeys.Clear();
@@ -883,7 +883,6 @@ namespace com.solradex.emcheck.android
 			sc = null;
 		}
 
-		//Processing for SUP-242 Refactoring
 		public void updateScannedTag(string thePos, string oldTagEpc, string oldTagID, string newTagEPC, string newTagID)
 		{
 			string displayText = string.Empty;
@@ -902,13 +901,13 @@ namespace com.solradex.emcheck.android
 
 		public void updateScannedPosition(string tagEPC, string tagId, string newPos)
 		{
-			bool adjustSummaryCount = false;
-			bool scannedOk = false;
-			string updateTagFlags = "";
-			bool guiUpdateRequired = false;
-			EltemexUtilShared.updateScannedPosition(tagEPC, tagId, newPos, ref scannedOk,
-				ref updateTagFlags, ref adjustSummaryCount, ref guiUpdateRequired);
-			if (guiUpdateRequired)
+			bool updateDisplay = false;
+			bool redisplayGui = false;
+			string xyKey = "";
+			bool recalculateList = false;
+			EltemexUtilShared.updateScannedPosition(tagEPC, tagId, newPos, ref redisplayGui,
+				ref xyKey, ref updateDisplay, ref recalculateList);
+			if (recalculateList)
 			{
 				recalculateDisplayedList();
 			}
@@ -999,11 +998,11 @@ namespace com.solradex.emcheck.android
 					{
 						if (msg.RfidAttached.Equals("Y") && !AppManager.Instance.Settings.ScanEnabled)
 						{
-							displayThisMsg = false; //defect SUP249
+							displayThisMsg = false;
 						}
 						else if (!msg.RfidAttached.Equals("Y") && AppManager.Instance.Settings.ScanEnabled)
 						{
-							displayThisMsg = false;//defect SUP249
+							displayThisMsg = false;
 						}
 					}
 					if (!string.IsNullOrEmpty(msg.AdjustedExpDates))
@@ -1018,7 +1017,7 @@ namespace com.solradex.emcheck.android
 						}
 
 					}
-					//Defect #SUP-242 check the exception report items to see if the triggering EltemexType-EltemexSubType will be displayed
+					// check the exception report items to see if the triggering EltemexType-EltemexSubType will be displayed
 					if (!string.IsNullOrEmpty(msg.EltemexType))
 					{
 
@@ -1095,17 +1094,17 @@ namespace com.solradex.emcheck.android
 
 		public static void populateAdapterData()
 		{
-			bool dontDisplayClearedTags = false;
-			bool writeToList = false;
-			int positionCount = 0;
+			bool showScanned = false;
+			bool unscannedTags = false;
+			int multipleEpcOccurrences = 0;
 			AppManager.Instance.Settings.ExceptionEmeqs.Clear();
 			// The OrderedPositions are ordered by the ExceptionReportPriority (Null values get a value of 5)
 			foreach (EquipmentPosition ep in AppManager.Instance.DataProvider.OrderedPositions)
 			{
-				ReportTag erl = null;
-				if (EltemexUtilShared.calculateExceptionReportLine(ep, dontDisplayClearedTags, ref erl, ref positionCount, ref writeToList))
+				ReportTag reportTag = null;
+				if (EltemexUtilShared.calculateExceptionReportLine(ep, showScanned, ref reportTag, ref multipleEpcOccurrences, ref unscannedTags))
 				{
-					EltemexRecord eltemex = new EltemexRecord(erl.EltemexType, erl.EltemexSubType);
+					EltemexRecord eltemex = new EltemexRecord(reportTag.EltemexType, reportTag.EltemexSubType);
 					if (!AppManager.Instance.Settings.ExceptionEmeqs.Contains(eltemex))
 					{
 						AppManager.Instance.Settings.ExceptionEmeqs.Add(eltemex);
@@ -1257,11 +1256,11 @@ namespace com.solradex.emcheck.android
 
 		public static bool isNetworkOrGPSEnabled(Activity act)
 		{
-			LocationManager lm = (LocationManager)act.GetSystemService(Context.LocationService);
+			LocationManager locationManager = (LocationManager)act.GetSystemService(Context.LocationService);
 			bool enabled = false;
 			try
 			{
-				enabled = lm.IsProviderEnabled("gps") || lm.IsProviderEnabled("network");
+				enabled = locationManager.IsProviderEnabled("gps") || locationManager.IsProviderEnabled("network");
 			}
 			catch { }
 			return enabled;
@@ -1362,11 +1361,11 @@ namespace com.solradex.emcheck.android
 			int ID = -1;
 			try
 			{
-				foreach (DCSScannerInfo mScannerInfo in mScannerInfoList)
+				foreach (DCSScannerInfo scannerInfo in mScannerInfoList)
 				{
-					if (mScannerInfo.ScannerName == ScannerName)
+					if (scannerInfo.ScannerName == ScannerName)
 					{
-						ID = mScannerInfo.ScannerID;
+						ID = scannerInfo.ScannerID;
 						break;
 					}
 				}

@@ -22,9 +22,9 @@ namespace com.solradex.emcheck.android.changepin
     {
         #region controls
         private EditText usernameEditText;
-        private EditText passwordOldEditText;
-        private EditText passwordNewEditText;
-        private EditText passwordConfirmEditText;
+        private EditText oldPinEditText;
+        private EditText newPinEditText;
+        private EditText confirmPinEditText;
         private Button updateButton;
         private Button cancelButton;
         private ProgressDialog progressDialog;
@@ -49,9 +49,9 @@ namespace com.solradex.emcheck.android.changepin
             // Get our button from the layout resource,
             // and attach an event to it
             usernameEditText = FindViewById<EditText>(Resource.Id.logonUsernameEditText);
-            passwordOldEditText = FindViewById<EditText>(Resource.Id.logonOldPasswordEditText);
-            passwordNewEditText = FindViewById<EditText>(Resource.Id.logonNewPasswordEditText);
-            passwordConfirmEditText = FindViewById<EditText>(Resource.Id.logonConfirmPasswordEditText);
+            oldPinEditText = FindViewById<EditText>(Resource.Id.logonOldPasswordEditText);
+            newPinEditText = FindViewById<EditText>(Resource.Id.logonNewPasswordEditText);
+            confirmPinEditText = FindViewById<EditText>(Resource.Id.logonConfirmPasswordEditText);
             updateButton = FindViewById<Button>(Resource.Id.updateButton);
             cancelButton = FindViewById<Button>(Resource.Id.cancelButton);
 
@@ -69,17 +69,17 @@ namespace com.solradex.emcheck.android.changepin
                     ShowMessage("Username is required.", true);
                     return;
                 }
-                if (string.IsNullOrEmpty(passwordNewEditText.Text))
+                if (string.IsNullOrEmpty(newPinEditText.Text))
                 {
                     ShowMessage("Please enter new pin.", true);
                     return;
                 }
-                if (string.IsNullOrEmpty(passwordConfirmEditText.Text))
+                if (string.IsNullOrEmpty(confirmPinEditText.Text))
                 {
                     ShowMessage("Please confirm new pin.", true);
                     return;
                 }
-                if (passwordConfirmEditText.Text.Equals(passwordNewEditText.Text) == false)
+                if (confirmPinEditText.Text.Equals(newPinEditText.Text) == false)
                 {
                     ShowMessage("New pins do not match.", true);
                     return;
@@ -90,19 +90,19 @@ namespace com.solradex.emcheck.android.changepin
 
             usernameEditText.Text = AppManager.Instance.DataProvider.CurrentMechanic;
             usernameEditText.Enabled = false;
-            passwordOldEditText.RequestFocus();
+            oldPinEditText.RequestFocus();
         }
 
         private void PerformBackgroundWork()
         {
             string username = usernameEditText.Text.Trim().ToUpper();
-            string passwordOld = passwordOldEditText.Text;
-            string passwordNew = passwordNewEditText.Text;
+            string oldPin = oldPinEditText.Text;
+            string newPin = newPinEditText.Text;
 
-            passwordOld = EmCheck.Security.TripleDES.Encrypt("CRYPTO_KEY_PLACEHOLDER", "CRYPTO_IV_PLACEHOLDER", passwordOld);
+            oldPin = EmCheck.Security.TripleDES.Encrypt("CRYPTO_KEY_PLACEHOLDER", "CRYPTO_IV_PLACEHOLDER", oldPin);
 
             string RequestUrl = EltemexUtilShared.ChangePinURL;
-            string postData = EltemexUtilShared.buildChangePinParameters(username, passwordOld, passwordNew);
+            string postData = EltemexUtilShared.buildChangePinParameters(username, oldPin, newPin);
             string errMsg = string.Empty;
             EmCheck.EltemexUtil.downloadFile(string.Empty, RequestUrl, postData, ref errMsg);
             if (string.IsNullOrEmpty(errMsg) == false)
@@ -112,7 +112,7 @@ namespace com.solradex.emcheck.android.changepin
             }
 
             Intent returnIntent = new Intent();
-            returnIntent.PutExtra("new_pin", passwordNew);
+            returnIntent.PutExtra("new_pin", newPin);
             SetResult(Result.Ok, returnIntent);
             Finish();
         }

@@ -66,7 +66,7 @@ namespace com.solradex.emcheck.android.download
 
         ReadModel mModel;
 
-        SLEDRfidEventHandler seh;
+        SLEDRfidEventHandler sledEventHandler;
         bool initialised = false;
 
         //============================= NORD ==================================================
@@ -179,13 +179,13 @@ namespace com.solradex.emcheck.android.download
 
             if ("SLED".Equals(AppManager.Instance.Settings.SelectedReaderType))
             {
-                seh = new SLEDRfidEventHandler(this);
+                sledEventHandler = new SLEDRfidEventHandler(this);
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("CONFIRM_AIRCRAFT", this);
 
                     EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(EmCheckApplication.sledRfidEventHandler);
-                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(false);
                 }
                 catch { }
@@ -306,11 +306,11 @@ namespace com.solradex.emcheck.android.download
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("", null);
-                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.AddEventsListener(EmCheckApplication.sledRfidEventHandler);
                     EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(true);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(true);
-                    seh.Dispose();
+                    sledEventHandler.Dispose();
                 }
                 catch { }
             }
@@ -749,15 +749,15 @@ namespace com.solradex.emcheck.android.download
 
         private void processUserMemoryResult(string tagString)
         {
-            string tagId = string.Empty;
-            string epcId = string.Empty;
+            string epc = string.Empty;
+            string teiString = string.Empty;
 
-            EltemexUtilShared.parseTagString(tagString, ref tagId, ref epcId);
+            EltemexUtilShared.parseTagString(tagString, ref epc, ref teiString);
 
             string aircraftReg = string.Empty;
-            string tagType, tagVersion;
+            string cageCode, partNo;
 
-            RfidUtils.extractTagData(tagId, false, out tagType, out tagVersion, out aircraftReg);
+            RfidUtils.extractTagData(epc, false, out cageCode, out partNo, out aircraftReg);
 
             aircraftRegEditText.Text = aircraftReg;
             scannedAircraftReg = aircraftRegEditText.Text;
@@ -918,22 +918,22 @@ namespace com.solradex.emcheck.android.download
         private class GenericModelHandler : Android.OS.Handler
         {
             readonly WeakReference weakRef;
-            public GenericModelHandler(ConfirmAircraftActivity downloadActivity)
+            public GenericModelHandler(ConfirmAircraftActivity confirmAircraftActivity)
             {
-                weakRef = new WeakReference(downloadActivity);
+                weakRef = new WeakReference(confirmAircraftActivity);
             }
 
             public sealed override void HandleMessage(Message msg)
             {
-                ConfirmAircraftActivity downloadActivity = (ConfirmAircraftActivity)weakRef.Target;
+                ConfirmAircraftActivity confirmAircraftActivity = (ConfirmAircraftActivity)weakRef.Target;
 
-                if (downloadActivity != null)
+                if (confirmAircraftActivity != null)
                 {
-                    HandleMessage(msg, downloadActivity);
+                    HandleMessage(msg, confirmAircraftActivity);
                 }
             }
 
-            public void HandleMessage(Message msg, ConfirmAircraftActivity downloadActivity)
+            public void HandleMessage(Message msg, ConfirmAircraftActivity confirmAircraftActivity)
             {
                 string barcodeString = null;
                 try
@@ -955,37 +955,37 @@ namespace com.solradex.emcheck.android.download
                                         string str = barcodeStr;
                                         List<string> requiredTeis = new List<string>();
                                         requiredTeis.Add("OIN");
-                                        downloadActivity.setControlsFromTeiString(performScan, str, requiredTeis);
+                                        confirmAircraftActivity.setControlsFromTeiString(performScan, str, requiredTeis);
                                     }
-                                    downloadActivity.scanButton.FocusableInTouchMode = true;
-                                    downloadActivity.scanButton.RequestFocus();
-                                    downloadActivity.scanButton.FocusableInTouchMode = false;
+                                    confirmAircraftActivity.scanButton.FocusableInTouchMode = true;
+                                    confirmAircraftActivity.scanButton.RequestFocus();
+                                    confirmAircraftActivity.scanButton.FocusableInTouchMode = false;
                                 }
                                 else if ("EOR_NOTIFICATION".Equals(barcodeString))
                                 {
-                                    if (downloadActivity.scannedEpcsAndTagids.Count == 1)
+                                    if (confirmAircraftActivity.scannedEpcsAndTagids.Count == 1)
                                     {
-                                        downloadActivity.ShowProgress(true, "Processing the results...");
-                                        downloadActivity.processEpcResult();
+                                        confirmAircraftActivity.ShowProgress(true, "Processing the results...");
+                                        confirmAircraftActivity.processEpcResult();
                                     }
                                     else
                                     {
-                                        if (downloadActivity.scannedEpcsAndTagids.Count < 1)
+                                        if (confirmAircraftActivity.scannedEpcsAndTagids.Count < 1)
                                         {
-                                            downloadActivity.ShowProgress(false, "");
-                                            downloadActivity.performRescan(false);
+                                            confirmAircraftActivity.ShowProgress(false, "");
+                                            confirmAircraftActivity.performRescan(false);
                                         }
                                         else
                                         {
-                                            downloadActivity.ShowProgress(false, "");
-                                            downloadActivity.performRescan(true);
+                                            confirmAircraftActivity.ShowProgress(false, "");
+                                            confirmAircraftActivity.performRescan(true);
                                         }
                                     }
                                 }
                                 else if (RfidUtils.decode6BitHex(barcodeString, "14")
-                                    .Substring(8, 6).Equals(downloadActivity.RegTypeFilter))
+                                    .Substring(8, 6).Equals(confirmAircraftActivity.RegTypeFilter))
                                 {
-                                    downloadActivity.storeValidRfids(barcodeString);
+                                    confirmAircraftActivity.storeValidRfids(barcodeString);
                                 }
                                 break;
                             }
@@ -994,11 +994,11 @@ namespace com.solradex.emcheck.android.download
                                 barcodeString = (string)msg.Obj;
                                 if (string.IsNullOrEmpty(barcodeString))
                                 {
-                                    downloadActivity.ShowProgress(false, "");
+                                    confirmAircraftActivity.ShowProgress(false, "");
                                 }
                                 else
                                 {
-                                    downloadActivity.processUserMemoryResult(barcodeString);
+                                    confirmAircraftActivity.processUserMemoryResult(barcodeString);
                                 }
                                 break;
                             }

@@ -91,7 +91,7 @@ namespace com.solradex.emcheck.android.download
         // UHF Connect
         private ReadModel mModel;
         private bool initialised;
-        private SLEDRfidEventHandler seh;
+        private SLEDRfidEventHandler sledEventHandler;
 
         // Nordic
         Dictionary<string, NurTag> nurTags = new Dictionary<string, NurTag>();
@@ -180,7 +180,6 @@ namespace com.solradex.emcheck.android.download
                         SparseBooleanArray sparseBooleanArray = scanControlsListView.CheckedItemPositions;
                         for (int i = 0; i < sparseBooleanArray.Size(); i++)
                         {
-                            int filePosition = sparseBooleanArray.KeyAt(i);
                             bool isSelected = sparseBooleanArray.ValueAt(i);
 
                             if (isSelected)
@@ -260,12 +259,12 @@ namespace com.solradex.emcheck.android.download
 
             if ("SLED".Equals(AppManager.Instance.Settings.SelectedReaderType))
             {
-                seh = new SLEDRfidEventHandler(this);
+                sledEventHandler = new SLEDRfidEventHandler(this);
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("DOWNLOAD", this);
                     EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(EmCheckApplication.sledRfidEventHandler);
-                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(seh); // Add custom event handler to implement use of separated shared readers
+                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(sledEventHandler); // Add custom event handler to implement use of separated shared readers
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(false); // Disable this event to override this Main Menu Class
                 }
                 catch
@@ -472,12 +471,12 @@ namespace com.solradex.emcheck.android.download
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("", null);
 
-                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(this.seh);
+                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(this.sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.AddEventsListener(EmCheckApplication.sledRfidEventHandler); // Restore previous event handler to implement use of separated shared readers
                     EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(true);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(true);
 
-                    this.seh.Dispose();
+                    this.sledEventHandler.Dispose();
                 }
                 catch
                 {
@@ -503,10 +502,10 @@ namespace com.solradex.emcheck.android.download
             {
                 ArrayList teiIndexList = new ArrayList();
 
-                int isIndexOfOin = teiString.IndexOf("OIN");
-                if (isIndexOfOin > -1 && requiredTeis.Contains("OIN"))
+                int oinIndex = teiString.IndexOf("OIN");
+                if (oinIndex > -1 && requiredTeis.Contains("OIN"))
                 {
-                    teiIndexList.Add(isIndexOfOin);
+                    teiIndexList.Add(oinIndex);
                 }
                 teiIndexList.Sort();
 
@@ -566,8 +565,8 @@ namespace com.solradex.emcheck.android.download
 
             NameValuePair nameValuePair = AppManager.Instance.DataProvider.OPERATIONS[operationsSpinner.SelectedItemPosition];
             string url = EltemexUtilShared.DownloadScanControlListURL;
-            string noseRegNo = aircraftRegEditText.Text.ToUpper();
-            string parameters = EltemexUtilShared.buildDownloadScanControlListParameters(AppManager.Instance.DataProvider.CurrentMechanic, noseRegNo, nameValuePair.Value);
+            string aircraftReg = aircraftRegEditText.Text.ToUpper();
+            string parameters = EltemexUtilShared.buildDownloadScanControlListParameters(AppManager.Instance.DataProvider.CurrentMechanic, aircraftReg, nameValuePair.Value);
             string path = EltemexUtilShared.buildTempScanControlFilePath();
             string permanentPath = EltemexUtilShared.buildScanControlFilePath();
 
@@ -852,23 +851,23 @@ namespace com.solradex.emcheck.android.download
 
                     // Download LOPA
                     bool isGuiImageRequired = false;
-                    string loadsheetImage = string.Empty;
-                    string eqCountXmlString = string.Empty;
-                    int imageHeight = 0;
-                    GenericXmlHandler.parseScanControlGui(permanentPath, ref isGuiImageRequired, ref loadsheetImage, ref eqCountXmlString, ref imageHeight);
+                    string aircraftConfigId = string.Empty;
+                    string guiImageFormat = string.Empty;
+                    int guiImageWidth = 0;
+                    GenericXmlHandler.parseScanControlGui(permanentPath, ref isGuiImageRequired, ref aircraftConfigId, ref guiImageFormat, ref guiImageWidth);
 
                     // Get loadsheet image
-                    string lopaFilePath = EltemexUtilShared.buildGuiImageFileName(aircraftReg, scanControlId, eqCountXmlString);
+                    string lopaFilePath = EltemexUtilShared.buildGuiImageFileName(aircraftReg, scanControlId, guiImageFormat);
                     if (isGuiImageRequired)
                     {
                         EltemexUtil.deleteFile(lopaFilePath);
                         int width = 0;
-                        if (imageHeight > 0)
+                        if (guiImageWidth > 0)
                         {
                             width = screenBoundWidth - 22;
                         }
-                        url = EltemexUtilShared.buildGuiImageURL(width, scanControlId, aircraftReg, loadsheetImage, eqCountXmlString);
-                        EltemexUtil.getImageFile(lopaFilePath, eqCountXmlString, url, imageHeight, ref errorMessage);
+                        url = EltemexUtilShared.buildGuiImageURL(width, scanControlId, aircraftReg, aircraftConfigId, guiImageFormat);
+                        EltemexUtil.getImageFile(lopaFilePath, guiImageFormat, url, guiImageWidth, ref errorMessage);
                         if (!string.IsNullOrEmpty(errorMessage))
                         {
                             RunOnUiThread(() => ShowProgress(true, errorMessage));
@@ -1428,15 +1427,15 @@ namespace com.solradex.emcheck.android.download
         private void processUserMemoryResult(string tagString)
         {
             string epc = string.Empty;
-            string data = string.Empty;
-            EltemexUtilShared.parseTagString(tagString, ref epc, ref data);
+            string teiString = string.Empty;
+            EltemexUtilShared.parseTagString(tagString, ref epc, ref teiString);
 
-            string decData = string.Empty;
-            string trxId = string.Empty;
-            string fuelCap = string.Empty;
-            RfidUtils.extractTagData(epc, false, out decData, out trxId, out fuelCap);
+            string cageCode = string.Empty;
+            string partNo = string.Empty;
+            string aircraftReg = string.Empty;
+            RfidUtils.extractTagData(epc, false, out cageCode, out partNo, out aircraftReg);
 
-            aircraftRegEditText.Text = fuelCap;
+            aircraftRegEditText.Text = aircraftReg;
 
             ShowProgress(false, "");
             operationsSpinner.RequestFocus();
@@ -1466,7 +1465,7 @@ namespace com.solradex.emcheck.android.download
         {
             try
             {
-                if (evnt.Source == 100) // Trigger
+                if (evnt.Source == NurAccessoryExtension.TriggerSource) // Trigger
                 {
                     if (evnt.Direction == 1)
                     {
@@ -1598,7 +1597,7 @@ namespace com.solradex.emcheck.android.download
                 {
                     switch (msg.What)
                     {
-                        case 2: // barcode or tag found
+                        case ModelMessage.MESSAGE_READ_NOTIFICATION: // barcode or tag found
                             epc = (string)msg.Obj;
 
                             if (!string.IsNullOrEmpty(epc) && epc.StartsWith("BC:"))
@@ -1642,7 +1641,7 @@ namespace com.solradex.emcheck.android.download
                             }
 
                             break;
-                        case 3: // bank data read
+                        case ModelMessage.MESSAGE_READ_RESULT: // bank data read
                             string bankData = (string)msg.Obj;
                             if (string.IsNullOrEmpty(bankData))
                             {
@@ -1654,7 +1653,7 @@ namespace com.solradex.emcheck.android.download
                             }
 
                             break;
-                        case 1: // locate
+                        case ModelMessage.MESSAGE_LOCATE_RESULT: // locate
                             break;
                     }
                 }
@@ -1671,7 +1670,7 @@ namespace com.solradex.emcheck.android.download
 
             public async void EventReadNotify(RfidReadEvents e)
             {
-                DownloadActivity readerRef = (DownloadActivity)this.weakRef.Target;
+                DownloadActivity downloadActivity = (DownloadActivity)this.weakRef.Target;
 
                 try
                 {
@@ -1682,9 +1681,9 @@ namespace com.solradex.emcheck.android.download
                         {
                             foreach (TagData tag in myTags)
                             {
-                                if (RfidUtils.decode6BitHex(tag.TagID, "14").Substring(8, 6).Equals(readerRef.regTypeFilter))
+                                if (RfidUtils.decode6BitHex(tag.TagID, "14").Substring(8, 6).Equals(downloadActivity.regTypeFilter))
                                 {
-                                    readerRef.storeValidRfids(tag.TagID);
+                                    downloadActivity.storeValidRfids(tag.TagID);
                                 }
                             }
                         }
@@ -1692,7 +1691,7 @@ namespace com.solradex.emcheck.android.download
                 }
                 catch (Exception exp)
                 {
-                    await EmCheckApplication.showMessage(readerRef, exp.Message, "Y");
+                    await EmCheckApplication.showMessage(downloadActivity, exp.Message, "Y");
                 }
             }
 

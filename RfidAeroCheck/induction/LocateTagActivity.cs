@@ -67,7 +67,7 @@ namespace com.solradex.emcheck.android.induction
 
         private int minrssi;
 
-        private int actualrssiPC;
+        private int actualRssiPercent;
 
         private int lowRSSI;
 
@@ -85,7 +85,7 @@ namespace com.solradex.emcheck.android.induction
 
         private bool displayData;
 
-        LocateTagActivity.SLEDRfidEventHandler seh;
+        LocateTagActivity.SLEDRfidEventHandler sledEventHandler;
 
         // used for nordic readers
         private TraceTagController mTraceController;
@@ -231,11 +231,11 @@ namespace com.solradex.emcheck.android.induction
 
                         if ("SLED".Equals(AeroCheckSharedLib.AppManager.Instance.Settings.SelectedReaderType))
                         {
-                            seh = new SLEDRfidEventHandler(this);
+                            sledEventHandler = new SLEDRfidEventHandler(this);
                             try
                             {
                                 EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(EmCheckApplication.sledRfidEventHandler);
-                                EmCheckApplication.mConnectedReader.Events.AddEventsListener(seh);
+                                EmCheckApplication.mConnectedReader.Events.AddEventsListener(sledEventHandler);
                                 EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(false);
                                 EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(false);
                                 EmCheckApplication.rfidStopRequested = false;
@@ -408,11 +408,11 @@ namespace com.solradex.emcheck.android.induction
             {
                 try
                 {
-                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.AddEventsListener(EmCheckApplication.sledRfidEventHandler);
                     EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(true);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(true);
-                    seh.Dispose();
+                    sledEventHandler.Dispose();
                 }
                 catch (Exception e) { }
             }
@@ -437,7 +437,7 @@ namespace com.solradex.emcheck.android.induction
             int rssi = 0;
             int minRssi = MAXSIGNAL;
             actualRSSI = 0;
-            actualrssiPC = 0;
+            actualRssiPercent = 0;
             try
             {
                 decimal val;
@@ -446,19 +446,19 @@ namespace com.solradex.emcheck.android.induction
                     val = 0;
                 }
                 int rssiVal = (int)Math.Round(val, 0);
-                int rssiValPC = 0;
+                int rssiPercent = 0;
                 if ("CYNENIA".Equals(AeroCheckSharedLib.AppManager.Instance.Settings.SelectedReaderType) && rssiVal != 0)
                 {
-                    rssiValPC = MAXSIGNAL - ((0 - rssiVal - lowRSSI) * MAXSIGNAL / rangeRSSI);
+                    rssiPercent = MAXSIGNAL - ((0 - rssiVal - lowRSSI) * MAXSIGNAL / rangeRSSI);
                 }
                 if ("SLED".Equals(AeroCheckSharedLib.AppManager.Instance.Settings.SelectedReaderType)) {
-                    rssiValPC = rssiVal;
+                    rssiPercent = rssiVal;
                 }
-                actualrssiPC = rssiValPC;
-                if (actualrssiPC > MAXSIGNAL) {
-                    actualrssiPC = MAXSIGNAL;
-                } else if (actualrssiPC < NOSIGNAL) {
-                    actualrssiPC = NOSIGNAL;
+                actualRssiPercent = rssiPercent;
+                if (actualRssiPercent > MAXSIGNAL) {
+                    actualRssiPercent = MAXSIGNAL;
+                } else if (actualRssiPercent < NOSIGNAL) {
+                    actualRssiPercent = NOSIGNAL;
                 }
                 actualRSSI = rssiVal;
                 // Track the min and the max
@@ -473,29 +473,29 @@ namespace com.solradex.emcheck.android.induction
 
                 if (rssiVal == 0)
                 {
-                    rssiValPC = 0;
+                    rssiPercent = 0;
                 }
                 else
                 {
-                    if (rssiValPC < 0)
+                    if (rssiPercent < 0)
                     {
-                        rssiValPC = 1;
+                        rssiPercent = 1;
                     }
                     else
                     {
-                        if (rssiValPC > MAXSIGNAL)
+                        if (rssiPercent > MAXSIGNAL)
                         {
-                            rssiValPC = MAXSIGNAL;
+                            rssiPercent = MAXSIGNAL;
                         }
                     }
                 }
-                if (rssi < rssiValPC)
+                if (rssi < rssiPercent)
                 {
-                    rssi = rssiValPC;
+                    rssi = rssiPercent;
                 }
-                if (minRssi > rssiValPC)
+                if (minRssi > rssiPercent)
                 {
-                    minRssi = rssiValPC;
+                    minRssi = rssiPercent;
                 }
                 if ((0-actualRSSI) > (0-highActualRSSI)) {
                     highActualRSSI = actualRSSI;
@@ -534,7 +534,7 @@ namespace com.solradex.emcheck.android.induction
                 }
                 // Update the progress bar
                 lastRSSI = rssi;
-                rxLevel = actualrssiPC;
+                rxLevel = actualRssiPercent;
                 if (rxLevel >= NOSIGNAL && rxLevel <= MAXSIGNAL)
                 {
                     locatorBar.Progress = rxLevel;
@@ -613,7 +613,7 @@ namespace com.solradex.emcheck.android.induction
         {
             int rssi = 0;
             actualRSSI = 0;
-            actualrssiPC = 0;
+            actualRssiPercent = 0;
             try
             {
                 decimal val;
@@ -715,7 +715,7 @@ namespace com.solradex.emcheck.android.induction
                 {
                     if (EmCheckApplication.mConnectedReader != null)
                     {
-                        TagData[] myTags = EmCheckApplication.mConnectedReader.Actions.GetReadTags(MAXSIGNAL);
+                        TagData[] myTags = EmCheckApplication.mConnectedReader.Actions.GetReadTags(100);
                         if (myTags != null && !EmCheckApplication.rfidStopRequested)
                         {
                             foreach (TagData tag in myTags)

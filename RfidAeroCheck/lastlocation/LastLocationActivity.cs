@@ -46,9 +46,9 @@ namespace com.solradex.emcheck.android.lastlocation
     {
         private EditText aircraftRegEditText;
         private TextView aircraftRegTextView;
-        private TextView lAircraft;
-        private TextView lLocation;
-        private TextView lExpiry;
+        private TextView aircraftTextView;
+        private TextView locationTextView;
+        private TextView expiryTextView;
         private Button scanButton;
         private Button searchButton;
         private Button cancelButton;
@@ -67,7 +67,7 @@ namespace com.solradex.emcheck.android.lastlocation
         private object iLock = new object();
         private bool matchingCageTagRead;
         private bool initialised;
-        private SLEDRfidEventHandler seh;
+        private SLEDRfidEventHandler sledEventHandler;
 
         bool bIsReading = false;
         private Dictionary<string, NurTag> nurTags = new Dictionary<string, NurTag>();
@@ -111,9 +111,9 @@ namespace com.solradex.emcheck.android.lastlocation
             aircraftRegEditText = FindViewById<EditText>(Resource.Id.tailNo);
             scanButton = FindViewById<Button>(Resource.Id.performScan);
             searchButton = FindViewById<Button>(Resource.Id.confirmReg);
-            lAircraft = FindViewById<TextView>(Resource.Id.aircraft);
-            lLocation = FindViewById<TextView>(Resource.Id.location);
-            lExpiry = FindViewById<TextView>(Resource.Id.expiry);
+            aircraftTextView = FindViewById<TextView>(Resource.Id.aircraft);
+            locationTextView = FindViewById<TextView>(Resource.Id.location);
+            expiryTextView = FindViewById<TextView>(Resource.Id.expiry);
             cancelButton = FindViewById<Button>(Resource.Id.cancel);
             aircraftRegTextView = FindViewById<TextView>(Resource.Id.aircraftRegTextView);
 
@@ -149,8 +149,8 @@ namespace com.solradex.emcheck.android.lastlocation
                 if (e.HasFocus)
                 {
                     aircraftRegEditText.Text = String.Empty;
-                    lLocation.Text = String.Empty;
-                    lExpiry.Text = String.Empty;
+                    locationTextView.Text = String.Empty;
+                    expiryTextView.Text = String.Empty;
                 }
             };
 
@@ -184,12 +184,12 @@ namespace com.solradex.emcheck.android.lastlocation
 
             if ("SLED".Equals(AppManager.Instance.Settings.SelectedReaderType))
             {
-                seh = new SLEDRfidEventHandler(this);
+                sledEventHandler = new SLEDRfidEventHandler(this);
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("LAST_LOCATION", this);
                     EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(EmCheckApplication.sledRfidEventHandler);
-                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(false);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(false);
                 }
@@ -218,18 +218,18 @@ namespace com.solradex.emcheck.android.lastlocation
                 }
             }
 
-            lExpiry.SetTextColor(Android.Graphics.Color.White);
-            lLocation.SetTextColor(Android.Graphics.Color.White);
+            expiryTextView.SetTextColor(Android.Graphics.Color.White);
+            locationTextView.SetTextColor(Android.Graphics.Color.White);
         }
 
         private void initView()
         {
-            lAircraft.Text = AppManager.Instance.DataProvider.CompanyConfig.AircraftIdLabel + ": " +
+            aircraftTextView.Text = AppManager.Instance.DataProvider.CompanyConfig.AircraftIdLabel + ": " +
                              AppManager.Instance.Settings.SelectedReg;
 
             aircraftRegEditText.Text = String.Empty;
-            lLocation.Text = String.Empty;
-            lExpiry.Text = String.Empty;
+            locationTextView.Text = String.Empty;
+            expiryTextView.Text = String.Empty;
             aircraftRegEditText.RequestFocus();
             Window.SetSoftInputMode(SoftInput.StateAlwaysHidden);
         }
@@ -315,11 +315,11 @@ namespace com.solradex.emcheck.android.lastlocation
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("", null);
-                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.AddEventsListener(EmCheckApplication.sledRfidEventHandler); 
                     EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(true);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(true);
-                    seh.Dispose();
+                    sledEventHandler.Dispose();
                 }
                 catch
                 { }
@@ -389,7 +389,7 @@ namespace com.solradex.emcheck.android.lastlocation
 
             InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
             imm.HideSoftInputFromWindow(aircraftRegEditText.WindowToken, HideSoftInputFlags.None);
-            if ((int)Build.VERSION.SdkInt < 23)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 startBarcodeScanner();
             }
@@ -501,8 +501,8 @@ namespace com.solradex.emcheck.android.lastlocation
 
             try
             {
-                powerRange = (int)(minPower + (
-                    (maxPower - minPower) * AppManager.Instance.Settings.InitReaderPowerPercent) / 100);
+                powerRange = minPower + (
+                    (maxPower - minPower) * AppManager.Instance.Settings.InitReaderPowerPercent) / 100;
                 mCurrentPowerLevel = powerRange;
             }
             catch (Exception e)
@@ -816,7 +816,7 @@ namespace com.solradex.emcheck.android.lastlocation
                 {
                     switch (msg.What)
                     {
-                        case (int)ReadModel.MessageType.Result:
+                        case ModelMessage.MESSAGE_READ_NOTIFICATION:
                             {
                                 barcode = (string)msg.Obj;
 
@@ -833,7 +833,6 @@ namespace com.solradex.emcheck.android.lastlocation
 
                                     if (lastLocationActivity.aircraftRegEditText.IsFocused)
                                     {
-                                        s = barcode.Substring(3);
                                         lastLocationActivity.setControlsFromTeiString(s);
                                     }
 
@@ -875,7 +874,7 @@ namespace com.solradex.emcheck.android.lastlocation
 
                                 break;
                             }
-                        case (int)ReadModel.MessageType.Data:
+                        case ModelMessage.MESSAGE_READ_RESULT:
                             {
                                 barcode = (string)msg.Obj;
                                 if (string.IsNullOrEmpty(barcode))
@@ -888,7 +887,7 @@ namespace com.solradex.emcheck.android.lastlocation
 
                                 break;
                             }
-                        case (int)ReadModel.MessageType.Trigger:
+                        case ModelMessage.MESSAGE_LOCATE_RESULT:
                             {
                                 break;
                             }
@@ -1032,7 +1031,7 @@ namespace com.solradex.emcheck.android.lastlocation
             {
                 if (EmCheckApplication.mNurApi != null)
                 {
-                    EmCheckApplication.SetNordicPower(0);
+                    EmCheckApplication.SetNordicPower(EmCheckApplication.NordicMaxPowerLevel);
                     mModel.setNurTag(nurTags[epc]);
                 }
             }
@@ -1043,11 +1042,11 @@ namespace com.solradex.emcheck.android.lastlocation
         private void processUserMemoryResult(string tagString)
         {
             string epc = String.Empty;
-            string tailno = String.Empty;
+            string teiString = String.Empty;
 
-            EltemexUtilShared.parseTagString(tagString, ref epc, ref tailno);
+            EltemexUtilShared.parseTagString(tagString, ref epc, ref teiString);
 
-            setControlsFromTeiString(tailno);
+            setControlsFromTeiString(teiString);
             ShowProgress(false, "");
         }
 
@@ -1082,7 +1081,7 @@ namespace com.solradex.emcheck.android.lastlocation
             searchButton.FocusableInTouchMode = true;
             searchButton.RequestFocus();
             searchButton.FocusableInTouchMode = false;
-            lExpiry.SetTextColor(Android.Graphics.Color.White);
+            expiryTextView.SetTextColor(Android.Graphics.Color.White);
             bool found = false;
             StringBuilder sb = new StringBuilder();
             StringBuilder sbl = new StringBuilder();
@@ -1130,7 +1129,7 @@ namespace com.solradex.emcheck.android.lastlocation
                         if (expiryDate <= DateTime.Today)
                         {
                             sbl.Append("\n** This item has expired **");
-                            lExpiry.SetTextColor(Android.Graphics.Color.Red);
+                            expiryTextView.SetTextColor(Android.Graphics.Color.Red);
                         }
                     }
                 }
@@ -1138,13 +1137,13 @@ namespace com.solradex.emcheck.android.lastlocation
 
             if (found)
             {
-                lLocation.Text = sb.ToString();
-                lExpiry.Text = sbl.ToString();
+                locationTextView.Text = sb.ToString();
+                expiryTextView.Text = sbl.ToString();
             }
             else
             {
-                lLocation.Text = String.Format("Tag {0} not found on this aircraft", aircraftRegEditText.Text);
-                lExpiry.Text = String.Empty;
+                locationTextView.Text = String.Format("Tag {0} not found on this aircraft", aircraftRegEditText.Text);
+                expiryTextView.Text = String.Empty;
             }
         }
 
@@ -1387,7 +1386,7 @@ namespace com.solradex.emcheck.android.lastlocation
             try
             {
                 // Check if the event is from the accessory device 
-                if (evnt.Source == 100)
+                if (evnt.Source == NurAccessoryExtension.TriggerSource)
                 {
                     if (evnt.Direction == 1)
                     {

@@ -51,7 +51,7 @@ namespace com.solradex.emcheck.android.locateaircraft
         private int minPower;
         private int maxPower;
         private ReadModel mModel;
-        private SLEDRfidEventHandler seh;
+        private SLEDRfidEventHandler sledEventHandler;
         private bool initialised;
         private bool mTriggerDown;
         private string mUiStatusText;
@@ -143,12 +143,12 @@ namespace com.solradex.emcheck.android.locateaircraft
 
             if ("SLED".Equals(AppManager.Instance.Settings.SelectedReaderType))
             {
-                seh = new SLEDRfidEventHandler(this);
+                sledEventHandler = new SLEDRfidEventHandler(this);
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("LOCATE_AIRCRAFT", this);
                     EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(EmCheckApplication.sledRfidEventHandler);
-                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.AddEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(false);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(false);
                     EmCheckApplication.SetSLEDPower(EmCheckApplication.SLEDMaxPowerLevel);
@@ -271,11 +271,11 @@ namespace com.solradex.emcheck.android.locateaircraft
                 try
                 {
                     EmCheckApplication.sledScannerEventHandler.SetContext("", null);
-                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(seh);
+                    EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(sledEventHandler);
                     EmCheckApplication.mConnectedReader.Events.AddEventsListener(EmCheckApplication.sledRfidEventHandler);
                     EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(true);
                     EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(true);
-                    seh.Dispose();
+                    sledEventHandler.Dispose();
                 }
                 catch
                 {
@@ -326,7 +326,6 @@ namespace com.solradex.emcheck.android.locateaircraft
                 }
             }
 
-            result = false;
             aircraftRegEditText.Text = string.Empty;
             if (teis.Count > 0)
             {
@@ -401,7 +400,7 @@ namespace com.solradex.emcheck.android.locateaircraft
             InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
             imm.HideSoftInputFromWindow(aircraftRegEditText.WindowToken, 0);
 
-            if ((int)Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 if (ContextCompat.CheckSelfPermission(this, Manifest.Permission.Camera) != Permission.Granted)
                 {
@@ -796,8 +795,8 @@ namespace com.solradex.emcheck.android.locateaircraft
 
             if ("CYNENIA".Equals(AppManager.Instance.Settings.SelectedReaderType))
             {
-                ((ReadTransponderCommand)this.mModel.MReadCommand).OutputPower = this.maxPower;
-                ((ReadTransponderCommand)this.mModel.MReadCommand).SelectData = epc;
+                this.mModel.MReadCommand.OutputPower = this.maxPower;
+                this.mModel.MReadCommand.SelectData = epc;
             }
 
             this.mModel.read(epc);
@@ -805,14 +804,14 @@ namespace com.solradex.emcheck.android.locateaircraft
 
         private void processUserMemoryResult(string tagString)
         {
-            string tagId = string.Empty;
-            string userData = string.Empty;
-            EltemexUtilShared.parseTagString(tagString, ref tagId, ref userData);
-            string regFound = string.Empty;
-            string regType = string.Empty;
-            string regHexFilter = string.Empty;
-            RfidUtils.extractTagData(tagId, false, out regType, out regHexFilter, out regFound);
-            this.aircraftRegEditText.Text = regFound;
+            string epc = string.Empty;
+            string teiString = string.Empty;
+            EltemexUtilShared.parseTagString(tagString, ref epc, ref teiString);
+            string aircraftReg = string.Empty;
+            string cageCode = string.Empty;
+            string partNo = string.Empty;
+            RfidUtils.extractTagData(epc, false, out cageCode, out partNo, out aircraftReg);
+            this.aircraftRegEditText.Text = aircraftReg;
             this.ShowProgress(false, "");
         }
 
@@ -902,7 +901,6 @@ namespace com.solradex.emcheck.android.locateaircraft
                 sURL = AppManager.Instance.Settings.Protocol + AppManager.Instance.Settings.ServerAddress + AppManager.Instance.DataProvider.SERVER_URLS["/emcheck/handheld/clearAircraftLocation"];
             }
 
-            string sCCode = AppManager.Instance.Settings.CompanyCode;
             string sMech = AppManager.Instance.DataProvider.CurrentMechanic;
             string sXMLParam = string.Empty;
             if (operation.Equals("set"))
@@ -955,13 +953,12 @@ namespace com.solradex.emcheck.android.locateaircraft
 
             string sURL = AppManager.Instance.Settings.Protocol + AppManager.Instance.Settings.ServerAddress + AppManager.Instance.DataProvider.SERVER_URLS["/emcheck/handheld/getAircraftLocation"];
 
-            string sCCode = AppManager.Instance.Settings.CompanyCode;
             string sMech = AppManager.Instance.DataProvider.CurrentMechanic;
 
-            string altmp_ = Path.Combine(AppManager.Instance.Settings.ApplicationDir, "altmp.xml");
+            string aircraftLocationFile = Path.Combine(AppManager.Instance.Settings.ApplicationDir, "altmp.xml");
             string sXMLParam = EltemexUtilShared.buildAircraftLocationListParameters(sMech, reg, "get", string.Empty);
             string errorMessage = string.Empty;
-            EltemexUtil.downloadFile(altmp_, sURL, sXMLParam, ref errorMessage);
+            EltemexUtil.downloadFile(aircraftLocationFile, sURL, sXMLParam, ref errorMessage);
             if (!string.IsNullOrEmpty(errorMessage))
             {
                 RunOnUiThread(() => {
@@ -972,7 +969,7 @@ namespace com.solradex.emcheck.android.locateaircraft
                 return false;
             }
 
-            if (!File.Exists(altmp_))
+            if (!File.Exists(aircraftLocationFile))
             {
                 RunOnUiThread(() => {
                     ShowProgress(false, "");
@@ -984,7 +981,7 @@ namespace com.solradex.emcheck.android.locateaircraft
 
             try
             {
-                EmCheck.GenericXmlHandler.parseAircraftLocationXml(altmp_);
+                EmCheck.GenericXmlHandler.parseAircraftLocationXml(aircraftLocationFile);
             }
             catch (Exception e)
             {
@@ -1029,7 +1026,7 @@ namespace com.solradex.emcheck.android.locateaircraft
         {
             try
             {
-                if (evnt.Source == 100) // SCANTRIG
+                if (evnt.Source == NurAccessoryExtension.TriggerSource) // SCANTRIG
                 {
                     if (evnt.Direction == 1)
                     {

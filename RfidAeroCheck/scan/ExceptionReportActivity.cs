@@ -47,7 +47,7 @@ namespace com.solradex.emcheck.android.scan
         private Button rescanButton;
         private int expiredItems;
         private adapter.ExceptionReportListAdapter exceptionReportAdapter;
-        private SearchView editsearch;
+        private SearchView searchView;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -117,7 +117,7 @@ namespace com.solradex.emcheck.android.scan
                     showButton.Text = this.Resources.GetText(Resource.String.ShowMissingText);
                 }
                 ListAdapter = createAdapter();
-                exceptionReportAdapter.filter(editsearch.Query);
+                exceptionReportAdapter.filter(searchView.Query);
             };
 
             cancelButton.Click += delegate {
@@ -132,8 +132,8 @@ namespace com.solradex.emcheck.android.scan
                 alert.Show();
             };
 
-            editsearch = FindViewById<SearchView>(Resource.Id.searchView1);
-            editsearch.SetOnQueryTextListener(this);
+            searchView = FindViewById<SearchView>(Resource.Id.searchView1);
+            searchView.SetOnQueryTextListener(this);
 
             ListAdapter = createAdapter();
             ListView.FastScrollEnabled = true;
@@ -241,8 +241,8 @@ namespace com.solradex.emcheck.android.scan
             var intent = new Intent(this, typeof(InductionScanActivity));
 
             EmCheckApplication.CallingForm = doSelectRegAndType ? CallingForm.EM_SELECT_REG_ACTIVITY : CallingForm.EXCEPTION_ACTIVITY;
-            intent.PutExtra("current_index", currentIndex);
-            intent.PutExtra("current_pld", pld);
+            intent.PutExtra(Constants.CurrentIndex, currentIndex);
+            intent.PutExtra(Constants.CurrentPld, pld);
             this.StartActivityForResult(intent, RequestCodeInductValue);
         }
 
@@ -251,7 +251,7 @@ namespace com.solradex.emcheck.android.scan
             if (requestCode == RequestCodeInductValue)
             {
                 ListAdapter = this.createAdapter();
-                exceptionReportAdapter.filter(editsearch.Query);
+                exceptionReportAdapter.filter(searchView.Query);
                 if (EmCheckApplication.SecondSetOfEyesWarningMessage.Length > 0)
                 {
                     await EmCheckApplication.DisplayAlertMsgUI(this, EmCheckApplication.SecondSetOfEyesWarningMessage);
@@ -265,12 +265,12 @@ namespace com.solradex.emcheck.android.scan
                 {
                     int expectedTags = AppManager.Instance.DataProvider.ExpectedTagCount;
                     int scannedTags = AppManager.Instance.DataProvider.ScannedTags.Count;
-                    int cpCount = AppManager.Instance.Settings.ManualCheckCount;
+                    int manualCheckCount = AppManager.Instance.Settings.ManualCheckCount;
 
                     await EmCheckApplication.ShowMsgBoxRunOnUiThreadOnly(this,
                         string.Format("Scan {0:P} complete.\r\nFound {1} of {2} expected tags!\r\nPlease proceed to Exception Report",
-                            expectedTags == 0 ? 0 : ((scannedTags - cpCount) * 1.0) / expectedTags,
-                            scannedTags - cpCount, expectedTags),
+                            expectedTags == 0 ? 0 : ((scannedTags - manualCheckCount) * 1.0) / expectedTags,
+                            scannedTags - manualCheckCount, expectedTags),
                             null, MsgBoxButtons.OK, MsgBoxIcon.Exclamation, MsgBoxDefaultButton.Button1, null);
                 }
                 else
@@ -280,7 +280,7 @@ namespace com.solradex.emcheck.android.scan
 
                 EmCheckApplication.rescanned = false;
                 ListAdapter = this.createAdapter();
-                exceptionReportAdapter.filter(editsearch.Query);
+                exceptionReportAdapter.filter(searchView.Query);
 
                 //Let the ListView have some time to be updated
                 System.Threading.Thread.Sleep(DelayBeforeScanControlMsg);
@@ -305,7 +305,7 @@ namespace com.solradex.emcheck.android.scan
 
                     EltemexUtilShared.updateExcReportScannedTags(tagEpcId);
                     ListAdapter = createAdapter();
-                    exceptionReportAdapter.filter(editsearch.Query);
+                    exceptionReportAdapter.filter(searchView.Query);
                 }
             }
         }

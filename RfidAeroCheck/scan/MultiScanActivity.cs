@@ -50,7 +50,7 @@ namespace com.solradex.emcheck.android.scan
           bool isTimerRunning = false;
           bool scanInProgress = false;
 
-          SLEDRfidEventHandler seh;
+          SLEDRfidEventHandler sledEventHandler;
           bool stopScanCalled = false;
           bool mTriggerDown = false;
           int mTagsAddedCounter = 0;
@@ -134,11 +134,11 @@ namespace com.solradex.emcheck.android.scan
 
                if ("SLED".Equals(AppManager.Instance.Settings.SelectedReaderType))
                {
-                    seh = new SLEDRfidEventHandler(this);
+                    sledEventHandler = new SLEDRfidEventHandler(this);
                     try
                     {
                          EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(EmCheckApplication.sledRfidEventHandler);
-                         EmCheckApplication.mConnectedReader.Events.AddEventsListener(seh);
+                         EmCheckApplication.mConnectedReader.Events.AddEventsListener(sledEventHandler);
 
                          EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(false);
                     }
@@ -172,10 +172,10 @@ namespace com.solradex.emcheck.android.scan
                          EmCheckApplication.mConnectedReader.Events.SetBatteryEvent(true);
                          EmCheckApplication.mConnectedReader.Events.SetReaderDisconnectEvent(true);
 
-                         EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(seh);
+                         EmCheckApplication.mConnectedReader.Events.RemoveEventsListener(sledEventHandler);
                          EmCheckApplication.mConnectedReader.Events.AddEventsListener(EmCheckApplication.sledRfidEventHandler);
 
-                         seh.Dispose();
+                         sledEventHandler.Dispose();
                     }
                     catch {; }
                }
@@ -190,13 +190,13 @@ namespace com.solradex.emcheck.android.scan
 
           private void initView()
           {
-               bool isInitialised = false;
+               bool initialisationFailed = false;
                // Has aircraft been loaded?
                if (!AppManager.Instance.DataProvider.IsListLoaded)
                {
-                    isInitialised = !EltemexUtilShared.initialiseTagsOnMultiScanInit('^');
+                    initialisationFailed = !EltemexUtilShared.initialiseTagsOnMultiScanInit('^');
                }
-               if (isInitialised)
+               if (initialisationFailed)
                {
                     doStopScan();
                     SetResult(Android.App.Result.Canceled);
@@ -313,7 +313,7 @@ namespace com.solradex.emcheck.android.scan
                SummaryCount s;
                foreach (KeyValuePair<string, SummaryCount> kvpair in AppManager.Instance.DataProvider.PldSummaryCounts)
                {
-                    s = AppManager.Instance.DataProvider.PldSummaryCounts[kvpair.Key];
+                    s = kvpair.Value;
 
                     EmCheckApplication.Current.Paint.Color = (Color)EmCheck.ApplicationManager.Instance.Brushes[(int)s.getScanLocationStatus(AppManager.Instance.DataProvider.CheckDate)];
                     EmCheckApplication.Current.Canvas.DrawRect(new Rect(s.EquipmentBoxTopLeft.X + 8, s.EquipmentBoxTopLeft.Y + 14, s.EquipmentBoxTopLeft.X + AppManager.Instance.DataProvider.EquipmentBoxWidth - 8, s.EquipmentBoxTopLeft.Y + AppManager.Instance.DataProvider.EquipmentBoxHeight), EmCheckApplication.Current.Paint);
@@ -480,8 +480,8 @@ namespace com.solradex.emcheck.android.scan
 
                try
                {
-                    string id, dateString;
-                    if (!RfidUtils.extractTagData(tagID, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode, out id, out dateString, out tagNomenclature))
+                    string cageCode, partNo;
+                    if (!RfidUtils.extractTagData(tagID, AppManager.Instance.DataProvider.CompanyConfig.TagIdContainsCageCode, out cageCode, out partNo, out tagNomenclature))
                     {
                          AppManager.Instance.DataProvider.ScannedTagIDsAndValues.Add(tagID, string.Empty);
                          return;

@@ -36,9 +36,7 @@ namespace com.solradex.emcheck.android.selectreg
                 return;
             }
 
-            List<FileDescription> filteredFiles = null;
-
-                filteredFiles = EltemexUtilShared.getFilteredFileList(operationMode);
+            List<FileDescription> filteredFiles = EltemexUtilShared.getFilteredFileList(operationMode);
 
             // Check for no files found
             if (filteredFiles.Count == 0)
@@ -119,7 +117,7 @@ namespace com.solradex.emcheck.android.selectreg
             }
             public override long GetItemId(int position)
             {
-                return (long)position;
+                return position;
             }
             public FileDescription GetItemAt(int position)
             {

@@ -55,34 +55,34 @@ namespace com.solradex.emcheck.android.selectreg
             {
                 FileDescription fd = AppManager.Instance.Settings.CurrentFiles[i];
 
-                LinearLayout ll = new LinearLayout(this);
-                ll.Orientation = Orientation.Vertical;
-                ll.Tag = "ll" + fd.IdKey.ToString().Trim();
-                ll.SetPadding(20, 20, 20, 20);
+                LinearLayout fileLayout = new LinearLayout(this);
+                fileLayout.Orientation = Orientation.Vertical;
+                fileLayout.Tag = "ll" + fd.IdKey.ToString().Trim();
+                fileLayout.SetPadding(20, 20, 20, 20);
                 llParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.WrapContent);
                 llParams.SetMargins(0, 0, 0, 30);
-                ll.LayoutParameters = llParams;
-                ll.SetBackgroundResource(Resource.Drawable.ListViewBackground);
+                fileLayout.LayoutParameters = llParams;
+                fileLayout.SetBackgroundResource(Resource.Drawable.ListViewBackground);
 
                 //// Title Row
-                TextView tv1 = new TextView(this);
-                tv1.Tag = "tv11" + fd.IdKey.ToString().Trim();
+                TextView titleTextView = new TextView(this);
+                titleTextView.Tag = "tv11" + fd.IdKey.ToString().Trim();
                
-                tv1.Text = fd.LabelWithSigned;
-                tv1.SetTextSize(Android.Util.ComplexUnitType.Sp, 18);
-                tv1.SetTextColor(Android.Graphics.Color.White);
+                titleTextView.Text = fd.LabelWithSigned;
+                titleTextView.SetTextSize(Android.Util.ComplexUnitType.Sp, 18);
+                titleTextView.SetTextColor(Android.Graphics.Color.White);
                 llParams1 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.WrapContent);
                 llParams1.SetMargins(10, 10, 10, 10);
-                tv1.LayoutParameters = llParams1;
-                ll.AddView(tv1);
+                titleTextView.LayoutParameters = llParams1;
+                fileLayout.AddView(titleTextView);
 
                 //// Sign Off Row
-                LinearLayout ll1 = new LinearLayout(this);
-                ll1.Orientation = Orientation.Horizontal;
-                ll1.Tag = "llSign" + fd.IdKey.ToString().Trim();
+                LinearLayout signOffLayout = new LinearLayout(this);
+                signOffLayout.Orientation = Orientation.Horizontal;
+                signOffLayout.Tag = "llSign" + fd.IdKey.ToString().Trim();
                 llParams2 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.WrapContent);
                 llParams2.SetMargins(10, 10, 10, 10);
-                ll1.LayoutParameters = llParams2;
+                signOffLayout.LayoutParameters = llParams2;
 
                 TextView tvSign = new TextView(this);
                 tvSign.Tag = "tv11" + fd.IdKey.ToString().Trim();
@@ -92,7 +92,7 @@ namespace com.solradex.emcheck.android.selectreg
                 llParams3 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                 llParams3.SetMargins(10, 0, 0, 0);
                 tvSign.LayoutParameters = llParams3;
-                ll1.AddView(tvSign);
+                signOffLayout.AddView(tvSign);
 
                 TextView tvSignVal = new TextView(this);
                 tvSignVal.Tag = "tv11" + fd.IdKey.ToString().Trim();
@@ -102,39 +102,39 @@ namespace com.solradex.emcheck.android.selectreg
                 tvSignVal.SetTypeface(tvSignVal.Typeface, Android.Graphics.TypefaceStyle.Bold);
                 llParams4 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                 tvSignVal.LayoutParameters = llParams4;
-                ll1.AddView(tvSignVal);
+                signOffLayout.AddView(tvSignVal);
 
                 if (AppManager.Instance.DataProvider.CompanyConfig.ScanCertificationRequired || AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled)
-                    ll.AddView(ll1);
+                    fileLayout.AddView(signOffLayout);
 
                 ////SCANNED Row
-                TextView tv2 = new TextView(this);
-                tv2.Tag = "tv11" + fd.IdKey.ToString().Trim();
-                tv2.Text = (fd.Operation == "T" ? "Inducted: " : "Scanned: ") + fd.ProcessedTags.ToString() + "/" + fd.TotalTags.ToString() + ", Replaced: " + fd.ReplacedTags.ToString();
-                 tv2.SetTextSize(Android.Util.ComplexUnitType.Sp, 18);
-                tv2.SetTextColor(Android.Graphics.Color.White);
+                TextView countsTextView = new TextView(this);
+                countsTextView.Tag = "tv11" + fd.IdKey.ToString().Trim();
+                countsTextView.Text = (fd.Operation == "T" ? "Inducted: " : "Scanned: ") + fd.ProcessedTags.ToString() + "/" + fd.TotalTags.ToString() + ", Replaced: " + fd.ReplacedTags.ToString();
+                 countsTextView.SetTextSize(Android.Util.ComplexUnitType.Sp, 18);
+                countsTextView.SetTextColor(Android.Graphics.Color.White);
                 llParams5 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.WrapContent);
                 llParams5.SetMargins(10, 10, 10, 10);
-                tv2.LayoutParameters = llParams5;
-                ll.AddView(tv2);
+                countsTextView.LayoutParameters = llParams5;
+                fileLayout.AddView(countsTextView);
 
                 // Hide sign-off text if not required
                 if(!AppManager.Instance.DataProvider.CompanyConfig.ScanCertificationRequired && !AppManager.Instance.DataProvider.CompanyConfig.AutomaticSignoffEnabled){
                     tvSign.Text = string.Empty;
                     tvSignVal.Text = string.Empty;
-                    ll.AddView(ll1);  
+                    fileLayout.AddView(signOffLayout);  
                 }
 
-                llMain.AddView(ll);
+                llMain.AddView(fileLayout);
 
-                ll.Click += LlPanel_Click;
+                fileLayout.Click += LlPanel_Click;
             }
         }
 
         void LlPanel_Click(object sender, EventArgs e)
         {
-            LinearLayout ll = (LinearLayout)sender;
-            AppManager.Instance.Settings.SelectedIdKey = long.Parse(ll.Tag.ToString().Substring(2));
+            LinearLayout fileLayout = (LinearLayout)sender;
+            AppManager.Instance.Settings.SelectedIdKey = long.Parse(fileLayout.Tag.ToString().Substring(2));
             AeroCheckSharedLib.Utilities.EltemexUtilShared.setSelectedScanContorlSecondSetOfEyesRequired();
 
             llMain.RemoveAllViews();

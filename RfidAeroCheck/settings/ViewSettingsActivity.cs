@@ -29,15 +29,15 @@ namespace com.solradex.emcheck.android.settings
 
             this.ActionBar.SetDisplayHomeAsUpEnabled(true);
                         
-            ((TextView)FindViewById<EditText>(Resource.Id.ipvalue)).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("server_address", "");
-            ((TextView)FindViewById<EditText>(Resource.Id.portvalue)).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("port", "80");
-            ((TextView)FindViewById<EditText>(Resource.Id.protocolvalue)).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("protocol", "http");
-            ((CheckBox)FindViewById<CheckBox>(Resource.Id.acceptallcertsvalue)).Checked = PreferenceManager.GetDefaultSharedPreferences(this).GetBoolean("accept_all_certs", false);
-            ((TextView)FindViewById<EditText>(Resource.Id.companycodevalue)).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("company_code", "");
-            ((TextView)FindViewById<EditText>(Resource.Id.inipowervalue)).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetInt("init_reader_power_percent", 50).ToString();
-            ((TextView)FindViewById<EditText>(Resource.Id.readertypevalue)).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("reader_type", "CYNENIA");
-            ((TextView)FindViewById<EditText>(Resource.Id.deviceidvalue)).Text = string.IsNullOrEmpty(PreferenceManager.GetDefaultSharedPreferences(this).GetString("device_name", "").Trim()) ? EltemexUtil.getDeviceName() : PreferenceManager.GetDefaultSharedPreferences(this).GetString("device_name", "").ToUpper();
-            ((TextView)FindViewById<EditText>(Resource.Id.devicestationvalue)).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("device_station", "");
+            FindViewById<EditText>(Resource.Id.ipvalue).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("server_address", "");
+            FindViewById<EditText>(Resource.Id.portvalue).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("port", "80");
+            FindViewById<EditText>(Resource.Id.protocolvalue).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("protocol", "http");
+            FindViewById<CheckBox>(Resource.Id.acceptallcertsvalue).Checked = PreferenceManager.GetDefaultSharedPreferences(this).GetBoolean("accept_all_certs", false);
+            FindViewById<EditText>(Resource.Id.companycodevalue).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("company_code", "");
+            FindViewById<EditText>(Resource.Id.inipowervalue).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetInt("init_reader_power_percent", 50).ToString();
+            FindViewById<EditText>(Resource.Id.readertypevalue).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("reader_type", "CYNENIA");
+            FindViewById<EditText>(Resource.Id.deviceidvalue).Text = string.IsNullOrEmpty(PreferenceManager.GetDefaultSharedPreferences(this).GetString("device_name", "").Trim()) ? EltemexUtil.getDeviceName() : PreferenceManager.GetDefaultSharedPreferences(this).GetString("device_name", "").ToUpper();
+            FindViewById<EditText>(Resource.Id.devicestationvalue).Text = PreferenceManager.GetDefaultSharedPreferences(this).GetString("device_station", "");
         }
 
         public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)

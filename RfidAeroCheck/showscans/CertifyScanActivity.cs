@@ -271,11 +271,11 @@ namespace com.solradex.emcheck.android.showscans
                     AppManager.Instance.DataProvider.CurrentMechanic = this.currentLoggedUser;
                     if (resultCode == Result.Ok)
                     {
-                        string extrapin = data.GetStringExtra("new_pin");
+                        string newPin = data.GetStringExtra("new_pin");
                         AppManager.Instance.DataProvider.CompanyConfig.ChangePinOnLogin = false;
                         SetResult(Result.Ok);
                         string inErrMsg = string.Empty;
-                        if (EltemexUtil.updateSelectedScanSignStatus(true, userIdEditText.Text.Trim().ToUpper(), extrapin, ref inErrMsg) == false)
+                        if (EltemexUtil.updateSelectedScanSignStatus(true, userIdEditText.Text.Trim().ToUpper(), newPin, ref inErrMsg) == false)
                         {
                             RunOnUiThread(() => { EmCheckApplication.DisplayAlertMsg(this, string.Format("Error update scan status: {0}", inErrMsg)); });
                             SetStates(true);

@@ -33,7 +33,7 @@ namespace com.solradex.emcheck.android.scan.adapter
 
         public override long GetItemId(int position)
         {
-            return (long)position;
+            return position;
         }
 
         public ReportTag GetItemAt(int position)
@@ -108,7 +108,7 @@ namespace com.solradex.emcheck.android.scan.adapter
 
         public override long GetItemId(int position)
         {
-            return (long)position;
+            return position;
         }
 
         public override int Count
