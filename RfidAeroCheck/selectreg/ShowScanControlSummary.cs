@@ -10,6 +10,7 @@ using AeroCheckSharedLib;
 using AeroCheckSharedLib.Data;
 using EmCheck;
 using System;
+using System.Collections.Generic;
 
 namespace com.solradex.emcheck.android.selectreg
 {
@@ -19,6 +20,7 @@ namespace com.solradex.emcheck.android.selectreg
         LinearLayout llMain;
         LinearLayout.LayoutParams llParams, llParams1, llParams2, llParams3, llParams4, llParams5;
         Button cancelButton;  
+        List<FileDescription> filteredFiles;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -32,7 +34,7 @@ namespace com.solradex.emcheck.android.selectreg
             {
                 OnBackPressed();
             };
-            AeroCheckSharedLib.Utilities.EltemexUtilShared.getFilteredFileList(operationMode);
+            filteredFiles = AeroCheckSharedLib.Utilities.EltemexUtilShared.getFilteredFileList(operationMode);
             init();
         }
 
@@ -51,9 +53,9 @@ namespace com.solradex.emcheck.android.selectreg
 
             llMain.RemoveAllViews();
 
-            for (int i = 0; i < AppManager.Instance.Settings.CurrentFiles.Count; i++)
+            for (int i = 0; i < filteredFiles.Count; i++)
             {
-                FileDescription fd = AppManager.Instance.Settings.CurrentFiles[i];
+                FileDescription fd = filteredFiles[i];
 
                 LinearLayout fileLayout = new LinearLayout(this);
                 fileLayout.Orientation = Orientation.Vertical;
